@@ -1,0 +1,105 @@
+using ZalmenexUtility;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Tool.Models;
+
+namespace Tool.Common
+{
+    /// <summary>
+    /// 文本划分
+    /// </summary>
+    internal class Auvw
+    {
+        /// <summary>
+        /// 组数量
+        /// </summary>
+        private int G { get; set; }
+        /// <summary>
+        /// 推后行数
+        /// </summary>
+        private int R { get; set; }
+        /// <summary>
+        /// g is the number of lines per group and r is the number of lines skipped after each
+        /// group.
+        /// </summary>
+        internal Auvw(int g, int r)
+        {
+            G = g; R = r;
+        }
+        /// <summary>
+        /// 调用划分
+        /// </summary>
+        internal string Fs(string s, out List<string> msgs)
+        {
+            return Ts(Tm(s, out msgs));
+        }
+        /// <summary>
+        /// 划分
+        /// </summary>
+        internal List<string[]>? Tm(string s, out List<string> msgs)
+        {
+            msgs = [];
+            if (s.IsWhiteSpace())
+            {
+                return null;
+            }
+            // Example with g = 3, r = 1 over 10 lines: groups start at 0 and 4. At i = 8, 8 + 2 >=
+            // 10, so a message with fz = 3 is recorded and the last two lines are dropped.
+            int jg = G - 1;
+            List<string[]> rs = [];
+            string[] xs = s.Split(Ver.K);
+            int fz = 0;
+            for (int i = 0; i < xs.Length; i++)
+            {
+                fz++;
+                if (i + jg >= xs.Length)
+                {
+                    string letitbe = string.Format(So.Mu, fz);
+                    msgs.Add(letitbe);
+                    break;
+                }
+                string[] ys = new string[G];
+                for (int j = 0; j < G; j++)
+                {
+                    ys[j] = xs[i + j];
+                }
+                rs.Add(ys);
+                i += jg + R;
+            }
+            // Returns null when no complete group fits, including input shorter than g lines.
+            if (rs.Count == 0)
+            {
+                return null;
+            }
+            return rs;
+        }
+        /// <summary>
+        /// 组合
+        /// </summary>
+        internal string Ts(List<string[]>? rs)
+        {
+            if (!rs.HasRow())
+            {
+                return string.Empty;
+            }
+            string fh = Oulf.S;
+            List<string?> xs = [];
+            foreach (string[] item in rs!)
+            {
+                string ss = string.Join(fh, item);
+                StringBuilder ysd = new();
+                ysd.Append(ss);
+                // r separators follow each group before joining. Groups [a,b] and [c,d] with r = 1
+                // give "a|b||c|d|", where | stands for Oulf.S.
+                for (int i = 0; i < R; i++)
+                {
+                    ysd.Append(fh);
+                }
+                xs.Add(ysd.ToString());
+            }
+            return string.Join(fh, xs);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+using Tool.Models;
+namespace Tool.Common
+{
+    internal class Godw
+    {
+        /// <summary>
+        /// Every Yzkd.L2 match is removed first, so Fvtl.U1 never matches inside removed text.
+        /// Returns an empty list when nothing matches.
+        /// </summary>
+        internal static List<string> Gpt(string txt)
+        {
+            var r = new Regex(Yzkd.L2, Co.Sic);
+
+            string t = r.Replace(txt, string.Empty);
+
+            var r2 = new Regex(Fvtl.U1, Co.Sic);
+
+            MatchCollection matches = r2.Matches(t);
+
+            var list = new List<string>();
+
+            foreach (Match m in matches)
+            {
+                list.Add(m.Value);
+            }
+
+            return list;
+        }
+
+        internal static bool Gmt(string txt, out Mth mth)
+        {
+            var r = new Regex(Hga.Re, Co.Sic);
+
+            MatchCollection matches = r.Matches(txt);
+
+            // Exactly one match is required. Zero or several give false rather than picking the
+            // first.
+            if (matches.Count != 1)
+            {
+                mth = default;
+                return false;
+            }
+
+            string s = matches[0].Result(Qho.D);
+
+            // Only the two recognised methods succeed. Any other capture gives false with the
+            // default value.
+            if (DwrUtility.ObjectExt.IsEquals(s, Xwzr.E3))
+            {
+                mth = Mth.Get;
+                return true;
+            }
+
+            if (DwrUtility.ObjectExt.IsEquals(s, Netq.Dv))
+            {
+                mth = Mth.Post;
+                return true;
+            }
+
+            mth = default;
+            return false;
+        }
+
+        private static Regex R1 { get; set; }
+
+        internal static bool Gpn(string txt, out string path)
+        {
+            if (R1 == null)
+            {
+                R1 = new Regex(Qxpt.C, Co.Sic);
+            }
+
+            Match m = R1.Match(txt);
+            if (m.Success)
+            {
+                // The matched text is passed through Regex.Unescape, so escape sequences in it
+                // become literal characters.
+                path = Ylh.A(m.Value);
+                return true;
+            }
+
+            path = null;
+            return false;
+        }
+
+        internal static bool Gdv(string txt, out string dv)
+        {
+            // Same single-match rule as Gmt, but with plain IgnoreCase rather than Co.Sic.
+            var r = new Regex(Ess.Ii, RegexOptions.IgnoreCase);
+
+            MatchCollection matches = r.Matches(txt);
+
+            if (matches.Count != 1)
+            {
+                dv = null;
+                return false;
+            }
+
+            string s = matches[0].Result(Uhthf.C);
+
+            dv = Ylh.A(s);
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Threading.Tasks;
+
+using DwrUtility;
+using DwrUtility.Web;
+
+using Tool.Models;
+namespace Tool.Common
+{
+    /// <summary>
+    /// Binds each site to its own listener and port, so no host routing is needed.
+    /// </summary>
+    internal class Wsh : Wbs
+    {
+        /// <summary>
+        /// 测试 HTTP 端口是否可用
+        /// </summary>
+        internal static bool An(string dir, int dm, string qh, Action<string> at, Action<Wsm> du, int? ep, out string u)
+        {
+            u = null;
+
+            //检查端口
+            if (!Cpe.Gup(out int port, ep))
+            {
+                if (at != null)
+                {
+                    at(Vex.Be);
+                }
+
+                u = null;
+                return false;
+            }
+
+            // dm selects one of these templates and is clamped to 0..2; for example -1 gives 0 and
+            // 5 gives 2.
+            var urls = new List<string> {
+                Ss.Kt,
+                Vex.Xg,
+                Vex.Vu
+            };
+
+            if (dm < 0)
+            {
+                dm = 0;
+            }
+
+            int i = urls.Count - 1;
+
+            if (dm > i)
+            {
+                dm = i;
+            }
+
+            string url = string.Format(urls[dm], port);
+
+            // The timeout must be set before Start, like the shared listener in Wsu.
+            var httpListener = new HttpListener();
+
+            //必须指定超时时间
+            httpListener.TimeoutManager.RequestQueue = TimeSpan.FromSeconds(15);
+            httpListener.Prefixes.Add(url);
+            try
+            {
+                // If Start fails, Cse.I is reported and nothing is recorded.
+                httpListener.Start();
+            }
+            catch (Exception)
+            {
+                if (at != null)
+                {
+                    at(Cse.I);
+                }
+
+                u = null;
+                return false;
+            }
+
+            if (Hls == null)
+            {
+                Hls = new List<HttpListener>();
+            }
+
+            // Listeners are recorded in Hls only after a successful Start.
+            Hls.Add(httpListener);
+
+            if (du != null)
+            {
+                du(new Wsm
+                {
+                    D = dir,
+                    U = url,
+                    Dm = dm,
+                });
+            }
+
+            Dictionary<string, string> mts = MimeTypeHelper.GetMimeType();
+
+            var sfe = Sfe();
+
+
+            var ps = new Dictionary<string, string>();
+            var ls = new Dictionary<string, string>();
+
+            // Rules must be loaded before the accept loops start, since the loops read these
+            // dictionaries.
+            Ps(dir, ref ps, ref ls);
+
+            // Six accept loops share this listener, allowing up to six requests at once.
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+            Rws(dir, httpListener, mts, ps, ls, sfe);
+
+            string ou = url + qh;
+            // The browser opens before the cancel watcher starts.
+            Ou(dir, ou);
+
+            // 异步监听取消信号
+            Abt(httpListener);
+
+            u = ou;
+            return true;
+        }
+
+        private static void Rws(string dir, HttpListener hlr, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
+        {
+            // Ct must be non-null here, because its token is read when the task is queued.
+            Task.Run(async () =>
+            {
+                // Same exit rule as Wsu: the loop ends when Ct is cancelled or nulled by St.
+                while (Ct != null && !ObjectExt.IsCancel(Ct) && hlr != null)
+                {
+                    try
+                    {
+                        HttpListenerContext context = await hlr.GetContextAsync();
+                        try
+                        {
+                            Rus(context, dir, mts, ps, ls, sfe);
+                        }
+                        catch (Exception)
+                        {
+                            context.Response.StatusCode = 500;
+                            context.Response.OutputStream.Close();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        //异常 基本上 需要重启这个程序
+                    }
+                }
+            }, Ct.Token);
+        }
+    }
+}

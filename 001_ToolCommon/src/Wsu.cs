@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+
+using DwrUtility;
+using DwrUtility.Web;
+
+using Tool.Models;
+namespace Tool.Common
+{
+    internal class Wsu : Wbs
+    {
+        /// <summary>
+        /// One listener serves every dm == 2 site. Each site adds its own prefix, and requests are
+        /// routed by host through Dict.
+        /// </summary>
+        internal static HttpListener Listener { get; set; }
+
+        /// <summary>
+        /// 真实绑定
+        /// </summary>
+        internal static bool B(string dir, string qh, Action<string> at, Action<Wsm> du, int? ep, int dm, out string u)
+        {
+            // The next number is one past the current maximum; for example {1, 2, 5} gives 6. Gaps
+            // are never reused, and an empty or null set starts at 1.
+            int num = 1;
+
+            //递增 
+            if (ObjectExt.HasRow(Up))
+            {
+                num = Up.Max() + 1;
+                Up.Add(num);
+            }
+            else
+            {
+                Up = new HashSet<int> { num };
+            }
+
+            //唯一生成
+            string path = string.Format(Anqt.C, num);
+
+            string url = string.Format(Vex.Vu, path);
+
+            //查看 这个端口 有没有 已经存在了
+            bool ia = Listener == null || !Listener.IsListening;
+
+            // A new listener is made only when none exists or the previous one stopped. Otherwise
+            // the prefix joins the running one.
+            if (ia)
+            {
+                Listener = new HttpListener();
+                //必须指定超时时间 
+                Listener.TimeoutManager.RequestQueue = System.TimeSpan.FromSeconds(15);
+                // Listeners is created in Abux.B. Calling this method before that throws on a null
+                // list.
+                Listeners.Add(Listener);
+            }
+
+            //动态增加
+            Listener.Prefixes.Add(url);
+
+            string ou = url + qh;
+
+            //这里不需要等待listener启动了
+            Action shd = () =>
+            {
+                if (Dict == null)
+                {
+                    Dict = new Dictionary<string, Wsb>(Co.Sc);
+                }
+
+                var ps = new Dictionary<string, string>();
+                var ls = new Dictionary<string, string>();
+
+                Ps(dir, ref ps, ref ls);
+
+                Uri uri = ObjectExt.ToUri(url);
+
+                // Keyed by host, which is how Rn picks the site for each request, so each site
+                // needs a distinct host.
+                ObjectExt.TryAddDict(Dict, uri.Host, new Wsb
+                {
+                    Dir = dir,
+                    Ps = ps,
+                    Ls = ls
+                });
+
+                if (du != null)
+                {
+                    du(new Wsm
+                    {
+                        D = dir,
+                        U = url,
+                        Dm = dm,
+                    });
+                }
+
+                Ou(dir, ou);
+            };
+
+            // On the first bind the site is registered only after Start succeeds, so a failed
+            // Start adds nothing to Dict or Rs.
+            if (ia)
+            {
+                try
+                {
+                    Listener.Start();
+
+                    shd.Invoke();
+
+                    // Five accept loops on one listener allow up to five requests to be handled at
+                    // once.
+                    Rn(Listener);
+                    Rn(Listener);
+                    Rn(Listener);
+                    Rn(Listener);
+                    Rn(Listener);
+                }
+                catch (Exception)
+                {
+                    if (at != null)
+                    {
+                        at(Jeha.G);
+                    }
+
+                    u = null;
+
+                    return false;
+                }
+            }
+            else
+            {
+                shd.Invoke();
+            }
+
+            // Every bind starts its own watcher, including binds that reuse the shared listener.
+            Abt(Listener);
+
+            u = ou;
+
+            return true;
+        }
+
+        private static void Rn(HttpListener hlr)
+        {
+            Task.Run(async () =>
+            {
+                Dictionary<string, string> mts = MimeTypeHelper.GetMimeType();
+
+                var sfe = Sfe();
+
+                // The loop exits once St cancels or nulls Ct. A pending GetContextAsync fails when
+                // Abt stops the listener, and the outer catch absorbs that.
+                while (Ct != null && !ObjectExt.IsCancel(Ct) && hlr != null)
+                {
+                    try
+                    {
+                        HttpListenerContext context = await hlr.GetContextAsync();
+                        try
+                        {
+                            string host = context.Request.Url.Host;
+
+                            if (Dict != null)
+                            {
+                                if (Dict.TryGetValue(host, out Wsb m))
+                                {
+                                    //可以确定 这里是  "localhost:" + port 说明是这个监听 写的
+                                    Rus(context, m.Dir, mts, m.Ps, m.Ls, sfe);
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            // Closing the output stream is what sends the 500 to the client.
+                            context.Response.StatusCode = 500;
+                            context.Response.OutputStream.Close();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        //异常 基本上 需要重启这个程序
+                    }
+                }
+            }, Ct.Token);
+        }
+    }
+}

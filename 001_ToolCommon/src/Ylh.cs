@@ -1,0 +1,21 @@
+using System.Text.RegularExpressions;
+using DwrUtility;
+namespace Tool.Common
+{
+    internal class Ylh
+    {
+        /// <summary>
+        /// Null becomes the empty string.
+        /// </summary>
+        internal static string A(string s)
+        {
+            if (s == null)
+            {
+                return string.Empty;
+            }
+
+            // Regex.Unescape throws on an unrecognised escape.
+            return Regex.Unescape(s);
+        }
+    }
+}

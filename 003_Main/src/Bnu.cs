@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using static Tool.Common.Nz;
+
+namespace Main
+{
+    static class Bnu
+    {
+        internal static bool A(Nm m)
+        {
+            // Passes m straight through and returns Jjnec.Hf's result unchanged.
+            return Jjnec.Hf(m);
+        }
+    }
+}

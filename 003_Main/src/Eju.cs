@@ -1,0 +1,175 @@
+using System.ComponentModel;
+using DwrUtility;
+using static Tool.Common.Nz;
+
+namespace Main
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using Tool.Common;
+    using Tool.Models;
+    /// <summary>
+    /// Wires the field panel: a background scan of the chosen folder, progress lines in TbxMsg, and
+    /// the search button's checks.
+    /// </summary>
+    static class Eju
+    {
+        internal static void A(UserControl self, Ejm m) {
+            Oen.Dir(m.BtnFolder, m.TbxDir);
+
+            var bgw = new BackgroundWorker() { WorkerReportsProgress = true };
+            bgw.DoWork += (a, b) => {
+                var md = (Eip)b.Argument;
+                Oet.Rep(bgw, 80, Gz);
+                var fns = DirectoryHelper.GetFiles(md.Dir, "*", SearchOption.AllDirectories);
+
+                var files = new List<string>();
+                foreach (var file in fns)
+                {
+                    // The ?? guards a null extension, so the lookup never receives null.
+                    var ext = Path.GetExtension(file)?.ToLower() ?? "";
+                    if (md.Exts.Contains(ext))
+                    {
+                        files.Add(file);
+                    }
+                    else if (ext.HasValue() && md.Otr)
+                    {
+                        files.Add(file);
+                    }
+                }
+                Oet.Rep(bgw, 80, string.Format(Mr, files.Count));
+                if (files.Count == 0) return;
+
+                var htmls = new List<string>();
+                for (var i = 0; i < files.Count; i++) {
+                    var file = files[i];
+                    Oet.Rep(bgw, 80, string.Format(Rt, i + 1, files.Count, file));
+                    var eqAttrValue = Nllk.A(FileHelper.ReadText(file), md.Field, new Ejp{Gr = md.Gr, Du = md.Unc });
+                    // Except drops values already found and repeats within this file, so htmls
+                    // holds each value once.
+                    var list = eqAttrValue.Except(htmls, Co.Sc).ToList();
+                    if (list.Count != 0) {
+                        htmls.AddRange(list);
+                        Oet.Rep(bgw, 50, list);
+                    }
+                }
+                var root = string.Format(Vlrk.B, E.D5, Js, Tz.Oo);
+                var dir = root;
+                var i1 = 0;
+                // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
+                // results are never overwritten.
+                while (Directory.Exists(dir)) { i1++; dir = string.Format(Okjm.X, root, i1); }
+                dir.CreateDir();
+                // Prefix and suffix are added after the duplicates are removed, so values equal
+                // under Co.Sc give one line.
+                var htmls2 = htmls.Distinct(Co.Sc).Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList();
+                var i2 = 0;
+                // When nothing was found, the folder is still created but left empty and no batch
+                // file is written.
+                if (htmls2.Count > 0)
+                {
+                    // At most 20000 values per file, with files numbered from 1.
+                    htmls2.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Pdq.F8, items)));
+                }
+                Oet.Rep(bgw, 80, string.Format(Tz.Zj, htmls2.Count, dir));
+
+                // The folder is opened only when something was written.
+                if (htmls2.Count > 0)
+                {
+                    Cds.Ps(dir);
+                    var file2 = string.Format(Nxrsk.X, dir, Qw);
+                    if (File.Exists(file2))
+                        Cds.Ps(file2);
+                }
+            };
+            bgw.ProgressChanged += (a, b) =>
+            {
+                if (b.ProgressPercentage == 50)
+                {
+                    var items = (List<string>)b.UserState;
+                    m.TbxMsg.Text = string.Join(Pdq.F8, items);
+                }
+                else if (b.ProgressPercentage == 80)
+                    m.TbxMsg.Text = b.UserState.ToString();
+            };
+            bgw.RunWorkerCompleted += (a, b) => {
+                m.BtnSearch.Enabled = true;
+                m.BtnSearch.Text = Kt;
+            };
+            m.BtnSearch.Click += (a, b) => {
+                // A set keeps each extension at most once, compared with Scof.DictSc. An empty
+                // entry selects files without an extension.
+                var exts = new HashSet<string>(Scof.DictSc);
+                if (m.CbxHtml.Checked)
+                {
+                    exts.Add(Ku.Uk); 
+                }
+                if (m.CbxJs.Checked)
+                {
+                    exts.Add(Ck.Nq); 
+                }
+                if (m.CbxJson.Checked)
+                {
+                    exts.Add(Tz.Mu); 
+                }
+                if (m.CbxNo.Checked)
+                {
+                    exts.Add(string.Empty); 
+                }
+                if (exts.Count == 0)
+                {
+                    Oen.Message(self, Gn);
+                    return;
+                }
+                var dir =m.TbxDir.Text.Trim();
+                if (dir.IsWhiteSpace())
+                {
+                    m.TbxDir.Focus();
+                    return;
+                }
+                if (!Directory.Exists(dir))
+                {
+                    Oen.Message(self, Vb);
+                    m.TbxDir.Select();
+                    return;
+                }
+                var field = m.TbxField.Text.Trim();
+                if (field.IsWhiteSpace())
+                {
+                    Oen.Message(self, Tz.Ic);
+                    m.TbxField.Select();
+                    return;
+                }
+                var md = new Eip
+                {
+                    Exts = exts, Dir = dir, Field = field, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim(), Gr = m.CbxGr.Checked, Unc = m.CbxUnc.Checked, Otr = m.CbxOtr.Checked
+                };
+                bgw.RunWorkerAsync(md);
+                // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
+                // throws if the worker is still busy.
+                m.BtnSearch.Enabled = false;
+                m.BtnSearch.Text = Ce;
+            };
+        }
+    }
+    class Ejm
+    {
+        public TextBox TbxDir { get; set; }
+        public Button BtnFolder { get; set; }
+        public CheckBox CbxHtml { get; set; }
+        public CheckBox CbxJson { get; set; }
+        public CheckBox CbxJs { get; set; }
+        public CheckBox CbxNo { get; set; }
+        public CheckBox CbxOtr { get; set; }
+        public TextBox TbxField { get; set; }
+        public Button BtnSearch { get; set; }
+        public TextBox TbxMsg { get; set; }
+        public TextBox TbxPre { get; set; }
+        public TextBox TbxEnd { get; set; }
+        public CheckBox CbxGr { get; set; }
+        public CheckBox CbxUnc { get; set; }
+    }
+}

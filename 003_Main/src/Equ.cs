@@ -1,0 +1,155 @@
+using System.ComponentModel;
+using DwrUtility;
+using static Tool.Common.Nz;
+
+namespace Main
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using Tool.Common;
+    using static Tool.Common.So;
+    using static Tool.Common.E;
+    using static Tool.Common.Co;
+    using Tool.Models;
+
+    /// <summary>
+    /// Wires the attribute panel: a background scan of the chosen folder, progress lines in TbxMsg,
+    /// and the search button's checks.
+    /// </summary>
+    static class Equ
+    {
+        internal static void A(UserControl self, Eqm m)
+        {
+            Oen.Dir(m.BtnFolder, m.TbxDir);
+            Oen.Tip(m.TbxQuery, Ij, null); 
+            Oen.Tip(m.TbxAttr, Pq, null);
+
+            var bgw = new BackgroundWorker { WorkerReportsProgress = true };
+            bgw.DoWork += (a, b) => {
+                var md = (Uep)b.Argument;
+                bgw.ReportProgress(80, Gz);
+                // A file is kept only when its lower-cased extension equals an entry in md.Exts; a
+                // repeated entry would list the same file twice.
+                var files = DirectoryHelper.GetFiles(md.Dir, "*", SearchOption.AllDirectories).Join(md.Exts, p => Path.GetExtension(p)?.ToLower(), p => p, (p, q) => p).ToList();
+                bgw.ReportProgress(80, string.Format(Mr, files.Count));
+                // With no matching files nothing is written and no output folder is created; the
+                // completed handler still resets the button.
+                if (files.Count == 0) return;
+
+                var htmls = new List<string>();
+                for (var i = 0; i < files.Count; i++) {
+                    var file = files[i];
+                    bgw.ReportProgress(80, string.Format(Rt, i + 1, files.Count, file));
+                    var eqAttrValue = FileHelper.ReadText(file).Qr(md.Upe);
+                    if (eqAttrValue.HasRow()) {
+                        // Except also drops repeats inside this file, so each value reaches htmls
+                        // at most once.
+                        var list = eqAttrValue.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList().Except(htmls, Sc).ToList();
+                        if (list.Count != 0) {
+                            htmls.AddRange(list);
+                            // Progress 50 carries a List<string> of new values and 80 carries a
+                            // status string; ProgressChanged ignores any other number.
+                            bgw.ReportProgress(50, list);
+                        }
+                    }
+                }
+                var root = string.Format(Rv, D5);
+                var dir = root;
+                var i1 = 0;
+                // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
+                // results are never overwritten.
+                while (Directory.Exists(dir)) { i1++; dir = string.Format(Ttkg.Y, root, i1); }
+                dir.CreateDir();
+                var sum = htmls.Distinct(Sc).ToList();
+                var i2 = 0;
+                // At most 20000 values per file, with files numbered from 1.
+                sum.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Tkc.A, items)));
+                bgw.ReportProgress(80, string.Format(Xv, sum.Count, dir));
+                Cds.Ps(dir);
+                var file2 = string.Format(Nxrsk.X, dir, Qw);
+                // The second path is opened only if that file exists in the new folder.
+                if(File.Exists(file2))
+                    Cds.Ps(file2);
+            };
+            bgw.ProgressChanged += (a, b) =>
+            {
+                if (b.ProgressPercentage == 50)
+                {
+                    var items = (List<string>)b.UserState;
+                    m.TbxMsg.Text = string.Join(Tkc.A, items);
+                }
+                else if (b.ProgressPercentage == 80)
+                    m.TbxMsg.Text = b.UserState.ToString();
+            };
+            bgw.RunWorkerCompleted += (a, b) => {
+                m.BtnSearch.Enabled = true;
+                m.BtnSearch.Text = Kt;
+            };
+            m.BtnSearch.Click += (a, b) => {
+                var exts = new List<string>();
+                if (m.CbxHtml.Checked)
+                {
+                    exts.Add(Ku.Uk); 
+                }
+                if (m.CbxNo.Checked)
+                {
+                    // An empty entry selects files that have no extension.
+                    exts.Add(""); 
+                }
+                if (exts.Count == 0)
+                {
+                    Oen.Message(self, Gn);
+                    return;
+                }
+                var dir =m.TbxDir.Text.Trim();
+                if (dir.IsWhiteSpace())
+                {
+                    m.TbxDir.Focus();
+                    return;
+                }
+                if (!Directory.Exists(dir))
+                {
+                    Oen.Message(self, Vb);
+                    m.TbxDir.Select();
+                    return;
+                }
+                if (m.TbxQuery.Text.Trim().IsWhiteSpace())
+                {
+                    Oen.Message(self, Ds);
+                    m.TbxQuery.Select();
+                    return;
+                }
+                if (m.TbxAttr.Text.Split(new[]{Stjwp.Tc},Ree).ToList().Count == 0)
+                {
+                    Oen.Message(self, Pl);
+                    m.TbxAttr.Select();
+                    return;
+                }
+                var upe = new Upe { Qu = m.TbxQuery.Text.Trim(), Attr = m.TbxAttr.Text.Split(new[] { Stjwp.Tc }, Ree).ToList(), Ac = m.CbxTags.Checked };
+                var md = new Uep { Exts = exts,  Dir = dir, Upe = upe, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim()};
+                bgw.RunWorkerAsync(md);
+                // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
+                // throws if the worker is still busy.
+                m.BtnSearch.Enabled = false;
+                m.BtnSearch.Text = Ce;
+            };
+        }
+    }
+    class Eqm
+    {
+        public TextBox TbxDir { get; set; }
+        public Button BtnFolder { get; set; }
+        public CheckBox CbxHtml { get; set; }
+        public CheckBox CbxNo { get; set; }
+        public TextBox TbxQuery { get; set; }
+        public TextBox TbxAttr { get; set; }
+        public Button BtnSearch { get; set; }
+        public TextBox TbxMsg { get; set; }
+        public CheckBox CbxTags { get; set; }
+        public TextBox TbxPre { get; set; }
+        public TextBox TbxEnd { get; set; }
+    }
+}

@@ -1,0 +1,46 @@
+using DwrUtility;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+
+namespace Main
+{
+    class Gnij
+    {
+        internal static async Task A(Exwg pm, Eedx pv)
+        {
+            var ts = await Wzx.C(pm, pv.V);
+            var ls = Uay.B(pm, ts, 1, 2);
+
+            var hs = pm.C;
+            // ct is taken before adding, so nw counts only links new to the set. Duplicates add
+            // nothing and lead to message Hrbm.L.
+            var ct = hs?.Count ?? 0;
+            if (hs == null)
+            {
+                hs = ls.Select(p => p.A).ToHashSetNew();
+            }
+            else
+            {
+                foreach (var item in ls)
+                {
+                    hs.Add(item.A);
+                }
+            }
+
+            var nw = hs.Count - ct;
+            if (nw > 0)
+            {
+                Ilvn.Success(pm, String.Format(Dhjj.J, nw), 2000);
+            }
+            else
+            {
+                Ilvn.Message(pm, Hrbm.L, 3500);
+            }
+
+            pm.A2.Text = String.Format(Tal.V, pm.St, hs.Count);
+        }
+    }
+}

@@ -1,0 +1,347 @@
+using DwrUtility;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+
+namespace Main
+{
+    class Ijwf
+    {
+        /// <summary>
+        /// The closing flow, menus and shortcuts are attached only when pv.F is true. Otherwise
+        /// this method attaches nothing.
+        /// </summary>
+        internal static void A(Exwg pm, Eedx pv, Atpvo pr)
+        {
+            if (!pv.F) return;
+            // 关闭确认未保存 20260104
+            pm.E1.Click += (s, e) => pm.T.Close();
+
+            // The first close is cancelled so the async save can run, and then Close is called
+            // again. The flag lets that second call through; without it every close would be
+            // cancelled again.
+            var first = true;
+            pm.T.FormClosing += async (s, e) =>
+            {
+                if (!first) return;
+                first = false;
+
+                // Cancel must be set before the first await, because the closing event reads it as
+                // soon as the handler returns at that await.
+                e.Cancel = true;
+                Ilvn.Cancel(pm);
+
+                // 保存 20260104
+                await Vfxq.A(pm, pv);
+
+                // 赃数据提示 20260219
+                var dc = pv.Uls.Where(p => p.Value.A == false).Select(p => new Wnew
+                {
+                    A = p.Value.F,
+                    B = p.Key
+                }).ToList();
+                if (dc.Count > 0)
+                {
+                    var nh = new VnfDa(Gv.Dr);
+                    var xs = nh.GetList();
+                    // Only entries whose key B is not already stored are added, so closing
+                    // repeatedly does not duplicate records.
+                    var rs = dc.Except(xs, p => p.B, p => p.B).ToList();
+                    nh.Add(rs);
+                }
+
+                pm.T.Close();
+            };
+            pm.T.FormClosed += (s, e) =>
+            {
+                // The form is hidden first, and the current profile pm.H is handed to pr.A before
+                // the tabs are torn down.
+                pm.T.Visible = false;
+                pr.A?.Invoke(pm.H);
+
+                foreach (TabPage tp in pm.Tc.TabPages)
+                {
+                    foreach (var ctrl in tp.Controls)
+                    {
+                        if (ctrl is WebView2 wv)
+                        {
+                            // Each WebView2 is disposed explicitly before the tab page that holds
+                            // it.
+                            wv.Dispose();
+                        }
+                    }
+                    tp.Dispose();
+                }
+            };
+            Fnjs.A(pm, pv);
+            Pyfc.A(pm, pv, pr);
+            Irx.A(pm, pv);
+        }
+    }
+
+    // 菜单弹窗 20211018
+    class Pyfc
+    {
+        internal static void A(Exwg pm, Eedx pv, Atpvo pr)
+        {
+            #region 下载隔离
+
+            // 下载隔离列表 20211016
+            pm.A1.Click += async (s, e) => await Gnij.A(pm, pv);
+
+            // 清空隔离 20220312
+            pm.A2.Click += (s, e) =>
+            {
+                // 确认窗体 
+                var cf = new Cbu(pm);
+                Oen.Of(pm.T, cf);
+            };
+
+            #endregion
+
+            #region 阻止&清理视频链接
+
+            // 视频链接拦截 20220623
+            pm.A7.Click += (s, e) =>
+            {
+                var mc = new Ansx(pm);
+                Oen.Of(pm.T, mc);
+            };
+
+            // 清理视频链接 20250318
+            pm.A8.Click += (s, e) =>
+            {
+                // 确认窗体 
+                var cf = new Vcva(pm);
+                Oen.Of(pm.T, cf);
+            };
+            pm.A9.Click += async (s, e) => await Yiecx.A(pm, pv);
+            pm.A10.Click += async (s, e) =>
+            {
+                var uri = Koku.A(pv.V.Source.ToString());
+                var vh = new VdDa(Gv.Dr);
+                // Only records with FileType 1 for the current normalized URL are rewritten. With
+                // no match, a message is shown and nothing is written.
+                var rs = vh.GetList().Where(p => p.FileType == 1 && p.Url == uri).ToList();
+                if (rs.Count == 0)
+                {
+                    Oen.Message(pm.T, Frno.Cu, 2000);
+                    return;
+                }
+
+                // The script text is read once and written to every matching record's file.
+                var rt = await Yiecx.Gh(pv);
+                if (rt == null)
+                {
+                    Oen.Message(pm.T, Wzwe.S, 2000);
+                    return;
+                }
+
+                var li = Llpm.Dr();
+                var ji = 0;
+                foreach (var item in rs)
+                {
+                    var vp = String.Format(Eqku.Aj, li, item.FileMd5Len);
+                    try
+                    {
+                        System.IO.File.WriteAllText(vp, rt, System.Text.Encoding.UTF8);
+                    }
+                    catch (Exception)
+                    {
+                        // A failed write is counted rather than rethrown, so the remaining files
+                        // are still written and the count is reported.
+                        ji += 1;
+                    }
+                }
+                if (ji > 0)
+                {
+                    Oen.Message(pm.T, String.Format(Mpm.P9, ji), 2000);
+                }
+                else
+                {
+                    Oen.Success(pm.T, Sujym.B, 1000);
+                }
+            };
+
+            #endregion
+
+            #region 配置模拟设备_视图点击
+
+            // 选择配置 20210727
+            var code = Mnsw.A(pm.A, pm.H, pr.C, g =>
+            {
+                // The chosen profile is stored and applied as A2 then A1. The callback always
+                // reports success.
+                pm.H = g;
+
+                Zslvr.B(pv.V, g.A2);
+                Zslvr.A(pv.V, g.A1);
+                Ihcc.C(pm, pv);
+                return true;
+            });
+            // The task is started once. Every click awaits that same result.
+            var it = Ybwd.A(code);
+            pm.A6.Click += async (s, e) =>
+            {
+                (await it).A?.Invoke(pm.T);
+                pm.B1.Focus();
+                Xxhd.A(pm.H);
+            };
+
+            // The original caption is kept so it can be restored when the overlay is switched off.
+            var ot = pm.A3.Text;
+            pm.A3.Click += async (s, e) =>
+            {
+                pm.A3.Text = await Cbcb.C(pv) ? Wfs.T : ot;
+                // A reload is needed because the registered or removed document script affects
+                // only newly created documents.
+                pv.V.Reload();
+            };
+
+            #endregion
+
+            // 基域名解析 20220304
+            Oet.Smn(new List<ToolStripMenuItem> { pm.T.v });
+        }
+    }
+
+    // 清理链接 20250318
+    class Yiecx
+    {
+        internal static async Task A(Exwg pm, Eedx pv)
+        {
+            var ti = pv.V.CoreWebView2.DocumentTitle.IsWhiteSpace() ? pv.V.Source.ToString() : pv.V.CoreWebView2.DocumentTitle;
+            // Width budget: Chinese characters count 2 and others 1, stopping before the total
+            // passes 20. For example, 9 Chinese plus 2 Latin characters make exactly 20 and are
+            // all kept.
+            var ir = 0;
+            var sb = new StringBuilder();
+            foreach (var item in ti)
+            {
+                if (item.GetCharType() == CharEnum.Chinese) ir += 2;
+                else ir += 1;
+                if (ir > 20) break;
+                sb.Append(item);
+            }
+            // Xpr.Go is appended only when pv.F is false.
+            pv.P.Text = sb?.ToString() + (pv.F ? String.Empty : Xpr.Go);
+
+            // 输出树
+            await Lqb.A(pm);
+            if (await Vc(pv))
+            {
+                var cs = Lhna.If;
+                Oen.Success(pm.T, cs, 1000, new Topx
+                {
+                    Y = 120
+                });
+            }
+        }
+
+        // 保存脚本 20250319
+        private static async Task<bool> Vc(Eedx pv)
+        {
+            var ul = Koku.A(pv.V.Source.ToString());
+
+            var md = new Ogvo
+            {
+                A = ul,
+                B = Guid.NewGuid().ToString()
+            };
+            var na = Fzgx.A(md.A);
+            if(na != md.A)
+            {
+                md.Ad = na;
+            }
+
+            var sl = new VvDa(Gv.Dr);
+            // For a URL already stored, its _id and B are reused, so the same file is overwritten
+            // instead of a new record being added.
+            var us = sl.GetList().FirstOrDefault(p => p.A.IsEquals(md.A));
+            var op = string.Empty;
+            if(us != null)
+            {
+                op = String.Format(Rexp.W0, Gv.Dr, md.B);
+                md._id = us._id;
+                md.B = us.B;
+            }
+
+            var r = await Gh(pv);
+            // Without script text, no record is added and no file is written.
+            if (r == null) return false;
+            var fl = String.Format(Rexp.W0, Gv.Dr, md.B).CreateDirByFilePath();
+            // A record is added only for a new URL, and before the file is written. If adding
+            // fails, nothing is written.
+            if (us == null && !sl.Add(md)) return false;
+            System.IO.File.WriteAllText(fl, r, System.Text.Encoding.UTF8);
+            FileHelper.DeleteFile(op, false);
+            return true;
+        }
+
+        internal static async Task<string> Gh(Eedx pv)
+        {
+            // Two preparing scripts run before Lyg.O is read. ExecuteScriptAsync returns JSON, so
+            // the string is deserialized. An empty or whitespace result gives null.
+            await pv.V.CoreWebView2.ExecuteScriptAsync(Resx.Blob);
+            await pv.V.CoreWebView2.ExecuteScriptAsync(Resx.Restyle);
+            var js = await pv.V.CoreWebView2.ExecuteScriptAsync(Lyg.O);
+            var text = JsonConvert.DeserializeObject(js)?.ToString();
+            if (text.IsWhiteSpace()) return null;
+            text = text.Replace(Ztmk.F, Tsd.O4);
+            text = text.Replace(Rwdp.Ak, Tsd.O4);
+            text = Mcxlp.Y + text;
+            return text;
+        }
+    }
+
+    // 点击边框 20250319
+    class Cbcb
+    {
+        private static bool Ij { get; set; }
+        private static String Sid { get; set; }
+
+        internal static async Task<bool> C(Eedx pv)
+        {
+            await pv.V.CoreWebView2.ExecuteScriptAsync(Oul.Q);
+            // The state flips after Oul.Q runs. A then registers or removes the document-created
+            // script to match.
+            Ij = !Ij;
+            await A(pv);
+            return Ij;
+        }
+
+        internal static async Task A(Eedx pv)
+        {
+            if (!Ij)
+            {
+                // Removal happens only when an id was recorded and the core exists.
+                if (pv.V.CoreWebView2 != null && Sid.HasValue())
+                {
+                    pv.V.CoreWebView2.RemoveScriptToExecuteOnDocumentCreated(Sid);
+                }
+                return;
+            }
+
+            if (pv.V.CoreWebView2 != null)
+            {
+                // The returned id is kept so this script can be removed later.
+                Sid = await pv.V.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Resx.ClickBorder);
+            }
+        }
+
+        internal static async Task B(Eedx pv)
+        {
+            // Oul.Q reruns only while the overlay is on.
+            if (!Ij) return;
+            await pv.V.CoreWebView2.ExecuteScriptAsync(Oul.Q);
+        }
+    }
+}

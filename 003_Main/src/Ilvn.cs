@@ -1,0 +1,86 @@
+using System;
+using System.Threading.Tasks;
+using DwrUtility;
+using Microsoft.Web.WebView2.WinForms;
+using Tool.Common;
+using Tool.Models;
+using static DwrUtility.ObjectExt;
+
+namespace Main
+{
+    /// <summary>
+    /// 布值/取值扩展
+    /// </summary>
+    internal static class Ilvn
+    {
+        /// <summary>
+        /// 消息提示
+        /// </summary>
+        internal static void Message(this Exwg pm, string msg, int time = 3500)
+            => Oen.Message(pm.T, msg, time, new Topx { Y = 35, Shake = true });
+        /// <summary>
+        /// 成功提示
+        /// </summary>
+        internal static void Success(this Exwg pm, string msg, int time = 2000)
+            => Oen.Success(pm.T, msg, time, new Topx { Y = 35 });
+        /// <summary>
+        /// 取消令牌
+        /// </summary>
+        internal static void Cancel(this Exwg pm)
+            => pm.Ts.Cancel(false);
+        /// <summary>
+        /// A cancelled token also resets B4 to Qtd.H, the text Qsso shows when checks are turned
+        /// off.
+        /// </summary>
+        internal static bool IsCancel(this Exwg pm)
+        {
+            if (pm.Ts.IsCancel())
+            {
+                pm.B4.Text = Qtd.H;
+                return true;
+            }
+            return false;
+        }
+        /// <summary>
+        /// 延时令牌延时
+        /// </summary>
+        /// <param name="pm"></param>
+        /// <param name="ms"></param>
+        /// <returns></returns>
+        internal static async Task Delay(this Exwg pm, int ms)
+        {
+            // Cancellation ends the wait early and is swallowed, so callers must check IsCancel
+            // afterwards to stop.
+            try
+            {
+                await Task.Delay(ms, pm.Ts.Token);
+            }
+            catch (TaskCanceledException)
+            {
+            }
+        }
+        /// <summary>
+        /// wv的tag
+        /// </summary>
+        internal static Iojc TagGet(this WebView2 wv)
+        {
+            // The Tag is created on first access and then reused. A Tag holding any other type is
+            // replaced.
+            if (wv.Tag is Iojc v1)
+            {
+                return v1;
+            }
+            Iojc v1n = new Iojc();
+            wv.Tag = v1n;
+            return v1n;
+        }
+        internal static void TagSet(this WebView2 wv, Action<Iojc> act)
+        {
+            // act changes the shared instance stored in Tag, so the change persists.
+            Iojc v1 = wv.TagGet();
+            act.Invoke(v1);
+        }
+
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace Main
+{
+    internal class Lvve
+    {
+        /// <summary>
+        /// Cache for Xiep.Sa. It holds the array handed to callers.
+        /// </summary>
+        internal static int[] Im { get; set; }
+    }
+}

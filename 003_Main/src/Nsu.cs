@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using Tool.Handler;
+using Tool.Models;
+
+namespace Main
+{
+    class Nsu
+    {
+        internal void A()
+        {
+            // The callback acts only on 1, showing a popup, and ignores every other value.
+            Wst.Rc(new Action<int>((int p) =>
+            {
+                if(p!=1) return;
+                Oet.Popup(Srs.Jo);
+            }));
+        }
+    }
+}

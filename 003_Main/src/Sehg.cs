@@ -1,0 +1,12 @@
+using ZalmenexUtility;
+
+namespace Main
+{
+	internal class Sehg
+	{
+		/// <summary>
+		/// Once Kanji.M0 is set, it is returned and T is not called again.
+		/// </summary>
+		internal static string I => Kanji.M0 ?? (Kanji.M0 = new Qqwg().Pn().T(81, 23));
+	}
+}
