@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+namespace Main
+{
+    internal static class Program
+    {
+        [STAThread]
+        internal static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Tnlh());
+        }
+    }
+}
