@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using Tool.Models;
 
 namespace Tool.Common

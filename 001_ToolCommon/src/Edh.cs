@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using System;
 using Tool.Models;
 

@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using MassTransit;
 using System;
 using System.Collections.Generic;

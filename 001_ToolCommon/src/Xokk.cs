@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;

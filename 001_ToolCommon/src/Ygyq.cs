@@ -1,5 +1,5 @@
-using ZalmenexRestSharp;
-using ZalmenexUtility;
+using DwrRestSharp;
+using DwrUtility;
 using RestSharp;
 using System;
 using System.Threading;
@@ -47,12 +47,12 @@ namespace Tool.Common
         internal static async Task<RestResponse> B2(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, CancellationTokenSource ct)
         {
             RestResponse rs = await func.Invoke();
-            ZalmenexUtility.FileTypeModel file = rs.GetFileType(url, true);
+            DwrUtility.FileTypeModel file = rs.GetFileType(url, true);
             // Only HTML, CSS or XML responses are checked. Anything else is returned as first
             // fetched.
-            if (file.FileType != ZalmenexUtility.FileTypeEnum.Html
-                && file.FileType != ZalmenexUtility.FileTypeEnum.Css
-                && file.FileType != ZalmenexUtility.FileTypeEnum.Xml)
+            if (file.FileType != DwrUtility.FileTypeEnum.Html
+                && file.FileType != DwrUtility.FileTypeEnum.Css
+                && file.FileType != DwrUtility.FileTypeEnum.Xml)
             {
                 return rs;
             }

@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 using HtmlAgilityPack;
 using System.Collections.Generic;
 using Tool.Models;

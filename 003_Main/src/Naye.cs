@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using ZalmenexUtility;
+using DwrUtility;
 
 namespace Main
 {

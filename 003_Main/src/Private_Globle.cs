@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Common;
+using Tool.Common;
 using DwrUtility;
-using Models;
+using Tool.Models;
 using Main;
 
 namespace Main

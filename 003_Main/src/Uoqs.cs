@@ -1,4 +1,4 @@
-using ZalmenexUtility;
+using DwrUtility;
 
 namespace Main
 {

@@ -1,6 +1,6 @@
 using DwrUtility;
-using Handler;
-using Models;
+using Tool.Handler;
+using Tool.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
