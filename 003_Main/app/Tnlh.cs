@@ -3,8 +3,10 @@ using System.Windows.Forms;
 
 namespace Main
 {
-    /// <summary>主窗口：菜单、站点向导面板和工具面板。</summary>
-    internal class Tnlh : Form
+    /// <summary>
+    /// 主窗口：菜单、站点向导面板和工具面板。各部分在自己的文件里实现下面的分部方法。
+    /// </summary>
+    internal partial class Tnlh : Form
     {
         internal readonly MenuStrip Mn = new MenuStrip();
         internal readonly Panel Pn = new Panel { Dock = DockStyle.Fill };
@@ -17,6 +19,24 @@ namespace Main
             Controls.Add(Pn);
             Controls.Add(Mn);
             MainMenuStrip = Mn;
+            InitWizard();
+            InitTools();
+            Load += (s, e) => InitHooks();
+        }
+
+        /// <summary>站点向导（第一页、采集页、下载页）。</summary>
+        partial void InitWizard();
+        /// <summary>工具面板的菜单。</summary>
+        partial void InitTools();
+        /// <summary>启动钩子（升级检查、菜单显示等）。</summary>
+        partial void InitHooks();
+
+        /// <summary>在面板中显示一个页面（向导页或工具面板）。</summary>
+        internal void Show(Control page)
+        {
+            Pn.Controls.Clear();
+            page.Dock = DockStyle.Fill;
+            Pn.Controls.Add(page);
         }
     }
 }
