@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 
 namespace DwrUtility
 {
@@ -85,7 +84,7 @@ namespace DwrUtility
         public static IEnumerable<string> GetFiles(string dir, string pattern, SearchOption o) =>
             Directory.Exists(dir) ? Directory.GetFiles(dir, pattern, o) : new string[0];
 
-        /// <summary>Files in the order of the Windows shell: runs of digits compare by value, the rest case-insensitively.</summary>
+        /// <summary>Files in the order of the Windows shell: runs of digits compare by value, other characters one by one, case-insensitively.</summary>
         public static List<string> GetFilesSortByWindowsName(string dir, string pattern, SearchOption o)
         {
             var l = GetFiles(dir, pattern, o).ToList();
@@ -93,28 +92,28 @@ namespace DwrUtility
             return l;
         }
 
-        private static readonly Regex Parts = new Regex(@"\d+|\D+");
-
         private static int Cmp(string a, string b)
         {
-            var x = Parts.Matches(a);
-            var y = Parts.Matches(b);
-            for (int i = 0; i < x.Count && i < y.Count; i++)
+            int i = 0, j = 0;
+            while (i < a.Length && j < b.Length)
             {
-                string p = x[i].Value, q = y[i].Value;
-                int c;
-                if (char.IsDigit(p[0]) && char.IsDigit(q[0]))
+                if (char.IsDigit(a[i]) && char.IsDigit(b[j]))
                 {
-                    string u = p.TrimStart('0'), v = q.TrimStart('0');
-                    c = u.Length != v.Length ? u.Length.CompareTo(v.Length) : string.CompareOrdinal(u, v);
+                    int si = i, sj = j;
+                    while (i < a.Length && char.IsDigit(a[i])) i++;
+                    while (j < b.Length && char.IsDigit(b[j])) j++;
+                    string u = a.Substring(si, i - si).TrimStart('0'), v = b.Substring(sj, j - sj).TrimStart('0');
+                    int c = u.Length != v.Length ? u.Length.CompareTo(v.Length) : string.CompareOrdinal(u, v);
+                    if (c != 0) return c;
                 }
                 else
                 {
-                    c = string.Compare(p, q, StringComparison.OrdinalIgnoreCase);
+                    int c = char.ToUpperInvariant(a[i]).CompareTo(char.ToUpperInvariant(b[j]));
+                    if (c != 0) return c;
+                    i++; j++;
                 }
-                if (c != 0) return c;
             }
-            return x.Count.CompareTo(y.Count);
+            return (a.Length - i).CompareTo(b.Length - j);
         }
 
         public static void DeleteFiles(string[] files)

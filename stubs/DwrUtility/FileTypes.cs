@@ -99,7 +99,8 @@ namespace DwrUtility.Https
 
         /// <summary>
         /// Type and extension (with its dot) of a response: from the Content-Type, else from the file name hint or
-        /// the URL; with sniff set, an HTML or XML start of content counts too. Null when nothing tells.
+        /// the URL; with sniff set, an HTML or XML start of content counts too. When nothing tells: Unknown (100)
+        /// with an empty extension, which Bpij treats as it treats null and Mwkm reads without a null check.
         /// </summary>
         public static FileTypeModel GetFileType(string url, string contentType, string content, Func<string> fileNameHint, bool sniff)
         {
@@ -128,7 +129,7 @@ namespace DwrUtility.Https
                 if (c.IsStartsWith("<!doctype html") || c.IsStartsWith("<html")) return new FileTypeModel { FileType = FileTypeEnum.Html, Ext = ".html" };
                 if (c.IsStartsWith("<?xml")) return new FileTypeModel { FileType = FileTypeEnum.Xml, Ext = ".xml" };
             }
-            return null;
+            return new FileTypeModel { FileType = FileTypeEnum.Unknown, Ext = string.Empty };
         }
 
         /// <summary>File name of a Content-Disposition value (filename* first, then filename).</summary>

@@ -73,14 +73,13 @@ namespace DwrRestSharp
 
     public static class RestResponseExt
     {
-        /// <summary>File type of a response from its Content-Type, Content-Disposition, URL and content; Unknown (100) when none tells.</summary>
+        /// <summary>File type of a response from its Content-Type, Content-Disposition, URL and content.</summary>
         public static FileTypeModel GetFileType(this RestResponse r, string url, bool sniff)
         {
             string cd = (r.ContentHeaders ?? Enumerable.Empty<HeaderParameter>()).Concat(r.Headers ?? Enumerable.Empty<HeaderParameter>())
                 .FirstOrDefault(h => h.Name.IsEquals("Content-Disposition"))?.Value;
             return HttpFileTypeUtility.GetFileType(url, r.ContentType, r.Content,
-                () => HttpFileTypeUtility.GetFileNameByContentDisposition(cd, out string n) ? n : null, sniff)
-                ?? new FileTypeModel { FileType = FileTypeEnum.Unknown, Ext = string.Empty };
+                () => HttpFileTypeUtility.GetFileNameByContentDisposition(cd, out string n) ? n : null, sniff);
         }
     }
 }
