@@ -145,7 +145,9 @@ namespace DwrUtility
 
         private static DESCryptoServiceProvider Des(string key)
         {
-            var k = Encoding.UTF8.GetBytes((key ?? string.Empty).PadRight(8, '0').Substring(0, 8));
+            var k = new byte[8];
+            var b = Encoding.UTF8.GetBytes(key ?? string.Empty);
+            Array.Copy(b, k, Math.Min(8, b.Length));
             return new DESCryptoServiceProvider { Key = k, IV = k };
         }
 
