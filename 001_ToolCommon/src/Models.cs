@@ -1,0 +1,198 @@
+using System;
+using System.IO;
+using Tool.Common;
+
+namespace Tool.Models
+{
+    /// <summary>
+    /// 全局标志
+    /// </summary>
+    internal static class Gv
+    {
+        /// <summary>
+        /// 已授权（只由授权流程设置）
+        /// </summary>
+        internal static bool A19 { get; set; }
+        /// <summary>
+        /// 当前站点的数据目录
+        /// </summary>
+        internal static string Dr { get; set; } = "";
+    }
+
+    /// <summary>
+    /// 站点类型
+    /// </summary>
+    internal enum De
+    {
+        One = 0,
+        W = 1,
+        Y = 2,
+        Ceb = 3,
+        Sls = 4,
+        Sie = 5,
+        Gpmt = 6,
+        Mqbb = 7,
+        Oymw = 8,
+        Ez = 9,
+        Wjk = 10,
+        Wjj = 11,
+        Wjg = 12,
+        Wjh = 13,
+        Wjd = 14,
+        WjhWp = 15,
+        Wjn = 16,
+        Wjl = 17,
+        Wjs = 18,
+        Wjt = 19,
+        WjAj = 20,
+        WjBg = 21,
+    }
+
+    /// <summary>
+    /// 请求方法：0 其它，1 GET，2 POST
+    /// </summary>
+    internal enum Mth
+    {
+        Get = 1,
+        Post = 2,
+        Bbn1 = 1,
+        Bbn2 = 2,
+        S = 1,
+    }
+
+    /// <summary>
+    /// 日志
+    /// </summary>
+    internal static class Loh
+    {
+        private static readonly object L = new();
+
+        /// <summary>
+        /// 追加一行到数据目录下的日志文件
+        /// </summary>
+        internal static void Log(string msg, Exception? ex = null)
+        {
+            lock (L)
+            {
+                Directory.CreateDirectory(E.D5);
+                File.AppendAllText(Path.Combine(E.D5, "log.txt"), $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} {msg}{(ex == null ? "" : Environment.NewLine + ex)}{Environment.NewLine}");
+            }
+        }
+    }
+
+    /// <summary>
+    /// 进度输出
+    /// </summary>
+    internal class Rpt
+    {
+        internal Action<string>? A { get; set; }
+    }
+}
+
+namespace Tool.Models
+{
+    /// <summary>
+    /// 生成站点的设置
+    /// </summary>
+    internal class Ttdw
+    {
+        internal Ttdw()
+        {
+        }
+
+        /// <summary>
+        /// 只用默认值（b 为完整性检查的结果，默认值与它无关）
+        /// </summary>
+        internal Ttdw(bool b)
+        {
+        }
+
+        /// <summary>robots.txt 处理方式 0–6</summary>
+        public int A9 { get; set; }
+        /// <summary>logo.svg 处理方式</summary>
+        public int A14 { get; set; }
+        /// <summary>sitemap.xml 处理方式</summary>
+        public int A15 { get; set; }
+        /// <summary>favicon.ico 处理方式</summary>
+        public int A16 { get; set; }
+        /// <summary>index.html 处理方式</summary>
+        public int A17 { get; set; }
+        /// <summary>index.htm 处理方式</summary>
+        public int A18 { get; set; }
+        /// <summary>站点首页在固定目录时整理页面位置</summary>
+        public bool B3 { get; set; }
+        /// <summary>内容替换规则（JSON）</summary>
+        public string? C13 { get; set; }
+        /// <summary>随机子目录：关键字文件</summary>
+        public string? D1 { get; set; }
+        /// <summary>随机子目录：目录片段文件</summary>
+        public string? D2 { get; set; }
+        /// <summary>随机子目录：最多几段</summary>
+        public int D3 { get; set; }
+        /// <summary>TDK 开启</summary>
+        public bool E20 { get; set; }
+        /// <summary>标题</summary>
+        public string? E21 { get; set; }
+        /// <summary>关键词</summary>
+        public string? E22 { get; set; }
+        /// <summary>描述</summary>
+        public string? E23 { get; set; }
+        /// <summary>对 TDK 文字做转换</summary>
+        public bool E24 { get; set; }
+        /// <summary>0 不强制，1 强制，2 全部覆盖</summary>
+        public int E29 { get; set; }
+        /// <summary>插入代码开启</summary>
+        public bool E30 { get; set; }
+        public string? E31 { get; set; }
+        public string? E32 { get; set; }
+        public string? E33 { get; set; }
+        public string? E34 { get; set; }
+        public string? E35 { get; set; }
+        public string? E36 { get; set; }
+        public string? E37 { get; set; }
+        /// <summary>内链追加开启</summary>
+        public bool E40 { get; set; }
+        /// <summary>内链方式（Lcx）</summary>
+        public int E41 { get; set; }
+        /// <summary>内链的基础地址</summary>
+        public string? E42 { get; set; }
+        /// <summary>TDK 方式 0/1/2</summary>
+        public int E43 { get; set; }
+        /// <summary>插入方式</summary>
+        public int E44 { get; set; }
+        /// <summary>要换成第一个关键词的词</summary>
+        public string? E45 { get; set; }
+        /// <summary>页面网址白名单（正则，每行一个）</summary>
+        public string? J9 { get; set; }
+        /// <summary>重试开启</summary>
+        public bool N3 { get; set; }
+        /// <summary>失败标志文字</summary>
+        public string? N4 { get; set; }
+        /// <summary>等待秒数</summary>
+        public int N5 { get; set; }
+        /// <summary>重试次数</summary>
+        public int N6 { get; set; }
+        /// <summary>外链属性开启</summary>
+        public bool R10 { get; set; }
+        public bool R11 { get; set; }
+        public bool R12 { get; set; }
+        public bool R13 { get; set; }
+        /// <summary>强制时间戳</summary>
+        public bool U1 { get; set; }
+    }
+
+    internal static class Osn
+    {
+        internal const char Tx = ' ';
+    }
+
+    internal static class Nlc
+    {
+        internal const char H = '.';
+    }
+
+    internal static class Ver
+    {
+        internal const char K = '\n';
+    }
+}
