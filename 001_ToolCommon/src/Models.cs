@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
+using DwrUtility;
 using Tool.Common;
 
 namespace Tool.Models
@@ -179,6 +182,8 @@ namespace Tool.Models
         public bool R13 { get; set; }
         /// <summary>强制时间戳</summary>
         public bool U1 { get; set; }
+        /// <summary>按网址的规则</summary>
+        public List<Tdm>? Tds { get; set; }
     }
 
     internal static class Osn
@@ -194,5 +199,150 @@ namespace Tool.Models
     internal static class Ver
     {
         internal const char K = '\n';
+    }
+}
+
+namespace Tool.Models
+{
+    /// <summary>
+    /// 内链方式：A 跳过首页
+    /// </summary>
+    internal enum Lcx
+    {
+        A = 0,
+        B = 1,
+    }
+
+    /// <summary>
+    /// 一组标题、关键词、描述
+    /// </summary>
+    internal class Mkn
+    {
+        internal string A { get; set; } = "";
+        internal string B { get; set; } = "";
+        internal string C { get; set; } = "";
+    }
+
+    /// <summary>
+    /// 插入代码的七个位置 A–G
+    /// </summary>
+    internal class Ccm
+    {
+        internal string? A { get; set; }
+        internal string? B { get; set; }
+        internal string? C { get; set; }
+        internal string? D { get; set; }
+        internal string? E { get; set; }
+        internal string? F { get; set; }
+        internal string? G { get; set; }
+    }
+
+    /// <summary>
+    /// 按网址的规则：K 网址中含有的文字；U 内链基础地址；Hd/Bd 头部、正文插入代码
+    /// </summary>
+    internal class Tdm
+    {
+        public string? K { get; set; }
+        public string? U { get; set; }
+        public string? Hd { get; set; }
+        public string? Bd { get; set; }
+    }
+
+    /// <summary>
+    /// 随机子目录的运行数据
+    /// </summary>
+    internal class Rim
+    {
+        internal bool A { get; set; }
+        internal List<KeyValue>? B { get; set; }
+        internal List<string>? C { get; set; }
+        internal int D { get; set; }
+    }
+
+    /// <summary>
+    /// 编译好的替换规则
+    /// </summary>
+    internal class D4R
+    {
+        internal Regex Reg { get; set; } = null!;
+        internal string Res { get; set; } = "";
+    }
+
+    /// <summary>
+    /// 替换规则（JSON）：A 正则，B 类别，C 替换文字
+    /// </summary>
+    internal class Rlm
+    {
+        public string A { get; set; } = "";
+        public int B { get; set; }
+        public string C { get; set; } = "";
+    }
+
+    /// <summary>
+    /// 已绑定的预览站点：D 目录，U 地址，Dm 方式
+    /// </summary>
+    internal class Wsm
+    {
+        internal string D { get; set; } = "";
+        internal string U { get; set; } = "";
+        internal int Dm { get; set; }
+    }
+
+    /// <summary>
+    /// 共用监听里的一个站点
+    /// </summary>
+    internal class Wsb
+    {
+        internal string Dir { get; set; } = "";
+        internal Dictionary<string, string> Ps { get; set; } = new();
+        internal Dictionary<string, string> Ls { get; set; } = new();
+    }
+
+    /// <summary>
+    /// 站点规则文件：A 改写与目录首页，B 文件不存在时的转向
+    /// </summary>
+    internal class Pxza
+    {
+        public Dictionary<string, string>? A { get; set; }
+        public Dictionary<string, string>? B { get; set; }
+    }
+
+    /// <summary>
+    /// 一个记录下来的动态请求
+    /// </summary>
+    internal class Ipxfq
+    {
+        /// <summary>应答文件的格式，{0} 为请求的 MD5，以 / 开头</summary>
+        internal string A { get; set; } = "";
+        /// <summary>默认应答文件</summary>
+        internal string B { get; set; } = "";
+        /// <summary>内容类型</summary>
+        internal string? C { get; set; }
+        /// <summary>MD5 → 状态码（键 "" 为所有请求共用）</summary>
+        internal Dictionary<string, int>? D { get; set; }
+        /// <summary>MD5 → 转向地址</summary>
+        internal Dictionary<string, string>? E { get; set; }
+        /// <summary>MD5 → 应答文件</summary>
+        internal Dictionary<string, string>? F { get; set; }
+        /// <summary>算 MD5 前从查询串去掉的部分</summary>
+        internal Regex? H { get; set; }
+        /// <summary>算 MD5 前从请求体去掉的部分</summary>
+        internal Regex? I { get; set; }
+    }
+
+    /// <summary>
+    /// 下载得到的一个对象（页面、图片、样式等）
+    /// </summary>
+    internal interface IOb
+    {
+        string ObjectUrl { get; }
+        string Md5Value { get; set; }
+        string FileName { get; set; }
+        string FilePath { get; set; }
+        string FileExtensionName { get; set; }
+        string TempFilePath { get; set; }
+        string TempFileName { get; set; }
+        bool Qy { get; set; }
+        int LinkFrom { get; }
     }
 }
