@@ -1,0 +1,194 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Threading;
+using LiteDB;
+using Tool.Common;
+
+namespace Tool.Models
+{
+    /// <summary>
+    /// 生成站点时要命名的一条记录：网址、临时文件、校验值、目录（以 / 结尾）、文件名、扩展名（带点）
+    /// </summary>
+    internal interface IOb
+    {
+        string ObjectUrl { get; }
+        string Md5Value { get; set; }
+        string FileName { get; set; }
+        string FilePath { get; set; }
+        string FileExtensionName { get; set; }
+        string TempFilePath { get; set; }
+        string TempFileName { get; set; }
+        /// <summary>
+        /// 网址的查询串要区分（同一地址不同查询串内容不同）
+        /// </summary>
+        bool Qy { get; set; }
+        /// <summary>
+        /// 来源，20 的不参与相同内容合并
+        /// </summary>
+        int LinkFrom { get; }
+    }
+
+    /// <summary>
+    /// 命名表记录的公共字段
+    /// </summary>
+    internal abstract class Ob : IOb
+    {
+        [BsonId] public int _id { get; set; }
+        public string ObjectUrl { get; set; }
+        public string Md5Value { get; set; }
+        public string FileName { get; set; }
+        public string FilePath { get; set; }
+        public string FileExtensionName { get; set; }
+        public string TempFilePath { get; set; }
+        public string TempFileName { get; set; }
+        public bool Qy { get; set; }
+        public int LinkFrom { get; set; }
+    }
+
+    /// <summary>
+    /// 网页
+    /// </summary>
+    internal class D6 : Ob
+    {
+    }
+
+    /// <summary>
+    /// 自定义类型 2 的文件（图片）
+    /// </summary>
+    internal class D13 : Ob
+    {
+        public int FileCustomType { get; set; }
+    }
+
+    /// <summary>
+    /// 样式表
+    /// </summary>
+    internal class D15 : Ob
+    {
+    }
+
+    /// <summary>
+    /// 自定义类型 8 的文件
+    /// </summary>
+    internal class D19 : Ob
+    {
+        public int FileCustomType { get; set; }
+    }
+
+    /// <summary>
+    /// 下载到的全部文件（网页也在内）
+    /// </summary>
+    internal class D20 : Ob
+    {
+    }
+
+    /// <summary>
+    /// 缓存：网址对应的临时文件
+    /// </summary>
+    internal class D33
+    {
+        [BsonId] public int _id { get; set; }
+        public Tem TypeEnum { get; set; }
+        public string Url { get; set; }
+        public string TempPathName { get; set; }
+        public string TempFileName { get; set; }
+    }
+
+    /// <summary>
+    /// 记录的类型
+    /// </summary>
+    internal enum Tem
+    {
+        [Description("网页")]
+        Atqn = 1,
+        [Description("图片")]
+        Taj = 2,
+        [Description("文件")]
+        Smrd = 3,
+        [Description("样式")]
+        Sljk = 4,
+        [Description("其它文件")]
+        Smqd = 5,
+    }
+
+    /// <summary>
+    /// 命名过程的上下文：进度输出和已用的目录名
+    /// </summary>
+    internal class Avfy
+    {
+        internal Rpt Rpt { get; set; }
+        internal HashSet<string> Ds { get; } = new HashSet<string>(Scof.DictSc);
+    }
+
+    /// <summary>
+    /// 取消
+    /// </summary>
+    internal class Cts : CancellationTokenSource
+    {
+    }
+
+    /// <summary>
+    /// 记录和它网址的查询串
+    /// </summary>
+    internal class Wrbo<T>
+    {
+        internal string A { get; set; }
+        internal T M { get; set; }
+    }
+
+    /// <summary>
+    /// 命名表（D6、D13、D15、D19、D20），放在当前站点目录下的一个库文件里
+    /// </summary>
+    internal class DuDa
+    {
+        /// <summary>
+        /// 库文件：当前站点目录（Gv.Dr）下的 du.db
+        /// </summary>
+        internal static string Db => System.IO.Path.Combine(Gv.Dr, "du.db");
+
+        internal List<T> GetList<T>()
+        {
+            using var db = new LiteDatabase(Db);
+            return new List<T>(db.GetCollection<T>().FindAll());
+        }
+
+        internal int Updates<T>(List<T> ls)
+        {
+            using var db = new LiteDatabase(Db);
+            return db.GetCollection<T>().Update(ls);
+        }
+
+        internal int Upserts<T>(List<T> ls)
+        {
+            using var db = new LiteDatabase(Db);
+            return db.GetCollection<T>().Upsert(ls);
+        }
+    }
+
+    /// <summary>
+    /// 缓存表（D33），与命名表同一个库文件
+    /// </summary>
+    internal class DmDa
+    {
+        internal List<D33> GetListByTypeEnum(Tem te)
+        {
+            using var db = new LiteDatabase(DuDa.Db);
+            return new List<D33>(db.GetCollection<D33>().Find(x => x.TypeEnum == te));
+        }
+    }
+}
+
+namespace Tool.Models
+{
+    internal static class Ck
+    {
+        /// <summary>图片默认扩展名</summary>
+        internal const string Ey = ".jpg";
+        /// <summary>样式默认扩展名</summary>
+        internal const string Ce = ".css";
+        internal const string Nq = ".js";
+        internal const string Rd = "文件";
+        internal const string Qw = "正在缩短";
+        internal const string Na = "的过长路径";
+    }
+}

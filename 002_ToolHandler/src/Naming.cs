@@ -1,0 +1,149 @@
+namespace Tool.Handler
+{
+    using DwrUtility;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Tool.Common;
+    using Tool.Models;
+
+    /// <summary>
+    /// 取消检查
+    /// </summary>
+    internal static class Ucxt
+    {
+        internal static bool Cc(Cts cts)
+        {
+            return cts != null && cts.IsCancellationRequested;
+        }
+    }
+
+    /// <summary>
+    /// 网址的查询串
+    /// </summary>
+    internal static class Kahf
+    {
+        /// <summary>
+        /// 有查询串时 key 为去掉查询串的网址，part 为查询串（不含 ?），返回 true
+        /// </summary>
+        internal static bool B(string url, ref string key, ref string part)
+        {
+            int i = url == null ? -1 : url.IndexOf('?');
+            if (i < 0)
+            {
+                return false;
+            }
+            key = url.Substring(0, i);
+            part = url.Substring(i + 1);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// 按网址给各类记录定目录和文件名
+    /// </summary>
+    internal static class Gpc
+    {
+        internal static void A(D6 p, Avfy pm) => S(p, Fns.Idn);
+
+        internal static void E(D13 p, Avfy pm) => S(p, "");
+
+        internal static void F(D19 p, Avfy pm) => S(p, "");
+
+        internal static void G(D15 p, Avfy pm) => S(p, "");
+
+        internal static void H(D20 p, Avfy pm) => S(p, "");
+
+        /// <summary>
+        /// 已有目录和文件名的记录不变（网页的 D20 记录已由 Xjdw 命名）。否则目录为网址路径（以 / 结尾），
+        /// 文件名为最后一段去掉扩展名，空时用 dn；查询串要区分时文件名后接 _ 和查询串
+        /// </summary>
+        private static void S(IOb p, string dn)
+        {
+            if (!p.FilePath.IsWhiteSpace() && !p.FileName.IsWhiteSpace())
+            {
+                return;
+            }
+            string key = null, q = null;
+            bool hq = Kahf.B(p.ObjectUrl, ref key, ref q);
+            Uri u = (hq ? key : p.ObjectUrl).ToUri();
+            string path = u == null ? Bcg.Cc : Uri.UnescapeDataString(u.AbsolutePath);
+            int i = path.LastIndexOf('/');
+            string n = path.Substring(i + 1);
+            int d = n.LastIndexOf('.');
+            n = d > 0 ? n.Substring(0, d) : n;
+            p.FilePath = path.Substring(0, i + 1);
+            p.FileName = (n.IsWhiteSpace() ? dn : n) + (p.Qy && hq ? "_" + q : "");
+        }
+    }
+
+    /// <summary>
+    /// 文件名清理
+    /// </summary>
+    internal static class Obc
+    {
+        internal static string Rsc(string s) => DownloadPathHelper.RemoveInvalidChars(s);
+    }
+
+    /// <summary>
+    /// 重名检查
+    /// </summary>
+    internal static class Bzys
+    {
+        /// <summary>
+        /// 同一目录下同名（含扩展名）而内容不同的记录：目录 → 文件名 → 记录；set 为所有已用的完整名
+        /// </summary>
+        internal static Dictionary<string, Dictionary<string, List<T>>> Gd<T>(List<T> urls, out HashSet<string> set) where T : IOb
+        {
+            set = new HashSet<string>(Scof.DictSc);
+            var d = new Dictionary<string, Dictionary<string, List<T>>>(Scof.DictSc);
+            foreach (var g in urls.Where(p => !p.FileName.IsWhiteSpace()).GroupBy(p => string.Format(Gfo.I9, p.FilePath, p.FileName, p.FileExtensionName), Scof.DictSc))
+            {
+                set.Add(g.Key);
+                if (g.Select(p => p.Md5Value ?? "").Distinct().Count() <= 1)
+                {
+                    continue;
+                }
+                T f = g.First();
+                if (!d.TryGetValue(f.FilePath ?? "", out var n))
+                {
+                    d.Add(f.FilePath ?? "", n = new Dictionary<string, List<T>>(Scof.DictSc));
+                }
+                n.Add(string.Format(Ius.A, f.FileName, f.FileExtensionName), g.ToList());
+            }
+            return d;
+        }
+    }
+
+    /// <summary>
+    /// 完整版本的检查：返回 15 项
+    /// </summary>
+    internal static class Ywll
+    {
+        internal static string[] A() => Enumerable.Repeat(string.Empty, 15).ToArray();
+    }
+
+    /// <summary>
+    /// 扩展名是否并入文件名（否：扩展名单独保存）
+    /// </summary>
+    internal static class Dyzx
+    {
+        internal static bool A() => false;
+    }
+
+    /// <summary>
+    /// 路径模式（与 Tz.Sk、Tz.Ka 比较）
+    /// </summary>
+    internal static class Nv
+    {
+        internal static string A1 { get; set; } = "";
+    }
+
+    /// <summary>
+    /// 授权字符串：空为未授权
+    /// </summary>
+    internal static class Knc
+    {
+        internal const string B = "";
+    }
+}
