@@ -7,28 +7,6 @@ using Tool.Common;
 namespace Tool.Models
 {
     /// <summary>
-    /// 生成站点时要命名的一条记录：网址、临时文件、校验值、目录（以 / 结尾）、文件名、扩展名（带点）
-    /// </summary>
-    internal interface IOb
-    {
-        string ObjectUrl { get; }
-        string Md5Value { get; set; }
-        string FileName { get; set; }
-        string FilePath { get; set; }
-        string FileExtensionName { get; set; }
-        string TempFilePath { get; set; }
-        string TempFileName { get; set; }
-        /// <summary>
-        /// 网址的查询串要区分（同一地址不同查询串内容不同）
-        /// </summary>
-        bool Qy { get; set; }
-        /// <summary>
-        /// 来源，20 的不参与相同内容合并
-        /// </summary>
-        int LinkFrom { get; }
-    }
-
-    /// <summary>
     /// 命名表记录的公共字段
     /// </summary>
     internal abstract class Ob : IOb

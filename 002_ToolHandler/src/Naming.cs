@@ -91,7 +91,8 @@ namespace Tool.Handler
     internal static class Bzys
     {
         /// <summary>
-        /// 同一目录下同名（含扩展名）而内容不同的记录：目录 → 文件名 → 记录；set 为所有已用的完整名
+        /// 同一目录下同名（含扩展名）而内容不同的记录：目录 → 文件名 → 第一条和内容与它不同的记录
+        /// （与第一条内容相同的仍用这个名字）；set 为所有已用的完整名
         /// </summary>
         internal static Dictionary<string, Dictionary<string, List<T>>> Gd<T>(List<T> urls, out HashSet<string> set) where T : IOb
         {
@@ -105,11 +106,12 @@ namespace Tool.Handler
                     continue;
                 }
                 T f = g.First();
+                var ls = g.Where(p => p.Equals(f) || (p.Md5Value ?? "") != (f.Md5Value ?? "")).ToList();
                 if (!d.TryGetValue(f.FilePath ?? "", out var n))
                 {
                     d.Add(f.FilePath ?? "", n = new Dictionary<string, List<T>>(Scof.DictSc));
                 }
-                n.Add(string.Format(Ius.A, f.FileName, f.FileExtensionName), g.ToList());
+                n.Add(string.Format(Ius.A, f.FileName, f.FileExtensionName), ls);
             }
             return d;
         }

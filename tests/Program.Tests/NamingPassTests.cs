@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LiteDB;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class NamingPassTests
+    {
+        // Pages: (url, content). The trial limit may drop the second half of the D6 rows, so the
+        // checks read the first page from D6 and the others from D20, which gets every page's name
+        // (copied before the first page is renamed to the index).
+        private static readonly (string u, string c)[] Pages =
+        {
+            ("http://localhost/home.php", "home"),
+            ("http://localhost/about.html", "about"),
+            ("http://localhost/about-us.html", "about"),
+            ("http://localhost/a.php", "a1"),
+            ("http://localhost/a.html", "a2"),
+            ("http://localhost/list.php?p=1", "list1"),
+            ("http://localhost/list.php?p=2", "list2"),
+        };
+
+        [Fact]
+        public void PassNamesIndexCollapsesCopiesAndKeepsNamesApart()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            E.D5 = Path.Combine(root, "data");
+            Gv.Dr = Path.Combine(root, "site");
+            E.G9 = De.Gpmt;
+            Ind.C.B3 = true;
+            Directory.CreateDirectory(Path.Combine(E.D5, "t"));
+            Directory.CreateDirectory(Gv.Dr);
+            try
+            {
+                using (var db = new LiteDatabase(DuDa.Db))
+                {
+                    for (int i = 0; i < Pages.Length; i++)
+                    {
+                        File.WriteAllText(Path.Combine(E.D5, "t", i + ".bin"), Pages[i].c);
+                        bool qy = Pages[i].u.Contains("?");
+                        db.GetCollection<D6>().Insert(new D6 { ObjectUrl = Pages[i].u, Qy = qy });
+                        db.GetCollection<D20>().Insert(new D20 { ObjectUrl = Pages[i].u, Qy = qy, TempFilePath = "t", TempFileName = i + ".bin", FileExtensionName = ".html" });
+                    }
+                }
+                var pm = new Avfy { Rpt = new Rpt() };
+                var cts = new Cts();
+                Assert.True(Xjdw.A(pm, cts));
+                Assert.True(Uquu.A(pm, cts) && Vold.A(pm, cts) && Tsba.A(pm, cts) && Uije.A(pm, cts));
+
+                var da = new DuDa();
+                D6 first = da.GetList<D6>()[0];
+                Assert.Equal(("/", "index"), (first.FilePath, first.FileName));
+                Dictionary<string, string> name = da.GetList<D20>().ToDictionary(p => p.ObjectUrl, p => p.FilePath + p.FileName + p.FileExtensionName);
+                Assert.Equal(name[Pages[1].u], name[Pages[2].u]);
+                Assert.NotEqual(name[Pages[3].u], name[Pages[4].u]);
+                Assert.NotEqual(name[Pages[5].u], name[Pages[6].u]);
+                Assert.Equal(Pages.Length - 1, name.Values.Distinct(StringComparer.OrdinalIgnoreCase).Count());
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
