@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using LiteDB;
+
+namespace Main
+{
+    /// <summary>站点数据库的公共部分：每次调用打开自己的库文件，用完即关。</summary>
+    internal abstract class Ddb<T>
+    {
+        private readonly string P;
+
+        protected Ddb(string path) { P = path; }
+
+        protected LiteDatabase Op()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(P)));
+            return new LiteDatabase(P);
+        }
+
+        internal List<T> GetList()
+        {
+            using var db = Op();
+            return db.GetCollection<T>().FindAll().ToList();
+        }
+
+        internal List<T> GetList(Expression<Func<T, bool>> p)
+        {
+            using var db = Op();
+            return db.GetCollection<T>().Find(p).ToList();
+        }
+
+        internal bool Add(T m)
+        {
+            using var db = Op();
+            return !db.GetCollection<T>().Insert(m).IsNull;
+        }
+
+        internal int Add(List<T> ls)
+        {
+            using var db = Op();
+            return db.GetCollection<T>().InsertBulk(ls);
+        }
+
+        internal bool Update(T m)
+        {
+            using var db = Op();
+            return db.GetCollection<T>().Update(m);
+        }
+
+        internal bool Upsert(T m)
+        {
+            using var db = Op();
+            db.GetCollection<T>().Upsert(m);
+            return true;
+        }
+
+        internal bool Delete(int id)
+        {
+            using var db = Op();
+            return db.GetCollection<T>().Delete(id);
+        }
+
+        internal bool SetIndex<K>(Expression<Func<T, K>> k, bool unique)
+        {
+            using var db = Op();
+            return db.GetCollection<T>().EnsureIndex(k, unique);
+        }
+    }
+
+    /// <summary>采集到的资源（Eset）。</summary>
+    internal class VdDa : Ddb<Eset> { internal VdDa(string dr) : base(string.Format(Wzqp.Xw, dr)) { } }
+
+    /// <summary>站点的浏览配置（Fpph）。</summary>
+    internal class VcDa : Ddb<Fpph> { internal VcDa(string dr) : base(Path.Combine(dr, "vc.db")) { } }
+
+    /// <summary>见过的主机（Jzr）。</summary>
+    internal class VhDa : Ddb<Jzr> { internal VhDa(string dr) : base(Path.Combine(dr, "vh.db")) { } }
+
+    /// <summary>整理后交给下载步骤的数据。</summary>
+    internal class VnDa : Ddb<Eset> { internal VnDa(string dr) : base(string.Format(Hjoyq.Df, dr)) { } }
+
+    /// <summary>没有得到响应的请求（Wnew）。</summary>
+    internal class VnfDa : Ddb<Wnew> { internal VnfDa(string dr) : base(Path.Combine(dr, "vnf.db")) { } }
+
+    /// <summary>页面脚本快照（Ogvo）。</summary>
+    internal class VvDa : Ddb<Ogvo> { internal VvDa(string dr) : base(Path.Combine(dr, "vv.db")) { } }
+}
