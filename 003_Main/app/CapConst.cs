@@ -138,7 +138,7 @@ namespace Main
     internal static partial class Sthc { internal const string M = "清除浏览器缓存、Cookie 和已采集的数据"; }
     internal static partial class Emd { internal const string Em = "正在停止记录……"; }
     internal static partial class Wwql { internal const string Bo = "正在清除浏览器缓存……"; }
-    internal static partial class Mga { internal const string R = "正在删除采集的数据（{0}）……"; }
+    internal static partial class Mga { internal const string R = "正在清除浏览器缓存（{0} 秒）……"; }
     internal static partial class Megs { internal const string J = "正在重新打开数据……"; }
     internal static partial class Osil { internal const string F = "清除完成"; }
     internal static partial class Frno { internal const string Cu = "这个页面没有记录"; }
