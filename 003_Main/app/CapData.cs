@@ -87,4 +87,7 @@ namespace Main
 
     /// <summary>页面脚本快照（Ogvo）。</summary>
     internal class VvDa : Ddb<Ogvo> { internal VvDa(string dr) : base(Path.Combine(dr, "vv.db")) { } }
+
+    /// <summary>HAR 中没有内容的请求（Kppf）。</summary>
+    internal class VfDa : Ddb<Kppf> { internal VfDa(string dr) : base(Path.Combine(dr, "vf.db")) { } }
 }

@@ -118,4 +118,87 @@ namespace Main
         public bool IsTxt { get; set; }
         public int UseRequest { get; set; }
     }
+
+    /// <summary>HAR 中没有可用内容的请求。</summary>
+    internal class Kppf
+    {
+        [BsonId] public int _id { get; set; }
+        public int Method { get; set; }
+        public string Url { get; set; }
+        public Hpd PostData { get; set; }
+        public List<Avec> Headers { get; set; }
+        public string MimeType { get; set; }
+        public string Text { get; set; }
+        public string Encoding { get; set; }
+        public long Size { get; set; }
+        public int FileTypeReq { get; set; }
+        public int Ft { get; set; }
+        public long Hc { get; set; }
+    }
+
+    /// <summary>导入 HAR 的结果：提示文字、保存的地址。</summary>
+    internal class Cvwh
+    {
+        internal string A { get; set; }
+        internal List<string> B { get; set; }
+    }
+
+    /// <summary>解析 HAR 得到的资源和无内容请求。</summary>
+    internal class Lftc
+    {
+        internal List<Dkfzi> A { get; set; }
+        internal List<Kppf> B { get; set; }
+    }
+
+    /// <summary>HAR 中的一个资源：内容、记录、开头的文字。</summary>
+    internal class Dkfzi
+    {
+        internal byte[] A { get; set; }
+        internal Eset B { get; set; }
+        internal string C { get; set; }
+    }
+
+    /// <summary>HAR 文件（字段名与 HAR 格式一致）。</summary>
+    internal class Ukph { public Hlog log { get; set; } }
+    internal class Hlog
+    {
+        public List<Hent> entries { get; set; }
+        public List<Hpg> pages { get; set; }
+    }
+    internal class Hpg
+    {
+        public string id { get; set; }
+        public string title { get; set; }
+    }
+    internal class Hent
+    {
+        public string pageref { get; set; }
+        public Hreq request { get; set; }
+        public Hres response { get; set; }
+    }
+    internal class Hreq
+    {
+        public string method { get; set; }
+        public string url { get; set; }
+        public List<Avec> headers { get; set; }
+        public Hpd postData { get; set; }
+    }
+    internal class Hpd
+    {
+        public string mimeType { get; set; }
+        public string text { get; set; }
+    }
+    internal class Hres
+    {
+        public int status { get; set; }
+        public string redirectURL { get; set; }
+        public Rcqro content { get; set; }
+    }
+    internal class Rcqro
+    {
+        public string text { get; set; }
+        public string encoding { get; set; }
+        public string mimeType { get; set; }
+        public long size { get; set; }
+    }
 }
