@@ -44,12 +44,12 @@ namespace Main
     internal static partial class Hstg { internal const string O = ":"; }
     internal static partial class Cvmrg { internal const string Bo = "_"; }
     internal static partial class Dwho { internal const string N0 = "/{0}"; }
-    internal static partial class Dnq { internal const string X3 = "bin"; }
-    internal static partial class Cxcd { internal const string A = "php"; }
-    internal static partial class Whzi { internal const string Ls = "asp"; }
-    internal static partial class Fmdo { internal const string T = "aspx"; }
-    internal static partial class Hpltn { internal const string C = "jsp"; }
-    internal static partial class Cqql { internal const string J = "do"; }
+    internal static partial class Dnq { internal const string X3 = ".bin"; }
+    internal static partial class Cxcd { internal const string A = ".php"; }
+    internal static partial class Whzi { internal const string Ls = ".asp"; }
+    internal static partial class Fmdo { internal const string T = ".aspx"; }
+    internal static partial class Hpltn { internal const string C = ".jsp"; }
+    internal static partial class Cqql { internal const string J = ".do"; }
     internal static partial class Qlz { internal const string J = "base64"; }
     internal static partial class Eqq { internal const string Fk = "{0}|{1}|{2}|{3}|{4}|{5}"; }
     #endregion

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using DwrUtility;
+using Tool.Common;
+using Tool.Models;
+
+namespace Main
+{
+    /// <summary>站点文件夹与站点范围。</summary>
+    internal static partial class Llpm
+    {
+        /// <summary>站点的数据文件夹：数据根目录下以主机名（和端口）命名。</summary>
+        internal static string C(Uri u)
+            => string.Format("{0}/{1}", E.D5, u.IsDefaultPort ? u.Host : u.Host + Cvmrg.Bo + u.Port);
+
+        /// <summary>采集文件所在的文件夹。</summary>
+        internal static string Dr() => string.Format(Woud.La, Gv.Dr);
+
+        /// <summary>
+        /// 地址是否在站点范围内：同一主机或站点主域名的子域名。空白页（还没有页面）也算在内。
+        /// 不在范围时 code：1 地址无效，2 其他站点。
+        /// </summary>
+        internal static bool A(Exwg pm, string url, out string script, out int code, bool isHtml)
+        {
+            script = string.Empty;
+            code = 0;
+            if (url.IsEquals(Iybnh.S6)) return true;
+            var u = url.ToUri();
+            if (u == null || (u.Scheme != Uri.UriSchemeHttp && u.Scheme != Uri.UriSchemeHttps))
+            {
+                code = 1;
+                return false;
+            }
+            var site = (pm.B ?? pm.A.ToUri())?.Host ?? string.Empty;
+            if (site.StartsWith("www.", StringComparison.OrdinalIgnoreCase)) site = site.Substring(4);
+            if (u.Host.IsEquals(site) || u.Host.EndsWith("." + site, StringComparison.OrdinalIgnoreCase)) return true;
+            code = 2;
+            return false;
+        }
+
+        /// <summary>为真时不记录这个主机的响应（没有主机名的不记录）。</summary>
+        internal static bool D(Fpph h, string host, bool isHtml) => host.IsWhiteSpace();
+
+        /// <summary>清除前稍等，让正在处理的响应写完。</summary>
+        internal static Task Wt(Eedx pv) => Task.Delay(300);
+    }
+
+    /// <summary>响应状态过滤。</summary>
+    internal static partial class Kpe
+    {
+        internal static void A(object settings) { }
+
+        /// <summary>为真时不记录：没有状态、无内容（204）、未修改（304）和错误（400 及以上）。</summary>
+        internal static bool B(int status) => status <= 0 || status == 204 || status == 304 || status >= 400;
+    }
+
+    /// <summary>地址的记录规则。</summary>
+    internal static partial class Aypi
+    {
+        internal static void A(object settings) { }
+
+        /// <summary>为真时记录这个地址（没有排除规则时都记录）。</summary>
+        internal static bool B(string url) => true;
+    }
+
+    /// <summary>去掉查询串和锚点的地址。</summary>
+    internal static partial class Koku
+    {
+        internal static string A(string url)
+        {
+            var i = url?.IndexOfAny(new[] { '?', '#' }) ?? -1;
+            return i < 0 ? url : url.Substring(0, i);
+        }
+    }
+
+    /// <summary>解码后的地址（没有变化时原样返回）。</summary>
+    internal static partial class Fzgx
+    {
+        internal static string A(string url)
+        {
+            if (url == null) return null;
+            try { return Uri.UnescapeDataString(url); }
+            catch (Exception) { return url; }
+        }
+    }
+
+    /// <summary>比较请求时忽略的参数（来自站点配置 Fpph.E1）。</summary>
+    internal static partial class Xxhd
+    {
+        private static HashSet<string> Hs = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        internal static void A(Fpph h)
+        {
+            Hs = new HashSet<string>((h?.E1 ?? string.Empty).Split(new[] { ',', '，', ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(p => p.Trim()), StringComparer.OrdinalIgnoreCase);
+        }
+
+        /// <summary>GET 的查询串。</summary>
+        internal static string B1(string q) => R(q);
+        /// <summary>POST 的查询串。</summary>
+        internal static string B2(string q) => R(q);
+        /// <summary>POST 的提交内容（表单形式时去掉忽略的参数）。</summary>
+        internal static string B3(string body) => R(body);
+
+        private static string R(string s)
+        {
+            if (s.IsWhiteSpace() || Hs.Count == 0) return s ?? string.Empty;
+            var pre = s.StartsWith("?") ? "?" : string.Empty;
+            var ps = s.Substring(pre.Length).Split('&').Where(p => !Hs.Contains(p.Split('=')[0])).ToArray();
+            return pre + string.Join("&", ps);
+        }
+    }
+
+    /// <summary>由请求头判断请求的文件类型（Sec-Fetch-Dest），不明时为 100。</summary>
+    internal static partial class Fkw
+    {
+        internal static FileTypeEnum Ghd(List<Avec> headers)
+        {
+            var d = headers?.Find(p => p.name.IsEquals(Ofngb.Os))?.value;
+            if (d.IsEquals(Hdqab.N7) || d.IsEquals(Qnz.R) || d.IsEquals(Aasc.J)) return FileTypeEnum.Html;
+            if (d.IsEquals(Fany.Xn) || d.IsEquals(Sekt.Le)) return FileTypeEnum.Js;
+            if (d.IsEquals(Vbjc.S)) return FileTypeEnum.Css;
+            if (d.IsEquals(Xmb.G)) return FileTypeEnum.Image;
+            if (d.IsEquals(Nbpc.Dm)) return FileTypeEnum.Font;
+            return FileTypeEnum.Unknown;
+        }
+    }
+
+    /// <summary>浏览器关闭后保存它的配置。</summary>
+    internal static partial class Qbyv
+    {
+        internal static void A(Fpph h)
+        {
+            if (h != null) Jrrf.B(h);
+        }
+    }
+
+    /// <summary>本机标识（MD5），记录前检查。</summary>
+    internal static partial class Mysr
+    {
+        internal static string A() => (Environment.MachineName + "|" + Environment.UserName).ToMd5();
+    }
+
+    /// <summary>站点文件夹已设定时才挂上记录处理。</summary>
+    internal static partial class Bgyi
+    {
+        internal static bool A() => Gv.Dr.HasValue();
+    }
+
+    /// <summary>本地相对路径：空时为空串，其余解码。</summary>
+    internal static partial class Ywec
+    {
+        internal static string C(string path) => path == null ? string.Empty : Fzgx.A(path);
+    }
+
+    /// <summary>Sec-Fetch-Dest 是否有意义（非空且不是 empty）。</summary>
+    internal static partial class Rgb
+    {
+        internal static bool A(string sfd) => sfd.HasValue() && !sfd.IsEquals(Nfrgk.P2);
+    }
+
+    /// <summary>重定向的状态码。</summary>
+    internal static partial class Mwkq
+    {
+        private static readonly HashSet<int> S = new HashSet<int> { 301, 302, 303, 307, 308 };
+        internal static HashSet<int> Scs() => S;
+    }
+
+    /// <summary>整理数据：同一请求只留最新的一条。</summary>
+    internal static partial class Kmnw
+    {
+        internal static List<Eset> E(List<Eset> ls)
+            => ls.GroupBy(p => new { p.Method, p.Url, p.Query, p.Payload })
+                 .Select(g => g.OrderByDescending(p => p._id).First()).ToList();
+    }
+
+    /// <summary>整理数据：按页面和地址排序。</summary>
+    internal static partial class Czo
+    {
+        internal static List<Eset> A(List<Eset> ls) => ls.OrderBy(p => p.FromUrl).ThenBy(p => p.Url).ToList();
+    }
+
+    /// <summary>整理数据：重新编号，写入新库时从 1 开始。</summary>
+    internal static partial class Zuw
+    {
+        internal static void A(ref List<Eset> ls)
+        {
+            for (int i = 0; i < ls.Count; i++) ls[i]._id = i + 1;
+        }
+    }
+}
