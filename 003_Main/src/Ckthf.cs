@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Tool.Common;
+using Tool.Models;
 
 namespace Main
 {

@@ -52,7 +52,7 @@ namespace Main
             {
                 // The value is saved first, then Ckthf.G runs, then the tip shows and focus moves
                 // to B5.
-                Ckthf.C(pm, pv, savetxt: true);
+                Ckthf.C(pm, pv, ck: true);
                 await Ckthf.G(pm, pv);
                 pm.Success(Tool.Common.Ss.Qp, 2000);
                 pm.B5.Focus();
@@ -60,7 +60,7 @@ namespace Main
             //保存UA
             pm.C8.Click += async (s, e) =>
             {
-                Ckthf.D(pm, pv, savetxt: true);
+                Ckthf.D(pm, pv, ck: true);
                 await Ckthf.G(pm, pv);
                 pm.Success(Tool.Common.Ss.Zo, 2000);
                 pm.B5.Focus();
@@ -68,7 +68,7 @@ namespace Main
             //保存dt
             pm.C9.Click += async (s, e) =>
             {
-                Ckthf.E(pm, pv, savetxt: true);
+                Ckthf.E(pm, pv, ck: true);
                 await Ckthf.G(pm, pv);
                 pm.Success(Tool.Common.Ss.Hr, 2000);
                 pm.B5.Focus();

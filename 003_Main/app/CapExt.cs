@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+
+namespace Main
+{
+    /// <summary>采集部分用到的扩展方法。</summary>
+    internal static partial class Cext
+    {
+        /// <summary>JSON 文本转对象，出错时为默认值。</summary>
+        internal static T Tod<T>(this string json)
+        {
+            try { return json == null ? default : JsonConvert.DeserializeObject<T>(json); }
+            catch (JsonException) { return default; }
+        }
+
+        /// <summary>a 中键不在 b 的键里的项。</summary>
+        internal static IEnumerable<T> Except<T, K>(this IEnumerable<T> a, IEnumerable<T> b, Func<T, K> ka, Func<T, K> kb)
+        {
+            var ks = new HashSet<K>(b.Select(kb));
+            return a.Where(p => !ks.Contains(ka(p)));
+        }
+    }
+}
