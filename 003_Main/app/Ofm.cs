@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>无边框窗口：顶部 30 像素的标题栏可拖动窗口，右上角关闭；DragSize 为真时可拖右下边缘改变大小。</summary>
+    internal class Ofm : Form
+    {
+        private Point? _m;
+        private Size _s;
+        private bool _z;
+
+        internal bool DragSize { get; set; }
+
+        internal Ofm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            BackColor = Color.FromArgb(236, 240, 246);
+            ResizeRedraw = true;
+            var x = new Label { Text = "×", Size = new Size(30, 30), TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
+            x.Location = new Point(ClientSize.Width - 32, 1);
+            x.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            x.Click += (s, e) => Close();
+            Controls.Add(x);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(10, 8), ForeColor);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Silver, ButtonBorderStyle.Solid);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left) return;
+            _z = DragSize && Ez(e.Location);
+            _m = _z || e.Y < 30 ? e.Location : null;
+            _s = Size;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            Cursor = DragSize && Ez(e.Location) ? Cursors.SizeNWSE : Cursors.Default;
+            if (_m is not Point p) return;
+            if (_z) Size = new Size(_s.Width + e.X - p.X, _s.Height + e.Y - p.Y);
+            else Location = new Point(Left + e.X - p.X, Top + e.Y - p.Y);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            _m = null;
+        }
+
+        private bool Ez(Point p) => p.X >= ClientSize.Width - 6 || p.Y >= ClientSize.Height - 6;
+    }
+}

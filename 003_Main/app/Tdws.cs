@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DwrUtility;
+using Tool.Common;
+using Tool.Models;
+
+namespace Main
+{
+    /// <summary>下载设置（Ttdw）：E.D5 下的 JSON 文件，以及它的设置对话框。</summary>
+    internal static partial class Tdws
+    {
+        /// <summary>设置文件。</summary>
+        internal static string F => Path.Combine(E.D5, "ttdw.json");
+
+        /// <summary>读取设置；没有文件或读不出时用默认值。</summary>
+        internal static Ttdw A() => (File.Exists(F) ? File.ReadAllText(F, Encoding.UTF8).ToJsonModel<Ttdw>() : null) ?? D();
+
+        /// <summary>写入设置文件，成功返回 true。</summary>
+        internal static bool B(Ttdw m)
+        {
+            try
+            {
+                File.WriteAllText(F.CreateDirByFilePath(), m.ToJsonString(), Encoding.UTF8);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>默认设置。</summary>
+        internal static Ttdw D() => new Ttdw(true);
+
+        /// <summary>打开下载设置对话框（下载步骤的“设置”按钮）。</summary>
+        internal static void Of(Control owner)
+        {
+            using var f = new Zdg<Ttdw>(new Xliw<Ttdw>
+            {
+                H = "下载设置",
+                A = A,
+                B = B,
+                D = D,
+                E = Path.Combine(E.D5, "set", "ttdw.pg"),
+                P =
+                [
+                    new Xlp("页面", null,
+                        new Xlp("标题关键词描述", () => new Kvu<Ttdw>("E20|开启标题、关键词、描述", "E43|方式（0 固定，1 每页随机一行，2 按组轮换）",
+                            "*E21|标题（每行一个）", "*E22|关键词（每行一个）", "*E23|描述（每行一个）", "E24|转换文字", "E29|0 不强制，1 强制，2 全部覆盖",
+                            "E45|换成第一个关键词的词")),
+                        new Xlp("插入代码", () => new Kvu<Ttdw>("E30|开启插入代码", "E44|插入方式",
+                            "*E31|位置 A", "*E32|位置 B", "*E33|位置 C", "*E34|位置 D", "*E35|位置 E", "*E36|位置 F", "*E37|位置 G")),
+                        new Xlp("内链", () => new Kvu<Ttdw>("E40|开启内链追加", "E41|内链方式", "E42|基础地址")),
+                        new Xlp("外链属性", () => new Kvu<Ttdw>("R10|开启外链属性", "R11|属性一", "R12|属性二", "R13|属性三")),
+                        new Xlp("内容替换", () => new Kvu<Ttdw>("*C13|替换规则（JSON）", "U1|强制时间戳"))),
+                    new Xlp("下载", null,
+                        new Xlp("页面过滤", () => new Kvu<Ttdw>("*J9|网址白名单（正则，每行一个）")),
+                        new Xlp("失败重试", () => new Kvu<Ttdw>("N3|开启重试", "N4|失败标志文字", "N5|等待秒数", "N6|重试次数")),
+                        new Xlp("随机目录", () => new Kvu<Ttdw>("D1|关键字文件", "D2|目录片段文件", "D3|最多几段")),
+                        new Xlp("站点文件", () => new Kvu<Ttdw>("A9|robots.txt（0–6）", "A14|logo.svg（0 空，1 网址）", "A15|sitemap.xml（0/1）",
+                            "A16|favicon.ico（0/1）", "A17|index.html（0/1/2/5）", "A18|index.htm（0/1）", "B3|整理首页所在目录"))),
+                ],
+            });
+            Oen.Of(owner, f);
+        }
+    }
+}
