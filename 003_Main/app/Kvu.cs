@@ -35,8 +35,8 @@ namespace Main
                     Controls.Add(new Label { Text = l, AutoSize = true, Location = new Point(10, y + 3) });
                     c = new TextBox
                     {
-                        Location = new Point(200, y),
-                        Width = p.PropertyType == typeof(int) ? 120 : 480,
+                        Location = new Point(250, y),
+                        Width = p.PropertyType == typeof(int) ? 120 : 440,
                         Multiline = ml,
                         Height = ml ? 90 : 23,
                         ScrollBars = ml ? ScrollBars.Vertical : ScrollBars.None,

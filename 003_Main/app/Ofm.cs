@@ -10,6 +10,7 @@ namespace Main
         private Point? _m;
         private Size _s;
         private bool _z;
+        private readonly Label _x = new() { Text = "×", Size = new Size(30, 28), TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
 
         internal bool DragSize { get; set; }
 
@@ -18,11 +19,8 @@ namespace Main
             FormBorderStyle = FormBorderStyle.None;
             BackColor = Color.FromArgb(236, 240, 246);
             ResizeRedraw = true;
-            var x = new Label { Text = "×", Size = new Size(30, 30), TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
-            x.Location = new Point(ClientSize.Width - 32, 1);
-            x.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            x.Click += (s, e) => Close();
-            Controls.Add(x);
+            _x.Click += (s, e) => Close();
+            Controls.Add(_x);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -30,6 +28,12 @@ namespace Main
             base.OnPaint(e);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Point(10, 8), ForeColor);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Silver, ButtonBorderStyle.Solid);
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            _x.Location = new Point(ClientSize.Width - 32, 1);
         }
 
         protected override void OnTextChanged(EventArgs e)

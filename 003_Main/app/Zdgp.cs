@@ -133,7 +133,6 @@ namespace Main
         {
             foreach (TreeNode n in ns)
             {
-                n.BackColor = Color.Empty;
                 n.ForeColor = Color.Empty;
                 Sc(n.Nodes);
             }
@@ -143,8 +142,7 @@ namespace Main
         internal static Ngd Ssc(Ngd nd)
         {
             if (nd == null) return null;
-            nd.BackColor = Color.FromArgb(0, 120, 215);
-            nd.ForeColor = Color.White;
+            nd.ForeColor = Color.FromArgb(0, 102, 204);
             if (nd.TreeView != null) nd.TreeView.SelectedNode = nd;
             return nd;
         }
