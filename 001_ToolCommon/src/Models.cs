@@ -99,7 +99,7 @@ namespace Tool.Models
     /// </summary>
     internal class Ttdw
     {
-        internal Ttdw()
+        public Ttdw()
         {
         }
 
