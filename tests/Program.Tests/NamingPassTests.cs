@@ -47,6 +47,10 @@ namespace Program.Tests
                         db.GetCollection<D6>().Insert(new D6 { ObjectUrl = Pages[i].u, Qy = qy });
                         db.GetCollection<D20>().Insert(new D20 { ObjectUrl = Pages[i].u, Qy = qy, TempFilePath = "t", TempFileName = i + ".bin", FileExtensionName = ".html" });
                     }
+                    // A style sheet whose temp file is known only from the cache table.
+                    File.WriteAllText(Path.Combine(E.D5, "t", "s.bin"), "b{}");
+                    db.GetCollection<D33>().Insert(new D33 { TypeEnum = Tem.Sljk, Url = "http://localhost/css/site.css?v=1", TempPathName = "t", TempFileName = "s.bin" });
+                    db.GetCollection<D15>().Insert(new D15 { ObjectUrl = "http://localhost/css/site.css?v=1", TempFilePath = "t", TempFileName = "old.bin" });
                 }
                 var pm = new Avfy { Rpt = new Rpt() };
                 var cts = new Cts();
@@ -56,6 +60,8 @@ namespace Program.Tests
                 var da = new DuDa();
                 D6 first = da.GetList<D6>()[0];
                 Assert.Equal(("/", "index"), (first.FilePath, first.FileName));
+                D15 css = da.GetList<D15>()[0];
+                Assert.Equal("/css/site.css", css.FilePath + css.FileName + css.FileExtensionName);
                 Dictionary<string, string> name = da.GetList<D20>().ToDictionary(p => p.ObjectUrl, p => p.FilePath + p.FileName + p.FileExtensionName);
                 Assert.Equal(name[Pages[1].u], name[Pages[2].u]);
                 Assert.NotEqual(name[Pages[3].u], name[Pages[4].u]);
