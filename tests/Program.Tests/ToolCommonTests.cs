@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class ToolCommonTests
+    {
+        // A recorded dynamic-request file: one GET and one POST request, a commented-out one.
+        private const string Rec = @"/* 动态请求：列表接口 */
+{
+  method: ""GET"",
+  url: ""\/_dyn\/list_{0}.json"",
+  data: ""/_dyn/list.json"",
+  Content-Type: application/json; charset=utf-8
+  Skip-Query: ""_t=\d+&?""
+  File-0cc175b9c0f1b6a831c399e269772661: /_dyn/a.json
+  0cc175b9c0f1b6a831c399e269772661: 200
+  92eb5ffee6ae2fec3ad71c777531578f: 302 /login
+}
+// { method: ""PUT"", url: ""/x"" }
+{
+  method: ""POST"",
+  url: ""/_dyn/save_{0}.json"",
+  data: ""/_dyn/save.json"",
+  status: 201
+}";
+
+        [Fact]
+        public void RecordedRequestIsParsedPerMethod()
+        {
+            Assert.Equal(2, Godw.Gpt(Rec).Count);
+            Assert.True(Ifgfq.A(Rec, out Dictionary<Mth, Ipxfq> ds));
+            Assert.Equal(2, ds.Count);
+
+            Ipxfq g = ds[Mth.Get];
+            Assert.Equal("/_dyn/list_{0}.json", g.A);
+            Assert.Equal("/_dyn/list.json", g.B);
+            Assert.Equal("application/json; charset=utf-8", g.C);
+            Assert.Equal(200, g.D!["0cc175b9c0f1b6a831c399e269772661"]);
+            Assert.Equal(302, g.D["92eb5ffee6ae2fec3ad71c777531578f"]);
+            Assert.Equal("/login", g.E!["92eb5ffee6ae2fec3ad71c777531578f"]);
+            Assert.Equal("/_dyn/a.json", g.F!["0cc175b9c0f1b6a831c399e269772661"]);
+            Assert.Equal("a=1", g.H!.Replace("a=1&_t=123", "").TrimEnd('&'));
+            Assert.Null(g.I);
+
+            Ipxfq p = ds[Mth.Post];
+            Assert.Equal("/_dyn/save_{0}.json", p.A);
+            Assert.Equal(201, p.D![""]);
+            Assert.Null(p.C);
+        }
+
+        [Fact]
+        public void ParsersRejectWhatTheyCannotRead()
+        {
+            // Two methods in one text: no method.
+            Assert.False(Godw.Gmt("method: \"GET\" method: \"POST\"", out Mth m));
+            Assert.Equal(default, m);
+            Assert.False(Godw.Gmt("method: \"PUT\"", out _));
+            Assert.False(Aaen.Ghs("nothing here", out _));
+            Assert.False(Aaen.Gho("0", out _));
+            Assert.Equal(2, Shm.Ghn("content-type: a\r\nCONTENT-TYPE: b"));
+            Assert.False(Shm.Gho("no type", out _));
+            Assert.Equal("", Ylh.A(null!));
+            Assert.False(Ifgfq.A("{ url: \"/x\" }", out _));
+            Assert.True(Mayk.B("[{\"from\": \"/a\", \"to\": \"/b.html\"}]", out var map));
+            Assert.Equal("/b.html", map["/a"]);
+        }
+
+        [Fact]
+        public void TextSplitGroupsAndReportsTheLeftover()
+        {
+            string s = string.Join("\n", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10");
+            var a = new Auvw(3, 1);
+            List<string[]>? rs = a.Tm(s, out List<string> msgs);
+            Assert.Equal(2, rs!.Count);
+            Assert.Equal(new[] { "1", "2", "3" }, rs[0]);
+            Assert.Equal(new[] { "5", "6", "7" }, rs[1]);
+            Assert.Equal(new[] { string.Format(So.Mu, 3) }, msgs);
+            Assert.Equal("1\r\n2\r\n3\r\n\r\n5\r\n6\r\n7\r\n", a.Fs(s, out _));
+            Assert.Null(new Auvw(4, 0).Tm("a\nb", out msgs));
+            Assert.Single(msgs);
+            Assert.Equal("", a.Fs(" ", out msgs));
+            Assert.Empty(msgs);
+        }
+
+        [Theory]
+        [InlineData("//a.com/x", "http://a.com/x")]
+        [InlineData("http:\\\\a.com/x", "http://a.com/x")]
+        [InlineData("https:\\/a.com", "https://a.com")]
+        [InlineData("http:/a.com", "http://a.com")]
+        [InlineData("https:/a.com", "https://a.com")]
+        [InlineData("\\/img\\/a.png", "/img/a.png")]
+        [InlineData("http://a.com", null)]
+        [InlineData("a.png", null)]
+        public void RepairUrl(string url, string? expected)
+        {
+            Assert.Equal(expected != null, UrlHelper.RepairUrl(url, out string nu));
+            Assert.Equal(expected, nu);
+        }
+
+        [Fact]
+        public void SaveAndTargetFoldersAreNumbered()
+        {
+            string d4 = E.D4, d5 = E.D5;
+            De g9 = E.G9;
+            string root = Path.Combine(Path.GetTempPath(), "tc" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                E.D4 = Path.Combine(root, "sites");
+                E.D5 = Path.Combine(root, "data");
+                E.G9 = De.Wjk;
+                Assert.Equal("wjk_example.com", DownloadPathHelper.GetDomainUrl("Exa:mple.com"));
+                Assert.Equal("ab", DownloadPathHelper.RemoveInvalidChars(" a*b?. "));
+
+                Directory.CreateDirectory(Path.Combine(E.D4, "s"));
+                Directory.CreateDirectory(Path.Combine(E.D4, "s_2"));
+                Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("s"));
+                // The recorded name is taken again once its folder exists.
+                Directory.CreateDirectory(Path.Combine(E.D4, "s_3"));
+                Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("t"));
+                Directory.Delete(Path.Combine(E.D4, "s_3"));
+                Assert.Equal("t", DownloadPathHelper.GetSaveDirName("t"));
+
+                Assert.Equal("target_s", DownloadPathHelper.GetTargetDirName("s"));
+                E.G9 = De.Wjj;
+                Directory.CreateDirectory(Path.Combine(E.D5, "target_s_1"));
+                Assert.Equal("target_s_2", DownloadPathHelper.GetTargetDirName("s"));
+                E.G9 = De.Y;
+                Assert.Equal(32, DownloadPathHelper.GetTargetDirName("s").Length);
+            }
+            finally
+            {
+                E.D4 = d4; E.D5 = d5; E.G9 = g9;
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
