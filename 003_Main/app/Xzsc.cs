@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using DwrRestSharp;
+using DwrUtility;
+using HtmlAgilityPack;
+using LiteDB;
+using RestSharp;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+
+namespace Main
+{
+    /// <summary>
+    /// 下载步骤：由采集的数据生成站点文件夹。
+    /// </summary>
+    internal static class Xzsc
+    {
+        /// <summary>
+        /// 配置、整理数据、填命名表、命名，再把站点写进 DownloadPathHelper 给出的文件夹；返回这个文件夹。
+        /// </summary>
+        internal static string A(BackgroundWorker bgw, string url, Ttdw m)
+        {
+            Fpph pf = Wda.A(url);
+            Pgqqz.A(bgw, url);
+
+            // 只取 GET 等非 POST 的成功记录，同一地址留最后一条。
+            List<Eset> rows = new VnDa(Gv.Dr).GetList()
+                .Where(p => p.Method != 2 && p.StatusCode < 300 && p.Url.HasValue())
+                .GroupBy(p => p.Url).Select(g => g.Last()).ToList();
+            Obe.Msg(bgw, string.Format("整理后共 {0} 个文件，开始命名。", rows.Count));
+
+            // 命名表每次重建：采集的文件作为临时文件（E.D5 下的相对目录）。
+            string tp = Path.GetFullPath(Llpm.Dr()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
+            if (File.Exists(DuDa.Db))
+            {
+                File.Delete(DuDa.Db);
+            }
+            var pages = new HashSet<string>(rows.Where(Ip).Select(p => p.Url));
+            using (var db = new LiteDatabase(DuDa.Db))
+            {
+                db.GetCollection<D20>().InsertBulk(rows.Select(p => new D20
+                {
+                    ObjectUrl = p.Url,
+                    Qy = p.Url.Contains("?"),
+                    TempFilePath = tp,
+                    TempFileName = p.FileMd5Len,
+                    FileExtensionName = pages.Contains(p.Url) ? E.C5 : (p.Ext.HasValue() ? p.Ext : Obe.Gue(p.Url)),
+                }));
+                db.GetCollection<D6>().InsertBulk(pages.Select(p => new D6 { ObjectUrl = p, Qy = p.Contains("?") }));
+            }
+            Ind.C = m;
+            var pm = new Avfy { Rpt = new Rpt { A = s => Obe.Msg(bgw, s) } };
+            var cts = new Cts();
+            Xjdw.A(pm, cts);
+            Uquu.A(pm, cts);
+            Vold.A(pm, cts);
+            Tsba.A(pm, cts);
+            Uije.A(pm, cts);
+
+            string dir = Path.Combine(E.D4, DownloadPathHelper.GetSaveDirName(DownloadPathHelper.GetDomainUrl(url.ToUri()?.Host ?? url)));
+            Ind.Sd = dir;
+            Obe.Msg(bgw, string.Format("站点文件夹：{0}", dir));
+
+            Scq.A(m);
+            Jfki.A(m);
+            Ygyq.A(m);
+            Xokk.A(m);
+            Wqps.A(m);
+            Zyhih.A(m);
+            Modo.A(m);
+            Ajzcp.A(m);
+
+            var da = new DuDa();
+            var byUrl = rows.ToDictionary(p => p.Url);
+            int np = 0, nf = 0, ns = 0, nr = 0;
+            foreach (D6 p in da.GetList<D6>().Where(p => p.FileName.HasValue()))
+            {
+                if (!Jfki.B(p.ObjectUrl))
+                {
+                    ns++;
+                    continue;
+                }
+                string rel = p.FilePath + p.FileName + p.FileExtensionName;
+                byte[] bs = Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr);
+                string html = B(System.Text.Encoding.UTF8.GetString(bs), p.ObjectUrl, rel, m);
+                File.WriteAllText(Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath(), html);
+                np++;
+            }
+            foreach (D20 p in da.GetList<D20>().Where(p => p.FileName.HasValue() && !pages.Contains(p.ObjectUrl)))
+            {
+                string rel = p.FilePath + p.FileName + p.FileExtensionName;
+                string to = Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath();
+                string from = string.Format(Zivn.Mj, E.D5, p.TempFilePath, p.TempFileName);
+                // robots.txt 的内容由 Scq 决定。
+                if (rel.IsEquals("/robots.txt") && (Scq.Hl(p.ObjectUrl, "/sitemap.xml", out string? nu, null) || Scq.B1(out nu)))
+                {
+                    File.WriteAllText(to, nu ?? string.Empty);
+                }
+                else if (new FileInfo(from).Length == 0)
+                {
+                    File.WriteAllBytes(to, Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr));
+                }
+                else if (Xokk.P4 != null && byUrl.TryGetValue(p.ObjectUrl, out Eset e) && e.IsTxt)
+                {
+                    File.WriteAllText(to, Xokk.P4.Aggregate(File.ReadAllText(from), (s, r) => r.Reg.Replace(s, r.Res)));
+                }
+                else if (!Wqps.B2(from, to))
+                {
+                    File.Copy(from, to, true);
+                }
+                nf++;
+            }
+            Obe.Msg(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
+            return dir;
+        }
+
+        /// <summary>
+        /// 一个页面经过各个改写步骤（各步骤已由 A 方法按设置准备好）。rel 为页面在站点中的路径。
+        /// </summary>
+        internal static string B(string html, string url, string rel, Ttdw m)
+        {
+            Edh.A(m, url);
+            Hbk.A(m, url);
+            html = Ajzcp.B(html, true);
+            html = Hbk.B(html, true);
+            html = Edh.B(html, rel.TrimStart('/'));
+            html = Modo.Ar(html);
+            if (Xokk.P1 != null)
+            {
+                html = Xokk.P1.Aggregate(html, (s, r) => r.Reg.Replace(s, r.Res));
+            }
+            var doc = new HtmlDocument();
+            doc.LoadHtml(html);
+            Zyhih.B(ref doc);
+            var ns = doc.DocumentNode.SelectNodes("//*[@href or @src]");
+            foreach (HtmlAttribute a in ns?.SelectMany(n => n.Attributes.Where(a => a.Name == "href" || a.Name == "src")).ToList() ?? [])
+            {
+                string v = a.Value;
+                if (v.IsWhiteSpace())
+                {
+                    continue;
+                }
+                if (UrlHelper.RepairUrl(v, out string r))
+                {
+                    v = r;
+                }
+                if (Lk(url, v, out string? nu))
+                {
+                    v = nu!;
+                }
+                else
+                {
+                    v = Wqps.B1(v);
+                }
+                a.Value = v;
+            }
+            return doc.DocumentNode.OuterHtml;
+        }
+
+        /// <summary>
+        /// 指向 sitemap.xml、logo.svg、favicon.ico、index.html、index.htm 的链接按 Scq 的决定改写。
+        /// </summary>
+        private static bool Lk(string page, string v, out string? nu)
+        {
+            nu = null;
+            if (!Obe.Tpu(Obe.ToUr(page), v, out Uri? u) || u == null)
+            {
+                return false;
+            }
+            string ab = u.ToString();
+            switch (Obe.Gfn(u.AbsolutePath).ToLowerInvariant())
+            {
+                case "sitemap.xml": return Scq.C(ab, out nu);
+                case "logo.svg": return Scq.D(ab, out nu);
+                case "favicon.ico": return Scq.E(ab, out nu);
+                case "index.html": return Scq.F(ab, out nu);
+                case "index.htm": return Scq.G(ab, out nu);
+                default: return false;
+            }
+        }
+
+        private static bool Ip(Eset p) => p.FileType == (int)FileTypeEnum.Html;
+
+        /// <summary>
+        /// 采集的内容；内容为空时用配置（Cookie、UA、请求头）重新获取，经 Ygyq 的失败重试。
+        /// </summary>
+        private static byte[] Rd(string url, string tp, string tn, Fpph pf, ref int nr)
+        {
+            byte[] bs = File.ReadAllBytes(string.Format(Zivn.Mj, E.D5, tp, tn));
+            if (bs.Length > 0)
+            {
+                return bs;
+            }
+            var hs = new List<KeyValue>();
+            if (pf != null)
+            {
+                if (pf.A1.HasValue()) hs.Add(new KeyValue("Cookie", pf.A1));
+                if (pf.A2.HasValue()) hs.Add(new KeyValue("User-Agent", pf.A2));
+                foreach (var kv in pf.E2 ?? new Dictionary<string, string>()) hs.Add(new KeyValue(kv.Key, kv.Value));
+            }
+            var http = new HttpRequest(new HttpParam(new RequestHeader(hs), url));
+            RestResponse last = null;
+            try
+            {
+                RestResponse rs = Ygyq.B1(url, async () => last = await http.GetHttpRequestAsync(url), () => last, new System.Threading.CancellationTokenSource()).GetAwaiter().GetResult();
+                if (rs != null && rs.IsSuccessful && rs.RawBytes != null)
+                {
+                    nr++;
+                    return rs.RawBytes;
+                }
+            }
+            catch (Exception ex)
+            {
+                Loh.Log(ex.Message);
+            }
+            return bs;
+        }
+    }
+}
