@@ -66,14 +66,7 @@ namespace Main
             Ind.Sd = dir;
             Obe.Msg(bgw, string.Format("站点文件夹：{0}", dir));
 
-            Scq.A(m);
-            Jfki.A(m);
-            Ygyq.A(m);
-            Xokk.A(m);
-            Wqps.A(m);
-            Zyhih.A(m);
-            Modo.A(m);
-            Ajzcp.A(m);
+            S(m);
 
             var da = new DuDa();
             var byUrl = rows.ToDictionary(p => p.Url);
@@ -117,6 +110,21 @@ namespace Main
             }
             Obe.Msg(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
             return dir;
+        }
+
+        /// <summary>
+        /// 各个改写步骤按设置准备一次。
+        /// </summary>
+        internal static void S(Ttdw m)
+        {
+                Scq.A(m);
+                Jfki.A(m);
+                Ygyq.A(m);
+                Xokk.A(m);
+                Wqps.A(m);
+                Zyhih.A(m);
+                Modo.A(m);
+                Ajzcp.A(m);
         }
 
         /// <summary>

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DwrUtility;
+using Main;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class DownloadStepTests
+    {
+        // Captured rows (url, content type, file type, body) as the capture browser stores them.
+        private static readonly (string u, string ct, FileTypeEnum ft, string b)[] Rows =
+        {
+            ("http://127.0.0.1:8123/", "text/html", FileTypeEnum.Html, "<html><head><link href=\"style.css\" rel=\"stylesheet\"></head><body><a href=\"about.html\">a</a></body></html>"),
+            ("http://127.0.0.1:8123/about.html", "text/html", FileTypeEnum.Html, "<html><body>about</body></html>"),
+            ("http://127.0.0.1:8123/style.css", "text/css", FileTypeEnum.Css, "body{color:red}"),
+            ("http://127.0.0.1:8123/img/a.png", "image/png", FileTypeEnum.Image, "PNG"),
+            ("http://127.0.0.1:8123/api", "application/json", FileTypeEnum.Json, "{}"),
+        };
+
+        [Fact]
+        public void CapturedRecordsBecomeTheSiteFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            E.D5 = Path.Combine(root, "data");
+            E.D4 = Path.Combine(root, "sites");
+            E.G9 = De.W;
+            Gv.Dr = Llpm.C(new Uri(Rows[0].u));
+            try
+            {
+                var db = new VdDa(Gv.Dr);
+                for (int i = 0; i < Rows.Length; i++)
+                {
+                    byte[] b = Encoding.UTF8.GetBytes(Rows[i].b);
+                    string n = Vdaj.A(b);
+                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, n).CreateDirByFilePath(), b);
+                    // The last row is a POST: it has no place in a static site.
+                    db.Add(new Eset { FromUrl = Rows[0].u, Url = Rows[i].u, FileMd5Len = n, ContentType = Rows[i].ct, Method = i == 4 ? 2 : 1, StatusCode = 200, FileType = (int)Rows[i].ft, Ext = Obe.Gue(Rows[i].u), IsTxt = i < 3 });
+                }
+                // A row whose file is gone is dropped by the compaction.
+                db.Add(new Eset { FromUrl = Rows[0].u, Url = "http://127.0.0.1:8123/gone.js", FileMd5Len = "x_1", Method = 1, StatusCode = 200 });
+
+                string dir = Xzsc.A(null, Rows[0].u, new Ttdw(true));
+
+                Assert.Equal(Path.Combine(E.D4, "site_127.0.0.1"), dir);
+                string index = File.ReadAllText(Path.Combine(dir, "index.html"));
+                Assert.Contains("href=\"style.css\"", index);
+                Assert.Equal(Rows[2].b, File.ReadAllText(Path.Combine(dir, "style.css")));
+                Assert.Equal(Rows[3].b, File.ReadAllText(Path.Combine(dir, "img", "a.png")));
+                Assert.False(File.Exists(Path.Combine(dir, "gone.js")));
+                Assert.False(Directory.GetFiles(dir, "api*", SearchOption.AllDirectories).Any());
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
