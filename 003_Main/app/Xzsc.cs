@@ -117,14 +117,14 @@ namespace Main
         /// </summary>
         internal static void S(Ttdw m)
         {
-                Scq.A(m);
-                Jfki.A(m);
-                Ygyq.A(m);
-                Xokk.A(m);
-                Wqps.A(m);
-                Zyhih.A(m);
-                Modo.A(m);
-                Ajzcp.A(m);
+            Scq.A(m);
+            Jfki.A(m);
+            Ygyq.A(m);
+            Xokk.A(m);
+            Wqps.A(m);
+            Zyhih.A(m);
+            Modo.A(m);
+            Ajzcp.A(m);
         }
 
         /// <summary>
