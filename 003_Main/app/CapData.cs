@@ -11,13 +11,15 @@ namespace Main
     internal abstract class Ddb<T>
     {
         private readonly string P;
+        // 字符串原样保存：空串不变成 null，首尾空白不去掉（查重时逐字段比较）。
+        private static readonly BsonMapper M = new BsonMapper { EmptyStringToNull = false, TrimWhitespace = false };
 
         protected Ddb(string path) { P = path; }
 
         protected LiteDatabase Op()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(P)));
-            return new LiteDatabase(P);
+            return new LiteDatabase(P, M);
         }
 
         internal List<T> GetList()

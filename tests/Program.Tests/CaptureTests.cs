@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Main;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using RestSharp;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class CaptureTests : IDisposable
+    {
+        private readonly string _d = Path.Combine(Path.GetTempPath(), "cap-" + Guid.NewGuid().ToString("N"));
+        private readonly HttpListener _h = new HttpListener();
+        private readonly Uri _u;
+
+        public CaptureTests()
+        {
+            E.D5 = _d;
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            _u = new Uri($"http://127.0.0.1:{port}/");
+            _h.Prefixes.Add(_u.AbsoluteUri);
+            _h.Start();
+            Task.Run(Serve);
+            Gv.Dr = Llpm.C(_u);
+        }
+
+        private void Serve()
+        {
+            var files = new Dictionary<string, (string, string)>
+            {
+                ["/"] = ("text/html; charset=utf-8", "<html><head><title>t</title><link rel=\"stylesheet\" href=\"s.css\"></head><body><img src=\"i.png\"></body></html>"),
+                ["/s.css"] = ("text/css", "body{color:red}"),
+                ["/i.png"] = ("image/png", "\u0089PNG\r\n\u001a\n"),
+            };
+            while (_h.IsListening)
+            {
+                HttpListenerContext c;
+                try { c = _h.GetContext(); } catch (Exception) { return; }
+                var ok = files.TryGetValue(c.Request.Url.AbsolutePath, out var f);
+                c.Response.StatusCode = ok ? 200 : 404;
+                var b = Encoding.UTF8.GetBytes(ok ? f.Item2 : "");
+                if (ok) c.Response.ContentType = f.Item1;
+                c.Response.OutputStream.Write(b, 0, b.Length);
+                c.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            _h.Close();
+            try { Directory.Delete(_d, true); } catch (IOException) { }
+        }
+
+        private Exwg Pm(Action<int> count = null, Action<string> last = null) => new Exwg
+        {
+            A = _u.AbsoluteUri, B = _u, C = new HashSet<string>(), Ts = new CancellationTokenSource(),
+            H = new Fpph { C2 = true },
+            K = new Sjjw { A = true, B = count ?? (_ => { }), C = last ?? (_ => { }) },
+        };
+
+        [Fact]
+        public async Task Recording_stores_the_page_and_its_resources_through_Ettor()
+        {
+            int n = 0;
+            string s = null;
+            var pm = Pm(i => n = i, p => s = p);
+            // No message loop runs here: keep awaits off a WinForms context.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            var pv = new Eedx { V = new WebView2(), F = true };
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+            await pv.V.EnsureCoreWebView2Async();
+            pv.V.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
+            Ettor.A(pm, pv);
+            pv.V.Source = _u;
+            for (int i = 0; i < 100 && n < 3; i++) await Task.Delay(100);
+
+            var rows = new VdDa(Gv.Dr).GetList();
+            Assert.Equal(3, n);
+            Assert.Equal(new[] { "", "i.png", "s.css" }, rows.Select(p => p.Url.Substring(_u.AbsoluteUri.Length)).OrderBy(p => p));
+            Assert.All(rows, p => Assert.True(File.Exists(string.Format(Eqku.Aj, Llpm.Dr(), p.FileMd5Len))));
+            Assert.All(rows, p => Assert.Equal(_u.AbsoluteUri, p.FromUrl));
+            Assert.Equal(1, rows.Single(p => p.Url == _u.AbsoluteUri).FileType);
+            Assert.StartsWith(_u.AbsoluteUri, s);
+            Assert.Contains("127.0.0.1", new VhDa(Gv.Dr).GetList().Select(p => p.B));
+            Assert.All(pv.Uls.Values, p => Assert.True(p.A));
+
+            // A second visit stores nothing new: every response is a duplicate.
+            pv.V.Reload();
+            await Task.Delay(1500);
+            Assert.Equal(3, new VdDa(Gv.Dr).GetList().Count);
+        }
+
+        [Fact]
+        public void Qbzp_finds_a_duplicate_only_for_the_same_url_query_payload_and_file()
+        {
+            var pm = Pm();
+            Opza.A(pm);
+            var md = new Eset { Url = _u + "a.js", Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 };
+            Assert.False(Qbzp.A(pm, md));
+            Assert.True(Opza.B(pm, md));
+            Assert.True(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
+            Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "y_2", MethodUrlQueryPayloadMd5 = 7 }));
+            Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "q=1", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
+        }
+
+        [Fact]
+        public void Kpe_rejects_empty_unchanged_and_error_statuses_but_not_redirects()
+        {
+            Assert.False(Kpe.B(200));
+            Assert.False(Kpe.B(302));
+            Assert.True(Kpe.B(0));
+            Assert.True(Kpe.B(204));
+            Assert.True(Kpe.B(304));
+            Assert.True(Kpe.B(404));
+        }
+
+        [Fact]
+        public void Llpm_A_keeps_the_site_and_its_subdomains_in_scope()
+        {
+            var pm = Pm();
+            pm.B = new Uri("http://www.example.test/");
+            Assert.True(Llpm.A(pm, "http://www.example.test/a", out _, out _, true));
+            Assert.True(Llpm.A(pm, "https://img.example.test/b.png", out _, out _, false));
+            Assert.True(Llpm.A(pm, "about:blank", out _, out _, true));
+            Assert.False(Llpm.A(pm, "http://other.test/", out _, out int c2, true));
+            Assert.Equal(2, c2);
+            Assert.False(Llpm.A(pm, "ftp://www.example.test/", out _, out int c1, true));
+            Assert.Equal(1, c1);
+        }
+
+        [Fact]
+        public void Hxtpv_takes_the_response_type_then_the_request_type_then_Sec_Fetch_Dest()
+        {
+            var res = new RestResponse(new RestRequest()) { Headers = new[] { new HeaderParameter("Content-Type", "text/css") } };
+            Hxtpv.Ch(res, out var ct, out var cd);
+            Assert.Equal("text/css", ct);
+            Assert.Equal("", cd);
+
+            var req = new CoreWebView2WebResourceRequest { Uri = _u.AbsoluteUri, Method = "GET" };
+            req.Headers.SetHeader("Sec-Fetch-Dest", "script");
+            Hxtpv.Ch(req, null, out ct, out _);
+            Assert.Equal("application/javascript", ct);
+            req.Headers.SetHeader("Content-Type", "text/plain");
+            Assert.False(Hxtpv.P(req));
+            req.Headers.SetHeader("Range", "bytes=0-");
+            Assert.True(Hxtpv.P(req));
+        }
+    }
+}
