@@ -383,9 +383,9 @@ namespace Tool.Common
 
                 response.ContentLength64 = s.Length;
 
-                response.OutputStream.Write(s, 0, s.Length);
-
                 response.StatusCode = 200;
+
+                response.OutputStream.Write(s, 0, s.Length);
             }
             else
             {

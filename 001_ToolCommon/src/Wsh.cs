@@ -59,7 +59,8 @@ namespace Tool.Common
             var httpListener = new HttpListener();
 
             //必须指定超时时间
-            httpListener.TimeoutManager.RequestQueue = TimeSpan.FromSeconds(15);
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+                httpListener.TimeoutManager.RequestQueue = TimeSpan.FromSeconds(15);
             httpListener.Prefixes.Add(url);
             try
             {
@@ -117,7 +118,7 @@ namespace Tool.Common
 
             string ou = url + qh;
             // The browser opens before the cancel watcher starts.
-            Ou(dir, ou);
+            try { Ou(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
 
             // 异步监听取消信号
             Abt(httpListener);

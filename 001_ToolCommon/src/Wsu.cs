@@ -52,7 +52,8 @@ namespace Tool.Common
             {
                 Listener = new HttpListener();
                 //必须指定超时时间 
-                Listener.TimeoutManager.RequestQueue = System.TimeSpan.FromSeconds(15);
+                if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+                    Listener.TimeoutManager.RequestQueue = System.TimeSpan.FromSeconds(15);
                 // Listeners is created in Abux.B. Calling this method before that throws on a null
                 // list.
                 Listeners.Add(Listener);
@@ -78,9 +79,8 @@ namespace Tool.Common
 
                 Uri uri = ObjectExt.ToUri(url);
 
-                // Keyed by host, which is how Rn picks the site for each request, so each site
-                // needs a distinct host.
-                ObjectExt.TryAddDict(Dict, uri.Host, new Wsb
+                // Keyed by host and port, which is how Rn picks the site for each request.
+                ObjectExt.TryAddDict(Dict, uri.Authority, new Wsb
                 {
                     Dir = dir,
                     Ps = ps,
@@ -97,7 +97,7 @@ namespace Tool.Common
                     });
                 }
 
-                Ou(dir, ou);
+                try { Ou(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
             };
 
             // On the first bind the site is registered only after Start succeeds, so a failed
@@ -160,7 +160,7 @@ namespace Tool.Common
                         HttpListenerContext context = await hlr.GetContextAsync();
                         try
                         {
-                            string host = context.Request.Url.Host;
+                            string host = context.Request.Url.Authority;
 
                             if (Dict != null)
                             {
