@@ -229,27 +229,11 @@ namespace Tool.Common
         private static readonly Random Rd = new();
 
         /// <summary>
-        /// 非 ASCII 字符转成 HTML 数字实体
+        /// 把粘贴来的 HTML 实体（如 &amp;#26631;）还原成文字，写入页面时再统一编码
         /// </summary>
         internal static string Tu(this string s)
         {
-            if (s == null)
-            {
-                return s!;
-            }
-            var sb = new StringBuilder();
-            foreach (char c in s)
-            {
-                if (c > 127)
-                {
-                    sb.Append("&#").Append((int)c).Append(';');
-                }
-                else
-                {
-                    sb.Append(c);
-                }
-            }
-            return sb.ToString();
+            return WebUtility.HtmlDecode(s);
         }
 
         /// <summary>
