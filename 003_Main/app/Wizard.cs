@@ -106,7 +106,7 @@ namespace Main
         internal readonly Label E = new Label { AutoSize = true, Padding = new Padding(0, 8, 0, 0) };
         internal readonly Button F = new Button { Text = "清除缓存", AutoSize = true };
         internal readonly CheckBox G = new CheckBox { Text = "打开时就记录请求", AutoSize = true, Checked = true, Padding = new Padding(0, 6, 0, 0) };
-        internal readonly Button I = null;
+        internal readonly Button I = new Button { Text = "浏览设置", AutoSize = true };
 
         /// <summary>可以点击删除页面记录时为真。</summary>
         internal bool Hf() => Enabled;
@@ -117,7 +117,7 @@ namespace Main
             H = h;
             Dock = DockStyle.Fill;
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(8) };
-            top.Controls.AddRange(new Control[] { new Label { Text = "站点：", AutoSize = true, Padding = new Padding(0, 8, 0, 0) }, E, A, G, F });
+            top.Controls.AddRange(new Control[] { new Label { Text = "站点：", AutoSize = true, Padding = new Padding(0, 8, 0, 0) }, E, A, G, I, F });
             var bot = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(8) };
             bot.Controls.AddRange(new Control[] { D, C });
             var tip = new Label { Dock = DockStyle.Top, Height = 22, Text = "已采集的页面（点击一行删除该页面的记录）：", Padding = new Padding(8, 4, 0, 0) };
