@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
+using Tool.Models;
 
 namespace Main
 {
@@ -183,7 +185,9 @@ namespace Main
             Ijwf.A(pm, pv, pr);
             Load += async (s, e) =>
             {
-                await wv.EnsureCoreWebView2Async();
+                // 浏览器的用户数据放在站点文件夹里（清除缓存时一起删除）。
+                var env = await CoreWebView2Environment.CreateAsync(null, string.Format(Yxwq.W, Gv.Dr));
+                await wv.EnsureCoreWebView2Async(env);
                 if (wv.CoreWebView2 != null) await Hxz.A(pv);
             };
         }
