@@ -56,7 +56,6 @@ namespace Main
         internal WebView2 Wv { get; set; }
         /// <summary>之后创建的控件（如新的视图）。</summary>
         internal event Action<Control> Sc;
-        internal void Rsc(Control c) => Sc?.Invoke(c);
         /// <summary>C1–C4 平时的背景色。</summary>
         internal Color Cr { get; set; }
         internal ToolStripMenuItem A1, A2, A3, A6, A7, A8, A9, A10, E1;
