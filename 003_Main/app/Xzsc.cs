@@ -36,13 +36,13 @@ namespace Main
 
             // 命名表每次重建：采集的文件作为临时文件（E.D5 下的相对目录）。
             string tp = Path.GetFullPath(Llpm.Dr()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
-            if (File.Exists(DuDa.Db))
-            {
-                File.Delete(DuDa.Db);
-            }
             var pages = new HashSet<string>(rows.Where(Ip).Select(p => p.Url));
             using (var db = new LiteDatabase(DuDa.Db))
             {
+                foreach (string n in new[] { nameof(D6), nameof(D13), nameof(D15), nameof(D19), nameof(D20) })
+                {
+                    db.DropCollection(n);
+                }
                 db.GetCollection<D20>().InsertBulk(rows.Select(p => new D20
                 {
                     ObjectUrl = p.Url,
