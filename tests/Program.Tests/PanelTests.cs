@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Main;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class PanelTests : IDisposable
+    {
+        private readonly string _d = Path.Combine(Path.GetTempPath(), "panels-" + Guid.NewGuid().ToString("N"));
+        private readonly Tnlh _f = new Tnlh();
+
+        public PanelTests()
+        {
+            Directory.CreateDirectory(_d);
+            E.D5 = Path.Combine(_d, "data");
+            _f.Show();
+        }
+
+        public void Dispose()
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            _f.Dispose();
+            Directory.Delete(_d, true);
+        }
+
+        // Opens a panel through the main window's "工具" menu.
+        private T Open<T>(int i) where T : Control
+        {
+            ((ToolStripMenuItem)_f.Mn.Items.Cast<ToolStripMenuItem>().Single(p => p.Text == "工具").DropDownItems[i]).PerformClick();
+            return (T)_f.Pn.Controls[0];
+        }
+
+        // Clicks and waits until the button is enabled again (the worker has finished).
+        private static void Run(Button b)
+        {
+            b.PerformClick();
+            for (var t = DateTime.Now; !b.Enabled && DateTime.Now - t < TimeSpan.FromSeconds(30); Thread.Sleep(10)) Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        private static bool Shown(string text) => Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
+
+        private string Src(params (string name, string text)[] files)
+        {
+            var src = Path.Combine(_d, "src");
+            foreach (var (n, t) in files) File.WriteAllText(Path.Combine(src, n).CreateDirByFilePath(), t);
+            return src;
+        }
+
+        private string[] Out() => File.ReadAllLines(Directory.GetFiles(E.D5, "1.txt", SearchOption.AllDirectories).Single());
+
+        [Fact]
+        public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes()
+        {
+            var p = Open<Ejuc>(0);
+            p.M.TbxDir.Text = Src(("a.html", "<script>var o = {\"title\": \"甲\", \"n\": 1};</script>"),
+                ("sub/b.js", "x = {title: '乙'}; y = {title: \"甲\"};"), ("c.txt", "title: '丙'"));
+            p.M.CbxJs.Checked = true;
+            p.M.TbxField.Text = "title";
+            p.M.TbxPre.Text = "<";
+            p.M.TbxEnd.Text = ">";
+            Run(p.M.BtnSearch);
+            Assert.Equal(new[] { "<甲>", "<乙>" }, Out());
+            Assert.Contains("2", p.M.TbxMsg.Text);
+        }
+
+        [Fact]
+        public void AttributePanelWritesTheAttributeValuesOfTheSelectedTags()
+        {
+            var p = Open<Equc>(1);
+            p.M.TbxDir.Text = Src(("a.html", "<a class='x' href='/1'>1</a><a href='/2'>2</a>"), ("b.html", "<a class='x' href='/3' title='t'>3</a><a class='x' href='/1'>1</a>"));
+            p.M.TbxQuery.Text = "a.x";
+            p.M.TbxAttr.Text = "href,title";
+            Run(p.M.BtnSearch);
+            Assert.Equal(new[] { "/1", "/3", "t" }, Out());
+        }
+
+        [Fact]
+        public void OrderPanelRunsTheJobWithTheFixedCountAndShowsItsProgress()
+        {
+            var p = Open<Ryuc>(2);
+            Assert.Equal(Ns.O.ToString(), p.M.B.Text);
+            Assert.True(p.M.B.ReadOnly);
+            p.M.A.Text = "D001";
+            Run(p.M.C);
+            Assert.Equal("D001", p.e.Title);
+            Assert.Equal($"完成，共 {Ns.O} 份", p.e.Text);
+        }
+
+        [Fact]
+        public void SplitPanelRegroupsTheTextAndReportsTheIncompleteGroup()
+        {
+            var p = Open<Auvc>(3);
+            p.TbxIn.Text = "1\r\n2\r\n3\r\n4\r\n5\r\n6\r\n7";
+            p.NudG.Value = 2;
+            p.NudR.Value = 1;
+            p.BtnRun.PerformClick();
+            Assert.Equal(new Auvw(2, 1).Fs(p.TbxIn.Text, out _), p.TbxOut.Text);
+            Assert.DoesNotContain("3", p.TbxOut.Text);
+            Assert.Equal(string.Format(So.Mu, 3), p.TbxMsg.Text);
+        }
+
+        [Fact]
+        public void PanelsRefuseAMissingInputWithTheirMessage()
+        {
+            var src = Src(("a.html", "<a href='/1'>"));
+            var j = Open<Ejuc>(0);
+            j.M.CbxHtml.Checked = false;
+            j.M.BtnSearch.PerformClick();
+            Assert.True(Shown(Nz.Gn));
+            j.M.CbxHtml.Checked = true;
+            j.M.TbxDir.Text = src;
+            j.M.BtnSearch.PerformClick();
+            Assert.True(Shown(Tz.Ic));
+
+            var q = Open<Equc>(1);
+            q.M.TbxDir.Text = Path.Combine(_d, "none");
+            q.M.BtnSearch.PerformClick();
+            Assert.True(Shown(Nz.Vb));
+            q.M.TbxDir.Text = src;
+            q.M.TbxQuery.Text = "a";
+            q.M.BtnSearch.PerformClick();
+            Assert.True(Shown(Nz.Pl));
+
+            var r = Open<Ryuc>(2);
+            r.M.A.Text = "D1,D2";
+            r.M.C.PerformClick();
+            Assert.True(Shown(Rzxkj.K5));
+            r.M.A.Text = "D1";
+            r.M.B.Text = "x";
+            r.M.C.PerformClick();
+            Assert.True(Shown(Biwa.D));
+            Assert.Equal("", r.M.B.Text);
+
+            var a = Open<Auvc>(3);
+            a.BtnRun.PerformClick();
+            Assert.True(Shown("请先输入要划分的文本"));
+            Assert.False(Directory.Exists(E.D5));
+        }
+
+        [Fact]
+        public void FieldValuesFollowTheQuotingGreedAndDecodingRules()
+        {
+            string[] A(string s, bool gr = false, bool du = false) => Nllk.A(s, "title", new Ejp { Gr = gr, Du = du }).ToArray();
+            Assert.Equal(new[] { "a\\\"b", "5", "c", "d" }, A("{\"title\":\"a\\\"b\",\"Title\": 5} x = {title: 'c'}; <meta title=\"d\"> subtitle: 'e' title=\"\""));
+            Assert.Equal(new[] { "a\",\"t\":\"b" }, A("{\"title\":\"a\",\"t\":\"b\"}", gr: true));
+            Assert.Equal(new[] { "\\u7532&#x4e59;" }, A("{\"title\":\"\\u7532&#x4e59;\"}"));
+            Assert.Equal(new[] { "甲乙" }, A("{\"title\":\"\\u7532&#x4e59;\"}", du: true));
+        }
+
+        [Fact]
+        public void QrReadsTheNamedAttributesOfTheSelectedTags()
+        {
+            const string html = "<div class='g'><img src='1.png'><a href='/x?a=1&amp;b=2' title='t'>x</a></div><a href='/y'>y</a>";
+            Assert.Equal(new[] { "/x?a=1&b=2", "t", "/y" }, html.Qr(new Upe { Qu = "a", Attr = new() { "href", "title" } }));
+            Assert.Empty(html.Qr(new Upe { Qu = "div.g", Attr = new() { "src" } }));
+            Assert.Equal(new[] { "1.png" }, html.Qr(new Upe { Qu = "div.g", Attr = new() { "src" }, Ac = true }));
+        }
+    }
+}
