@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DwrUtility;
 using Main;
 using Tool.Common;
 using Tool.Models;
@@ -53,7 +54,8 @@ namespace Program.Tests
             return src;
         }
 
-        private string[] Out() => File.ReadAllLines(Directory.GetFiles(E.D5, "1.txt", SearchOption.AllDirectories).Single());
+        // Lines of the first output file, sorted (the folder scan has no fixed order).
+        private static string[] Out() => File.ReadAllLines(Directory.GetFiles(E.D5, "1.txt", SearchOption.AllDirectories).Single()).OrderBy(p => p, StringComparer.Ordinal).ToArray();
 
         [Fact]
         public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes()
@@ -66,8 +68,8 @@ namespace Program.Tests
             p.M.TbxPre.Text = "<";
             p.M.TbxEnd.Text = ">";
             Run(p.M.BtnSearch);
-            Assert.Equal(new[] { "<甲>", "<乙>" }, Out());
-            Assert.Contains("2", p.M.TbxMsg.Text);
+            Assert.Equal(new[] { "<乙>", "<甲>" }, Out());
+            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(E.D5).Single()), p.M.TbxMsg.Text);
         }
 
         [Fact]
