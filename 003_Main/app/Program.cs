@@ -8,6 +8,7 @@ namespace Main
         [STAThread]
         internal static void Main()
         {
+            Ftp.A();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Tnlh());
