@@ -31,6 +31,11 @@ namespace Program.Tests
                     check();
                     Assert.False(flag());
                 }
+
+                // 第一个菜单项不看某个模块，只看解锁的模块数是否到 Ns.Y。
+                Qgn.R = new HashSet<int> { (int)Mem.zmain_sl_tgov, (int)Mem.zmain_dfproj_py };
+                Assert.True(Kvbj.X6());
+                Assert.True(Vzp.Hu);
             }
             finally
             {
