@@ -45,7 +45,7 @@ namespace Main
     internal static partial class Disd { internal static bool U { get; set; } }
     internal static partial class Dtiuw { internal static bool Bj { get; set; } }
 
-    // Mhe 在后台依次调用的四个模块检查（前三个即首个提交里未被调用的 Hgyu、Xrxq、Zvjh）。
+    // Mhe 在后台依次调用的四个模块检查（前三个即首个提交里未被调用的 Hgyu、Xrxq、Zvjh，配对次序是推测）。
     internal static partial class Kvbj { internal static bool X6() => Hgyu.A(); }
     internal static partial class Zkfuo { internal static bool Mj() => Xrxq.A(); }
     internal static partial class Xqap { internal static bool Kc() => Zvjh.A(); }
