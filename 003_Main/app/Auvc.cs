@@ -29,7 +29,8 @@ namespace Main
                     TbxIn.Select();
                     return;
                 }
-                TbxOut.Text = new Auvw((int)NudG.Value, (int)NudR.Value).Fs(TbxIn.Text, out var msgs);
+                // 按 \n 分行（Ver.K），结果用 \r\n 连接。
+                TbxOut.Text = new Auvw((int)NudG.Value, (int)NudR.Value).Fs(TbxIn.Text.Replace("\r\n", "\n"), out var msgs);
                 TbxMsg.Text = string.Join("\r\n", msgs);
             };
         }

@@ -103,7 +103,7 @@ namespace Program.Tests
             p.NudG.Value = 2;
             p.NudR.Value = 1;
             p.BtnRun.PerformClick();
-            Assert.Equal(new Auvw(2, 1).Fs(p.TbxIn.Text, out _), p.TbxOut.Text);
+            Assert.Equal("1\r\n2\r\n\r\n4\r\n5\r\n", p.TbxOut.Text);
             Assert.DoesNotContain("3", p.TbxOut.Text);
             Assert.Equal(string.Format(So.Mu, 3), p.TbxMsg.Text);
         }
