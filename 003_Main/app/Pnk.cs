@@ -2,6 +2,8 @@ namespace Main
 {
     // 工具面板（Eju、Equ、Ryu）用到的常量。
 
+    /// <summary>网页文件的扩展名（小写，带点）。</summary>
+    internal static partial class Ku { internal const string Uk = ".html"; }
     /// <summary>三段拼接：根目录+分隔符+名称，或前缀+值+后缀。</summary>
     internal static partial class Vlrk { internal const string B = "{0}{1}{2}"; }
     /// <summary>字段值输出目录已存在时加上的编号。</summary>

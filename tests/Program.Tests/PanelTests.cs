@@ -128,7 +128,7 @@ namespace Program.Tests
             q.M.TbxDir.Text = src;
             q.M.TbxQuery.Text = "a";
             q.M.BtnSearch.PerformClick();
-            Assert.True(Shown(Nz.Pl));
+            Assert.True(Shown(So.Pl));
 
             var r = Open<Ryuc>(2);
             r.M.A.Text = "D1,D2";
