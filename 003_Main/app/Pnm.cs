@@ -31,7 +31,7 @@ namespace Main
 
     /// <summary>
     /// 从 HTML、JS、JSON 文本中取出一个字段的值：<c>"f": "v"</c>、<c>f: 'v'</c>、<c>f = "v"</c>、
-    /// <c>f="v"</c>，以及不带引号的值（数字、true 等）。字段名不区分大小写，空值不取。
+    /// <c>o.f = "v"</c>、<c>f="v"</c>，以及不带引号的值（数字、true 等）。字段名不区分大小写，比较（==）与空值不取。
     /// </summary>
     internal static class Nllk
     {
@@ -39,7 +39,7 @@ namespace Main
         {
             // 默认取到第一个未转义的同种引号为止；贪婪时取到本行最后一个同种引号。
             var q = opt.Gr ? ".*" : @"(?:\\.|(?!\2).)*?";
-            var re = new Regex(@"(?<![\w$.-])([""']?)" + Regex.Escape(field) + @"\1\s*[:=]\s*(?:([""'])(" + q + @")\2|([^\s,;}\]<>""'/]+))", RegexOptions.IgnoreCase);
+            var re = new Regex(@"(?<![\w$-])([""']?)" + Regex.Escape(field) + @"\1\s*[:=](?!=)\s*(?:([""'])(" + q + @")\2|([^\s,;}\]<>""']+))", RegexOptions.IgnoreCase);
             foreach (Match m in re.Matches(text ?? ""))
             {
                 var v = m.Groups[3].Success ? m.Groups[3].Value : m.Groups[4].Value;

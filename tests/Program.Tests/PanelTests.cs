@@ -150,7 +150,7 @@ namespace Program.Tests
         public void FieldValuesFollowTheQuotingGreedAndDecodingRules()
         {
             string[] A(string s, bool gr = false, bool du = false) => Nllk.A(s, "title", new Ejp { Gr = gr, Du = du }).ToArray();
-            Assert.Equal(new[] { "a\\\"b", "5", "c", "d" }, A("{\"title\":\"a\\\"b\",\"Title\": 5} x = {title: 'c'}; <meta title=\"d\"> subtitle: 'e' title=\"\""));
+            Assert.Equal(new[] { "a\\\"b", "5", "c", "d", "f" }, A("{\"title\":\"a\\\"b\",\"Title\": 5} x = {title: 'c'}; <meta title=\"d\" data-title=\"g\"> subtitle: 'e' title=\"\" o.title = 'f'; if (title == 'h')"));
             Assert.Equal(new[] { "a\",\"t\":\"b" }, A("{\"title\":\"a\",\"t\":\"b\"}", gr: true));
             Assert.Equal(new[] { "\\u7532&#x4e59;" }, A("{\"title\":\"\\u7532&#x4e59;\"}"));
             Assert.Equal(new[] { "甲乙" }, A("{\"title\":\"\\u7532&#x4e59;\"}", du: true));
