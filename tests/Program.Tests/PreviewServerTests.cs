@@ -76,6 +76,49 @@ namespace Program.Tests
             Assert.Equal("application/json", r.Content.Headers.ContentType.MediaType);
             Assert.Equal("[1]", r.Content.ReadAsStringAsync().Result);
             Assert.Equal("[]", G(u + "api/list?x=2").Content.ReadAsStringAsync().Result);
+
+            // Stopping closes the listener.
+            Ylpv.Stop();
+            Thread.Sleep(300);
+            Assert.ThrowsAny<Exception>(() => G(u));
+        }
+
+        [Fact]
+        public void RulesRewriteFallbackFolderAndHost()
+        {
+            W("c.html", "c");
+            W("page.html", "page");
+            W("empty/x.txt", "x");
+            W("rules.json", "{\"A\":{\"a/b\":\"c.html\",\"p/\\\\d+\":\"page.html\"},\"B\":{\"gone.html\":\"index.html\"}}");
+
+            Assert.True(Abux.A(dir, 1, "", out string u));
+            Assert.Equal("c", G(u + "a/b").Content.ReadAsStringAsync().Result);
+            Assert.Equal("page", G(u + "p/12").Content.ReadAsStringAsync().Result);
+            Assert.Contains("首页", G(u + "gone.html").Content.ReadAsStringAsync().Result);
+            Assert.Equal(HttpStatusCode.Forbidden, G(u + "empty/").StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, G(u + "none.html").StatusCode);
+
+            // The rules file is read again when it changes.
+            W("rules.json", "{\"A\":{\"a/b\":\"page.html\"}}");
+            for (int i = 0; i < 50 && G(u + "a/b").Content.ReadAsStringAsync().Result != "page"; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal("page", G(u + "a/b").Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void SharedListenerServesEachSiteByHostAndPortAndRefusesOtherHosts()
+        {
+            string d2 = Path.Combine(dir, "two");
+            W("two/index.html", "二");
+
+            Assert.True(Abux.A(dir, 2, "", out string u1));
+            Assert.True(Abux.A(d2, 2, "", out string u2));
+            Assert.NotEqual(u1, u2);
+            Assert.Contains("首页", G(u1).Content.ReadAsStringAsync().Result);
+            Assert.Equal("二", G(u2).Content.ReadAsStringAsync().Result);
+            Assert.Equal(HttpStatusCode.BadRequest, G(u1, "example.invalid:" + new Uri(u1).Port).StatusCode);
         }
     }
 }
