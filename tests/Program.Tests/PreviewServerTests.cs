@@ -84,7 +84,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void RulesRewriteFallbackFolderAndHost()
+        public void RulesRewriteFallbackFolderAndReload()
         {
             W("c.html", "c");
             W("page.html", "page");
