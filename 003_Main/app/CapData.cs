@@ -11,13 +11,15 @@ namespace Main
     internal abstract class Ddb<T>
     {
         private readonly string P;
+        // 空串照原样存取：记录比较时 "" 与 null 不相等。
+        private static readonly BsonMapper Bm = new BsonMapper { EmptyStringToNull = false };
 
         protected Ddb(string path) { P = path; }
 
         protected LiteDatabase Op()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(P)));
-            return new LiteDatabase(P);
+            return new LiteDatabase(P, Bm);
         }
 
         internal List<T> GetList()

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Main;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class HarImportTests
+    {
+        private static string En(string url, string mime, string text, long size)
+            => $"{{\"pageref\":\"p1\",\"request\":{{\"method\":\"GET\",\"url\":\"{url}\",\"headers\":[]}},\"response\":{{\"status\":200,\"redirectURL\":\"\","
+             + $"\"content\":{{\"mimeType\":\"{mime}\",\"size\":{size}{(text == null ? "" : ",\"text\":\"" + text + "\"")}}}}}}}";
+
+        private static string Site()
+        {
+            Gv.Dr = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            return Gv.Dr;
+        }
+
+        [Fact]
+        public void ImportSavesContentNotesTheRestAndSkipsRepeats()
+        {
+            var dr = Site();
+            int n = -1;
+            var pm = new Exwg { A = "http://localhost/", B = new Uri("http://localhost/"), K = new Sjjw { B = i => n = i, C = s => { } } };
+            // What Ettor.B sets up before the window can record.
+            Skv.A(pm); Qzcom.I(); Opza.A(pm);
+            var css = En("http://localhost/a.css", "text/css", "body{color:red}", 15);
+            var har = "{\"log\":{\"pages\":[{\"id\":\"p1\",\"title\":\"http://localhost/index.html\"}],\"entries\":["
+                + string.Join(",", En("http://localhost/index.html", "text/html", "<html><body>hi</body></html>", 28), css,
+                    En("http://localhost/b.png", "image/png", null, 120), En("http://127.0.0.1/x.js", "application/javascript", "var x;", 6), css)
+                + "]}}";
+
+            var r = Mwkm.A(pm, har).Result;
+            Opza.Sv(pm, null);
+
+            Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.css" }, r.B);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(dr, "files")).Length);
+            Assert.Equal(2, new VdDa(dr).GetList().Count);
+            Assert.Equal(2, n);
+            Assert.Equal("http://localhost/b.png", new VfDa(dr).GetList().Single().Url);
+            Assert.Equal(new[] { "localhost", "127.0.0.1" }, new VhDa(dr).GetList().Select(p => p.B));
+            Assert.StartsWith(string.Format(Fnrd.Z, 3), r.A);
+            Assert.Contains(Ymds.H + "\r\nhttp://localhost/b.png", r.A);
+            Assert.Contains(string.Format(Smvq.Lw, Lfje.Z1, 1, "http://127.0.0.1/x.js"), r.A);
+
+            Assert.Equal(Fhgl.X0, Mwkm.A(pm, " ").Result.A);
+            Assert.Equal(Fbvjf.S, Mwkm.A(pm, "{\"log\":{\"entries\":[]}}").Result.A);
+        }
+
+        [Fact]
+        public void EntriesWithoutContentAreKeptOnceByMethodUrlTypeSizeAndPostData()
+        {
+            Site();
+            Kppf K(string pd) => new Kppf { Method = 2, Url = "http://localhost/f", MimeType = "text/plain", Size = 5, Hc = 7,
+                PostData = pd == null ? null : new Hpd { mimeType = "text/plain", text = pd } };
+            // Same hash, other post data: both kept; the exact copy is dropped.
+            var ls = new List<Kppf> { K(null), K("a=1"), K("a=1") };
+            Assert.Equal(2, Klzq.A(ls).Count);
+            // Already stored: nothing new on the next import.
+            Assert.Empty(Klzq.A(new List<Kppf> { K("a=1"), K(null) }));
+            Assert.Equal(2, new VfDa(Gv.Dr).GetList().Count);
+        }
+    }
+}
