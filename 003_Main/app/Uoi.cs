@@ -122,7 +122,7 @@ namespace Main
     }
 
     /// <summary>采集浏览器：打开站点，页面加载的每个资源都记录到站点文件夹。</summary>
-    internal class Uoi : Form
+    internal partial class Uoi : Form
     {
         /// <summary>基域名解析菜单。</summary>
         internal ToolStripMenuItem v;
@@ -181,6 +181,7 @@ namespace Main
             Mpdmv.A(pm, pv);
             Iolwd.A(pm, pv);
             Ijwf.A(pm, pv, pr);
+            Har(tools);
             Load += async (s, e) =>
             {
                 await wv.EnsureCoreWebView2Async();
