@@ -11,8 +11,8 @@ namespace Main
     internal abstract class Ddb<T>
     {
         private readonly string P;
-        // 空串照原样存取：记录比较时 "" 与 null 不相等。
-        private static readonly BsonMapper Bm = new BsonMapper { EmptyStringToNull = false };
+        // 文字照原样存取（不把空串存成 null，不去掉首尾空白）：去重时拿存下的记录逐项比较。
+        private static readonly BsonMapper Bm = new BsonMapper { EmptyStringToNull = false, TrimWhitespace = false };
 
         protected Ddb(string path) { P = path; }
 
