@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Main;
 using Tool.Models;
 using Xunit;
@@ -10,9 +11,9 @@ namespace Program.Tests
 {
     public class HarImportTests
     {
-        private static string En(string url, string mime, string text, long size)
+        private static string En(string url, string mime, string text, long size, string enc = "")
             => $"{{\"pageref\":\"p1\",\"request\":{{\"method\":\"GET\",\"url\":\"{url}\",\"headers\":[]}},\"response\":{{\"status\":200,\"redirectURL\":\"\","
-             + $"\"content\":{{\"mimeType\":\"{mime}\",\"size\":{size}{(text == null ? "" : ",\"text\":\"" + text + "\"")}}}}}}}";
+             + $"\"content\":{{\"mimeType\":\"{mime}\",\"size\":{size},\"encoding\":\"{enc}\"{(text == null ? "" : ",\"text\":\"" + text + "\"")}}}}}}}";
 
         private static string Site()
         {
@@ -28,18 +29,21 @@ namespace Program.Tests
             var pm = new Exwg { A = "http://localhost/", B = new Uri("http://localhost/"), K = new Sjjw { B = i => n = i, C = s => { } } };
             // What Ettor.B sets up before the window can record.
             Skv.A(pm); Qzcom.I(); Opza.A(pm);
-            var css = En("http://localhost/a.css", "text/css", "body{color:red}", 15);
+            var img = En("http://localhost/a.gif", "image/gif", Convert.ToBase64String(Encoding.ASCII.GetBytes("GIF89a")), 6, "base64");
             var har = "{\"log\":{\"pages\":[{\"id\":\"p1\",\"title\":\"http://localhost/index.html\"}],\"entries\":["
-                + string.Join(",", En("http://localhost/index.html", "text/html", "<html><body>hi</body></html>", 28), css,
-                    En("http://localhost/b.png", "image/png", null, 120), En("http://127.0.0.1/x.js", "application/javascript", "var x;", 6), css)
+                + string.Join(",", En("http://localhost/index.html", "text/html", "<html><body>hi</body></html>", 28), img,
+                    En("http://localhost/b.png", "image/png", null, 120), En("http://127.0.0.1/x.js", "application/javascript", "var x;", 6), img)
                 + "]}}";
 
             var r = Mwkm.A(pm, har).Result;
             Opza.Sv(pm, null);
 
-            Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.css" }, r.B);
+            Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.gif" }, r.B);
             Assert.Equal(2, Directory.GetFiles(Path.Combine(dr, "files")).Length);
-            Assert.Equal(2, new VdDa(dr).GetList().Count);
+            var rows = new VdDa(dr).GetList();
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("GIF89a", File.ReadAllText(Path.Combine(dr, "files", rows[1].FileMd5Len)));
+            Assert.All(rows, p => Assert.Equal("http://localhost/index.html", p.FromUrl));
             Assert.Equal(2, n);
             Assert.Equal("http://localhost/b.png", new VfDa(dr).GetList().Single().Url);
             Assert.Equal(new[] { "localhost", "127.0.0.1" }, new VhDa(dr).GetList().Select(p => p.B));
