@@ -11,15 +11,15 @@ namespace Main
     internal abstract class Ddb<T>
     {
         private readonly string P;
-        // 文字照原样存取（不把空串存成 null，不去掉首尾空白）：去重时拿存下的记录逐项比较。
-        private static readonly BsonMapper Bm = new BsonMapper { EmptyStringToNull = false, TrimWhitespace = false };
+        // 字符串原样保存：空串不变成 null，首尾空白不去掉（查重时逐字段比较）。
+        private static readonly BsonMapper M = new BsonMapper { EmptyStringToNull = false, TrimWhitespace = false };
 
         protected Ddb(string path) { P = path; }
 
         protected LiteDatabase Op()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(P)));
-            return new LiteDatabase(P, Bm);
+            return new LiteDatabase(P, M);
         }
 
         internal List<T> GetList()

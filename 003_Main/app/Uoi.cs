@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
+using Tool.Models;
 
 namespace Main
 {
@@ -54,7 +56,6 @@ namespace Main
         internal WebView2 Wv { get; set; }
         /// <summary>之后创建的控件（如新的视图）。</summary>
         internal event Action<Control> Sc;
-        internal void Rsc(Control c) => Sc?.Invoke(c);
         /// <summary>C1–C4 平时的背景色。</summary>
         internal Color Cr { get; set; }
         internal ToolStripMenuItem A1, A2, A3, A6, A7, A8, A9, A10, E1;
@@ -184,7 +185,9 @@ namespace Main
             Har(tools);
             Load += async (s, e) =>
             {
-                await wv.EnsureCoreWebView2Async();
+                // 浏览器的用户数据放在站点文件夹里（清除缓存时一起删除）。
+                var env = await CoreWebView2Environment.CreateAsync(null, string.Format(Yxwq.W, Gv.Dr));
+                await wv.EnsureCoreWebView2Async(env);
                 if (wv.CoreWebView2 != null) await Hxz.A(pv);
             };
         }
