@@ -123,7 +123,7 @@ namespace Main
     }
 
     /// <summary>采集浏览器：打开站点，页面加载的每个资源都记录到站点文件夹。</summary>
-    internal class Uoi : Form
+    internal partial class Uoi : Form
     {
         /// <summary>基域名解析菜单。</summary>
         internal ToolStripMenuItem v;
@@ -182,6 +182,7 @@ namespace Main
             Mpdmv.A(pm, pv);
             Iolwd.A(pm, pv);
             Ijwf.A(pm, pv, pr);
+            Har(tools);
             Load += async (s, e) =>
             {
                 // 浏览器的用户数据放在站点文件夹里（清除缓存时一起删除）。
