@@ -72,15 +72,12 @@ namespace Program.Tests
         };
 
         [Fact]
-        public async Task Recording_stores_the_page_and_its_resources_through_Ettor()
+        public void Recording_stores_the_page_and_its_resources_through_Ettor() => Ui.Run(async () =>
         {
             int n = 0;
             string s = null;
             var pm = Pm(i => n = i, p => s = p);
-            // No message loop runs here: keep awaits off a WinForms context.
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             var pv = new Eedx { V = new WebView2(), F = true };
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
             await pv.V.EnsureCoreWebView2Async();
             pv.V.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
             Ettor.A(pm, pv);
@@ -101,7 +98,7 @@ namespace Program.Tests
             pv.V.Reload();
             await Task.Delay(1500);
             Assert.Equal(3, new VdDa(Gv.Dr).GetList().Count);
-        }
+        });
 
         [Fact]
         public void Qbzp_finds_a_duplicate_only_for_the_same_url_query_payload_and_file()

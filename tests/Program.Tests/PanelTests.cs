@@ -14,21 +14,22 @@ namespace Program.Tests
     public class PanelTests : IDisposable
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "panels-" + Guid.NewGuid().ToString("N"));
-        private readonly Tnlh _f = new Tnlh();
+        private Tnlh _f;
 
-        public PanelTests()
+        public PanelTests() => Ui.Run(() =>
         {
             Directory.CreateDirectory(_d);
             E.D5 = Path.Combine(_d, "data");
+            _f = new Tnlh();
             _f.Show();
-        }
+        });
 
-        public void Dispose()
+        public void Dispose() => Ui.Run(() =>
         {
             foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             _f.Dispose();
             Directory.Delete(_d, true);
-        }
+        });
 
         // Opens a panel through the main window's "工具" menu.
         private T Open<T>(int i) where T : Control
@@ -58,7 +59,7 @@ namespace Program.Tests
         private static string[] Out() => File.ReadAllLines(Directory.GetFiles(E.D5, "1.txt", SearchOption.AllDirectories).Single()).OrderBy(p => p, StringComparer.Ordinal).ToArray();
 
         [Fact]
-        public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes()
+        public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes() => Ui.Run(() =>
         {
             var p = Open<Ejuc>(0);
             p.M.TbxDir.Text = Src(("a.html", "<script>var o = {\"title\": \"甲\", \"n\": 1};</script>"),
@@ -70,10 +71,10 @@ namespace Program.Tests
             Run(p.M.BtnSearch);
             Assert.Equal(new[] { "<乙>", "<甲>" }, Out());
             Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(E.D5).Single()), p.M.TbxMsg.Text);
-        }
+        });
 
         [Fact]
-        public void AttributePanelWritesTheAttributeValuesOfTheSelectedTags()
+        public void AttributePanelWritesTheAttributeValuesOfTheSelectedTags() => Ui.Run(() =>
         {
             var p = Open<Equc>(1);
             p.M.TbxDir.Text = Src(("a.html", "<a class='x' href='/1'>1</a><a href='/2'>2</a>"), ("b.html", "<a class='x' href='/3' title='t'>3</a><a class='x' href='/1'>1</a>"));
@@ -81,10 +82,10 @@ namespace Program.Tests
             p.M.TbxAttr.Text = "href,title";
             Run(p.M.BtnSearch);
             Assert.Equal(new[] { "/1", "/3", "t" }, Out());
-        }
+        });
 
         [Fact]
-        public void OrderPanelRunsTheJobWithTheFixedCountAndShowsItsProgress()
+        public void OrderPanelRunsTheJobWithTheFixedCountAndShowsItsProgress() => Ui.Run(() =>
         {
             var p = Open<Ryuc>(2);
             Assert.Equal(Ns.O.ToString(), p.M.B.Text);
@@ -93,10 +94,10 @@ namespace Program.Tests
             Run(p.M.C);
             Assert.Equal("D001", p.e.Title);
             Assert.Equal($"完成，共 {Ns.O} 份", p.e.Text);
-        }
+        });
 
         [Fact]
-        public void SplitPanelRegroupsTheTextAndReportsTheIncompleteGroup()
+        public void SplitPanelRegroupsTheTextAndReportsTheIncompleteGroup() => Ui.Run(() =>
         {
             var p = Open<Auvc>(3);
             p.TbxIn.Text = "1\r\n2\r\n3\r\n4\r\n5\r\n6\r\n7";
@@ -106,10 +107,10 @@ namespace Program.Tests
             Assert.Equal("1\r\n2\r\n\r\n4\r\n5\r\n", p.TbxOut.Text);
             Assert.DoesNotContain("3", p.TbxOut.Text);
             Assert.Equal(string.Format(So.Mu, 3), p.TbxMsg.Text);
-        }
+        });
 
         [Fact]
-        public void PanelsRefuseAMissingInputWithTheirMessage()
+        public void PanelsRefuseAMissingInputWithTheirMessage() => Ui.Run(() =>
         {
             var src = Src(("a.html", "<a href='/1'>"));
             var j = Open<Ejuc>(0);
@@ -144,7 +145,7 @@ namespace Program.Tests
             a.BtnRun.PerformClick();
             Assert.True(Shown("请先输入要划分的文本"));
             Assert.False(Directory.Exists(E.D5));
-        }
+        });
 
         [Fact]
         public void FieldValuesFollowTheQuotingGreedAndDecodingRules()

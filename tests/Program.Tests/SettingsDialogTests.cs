@@ -45,7 +45,7 @@ namespace Program.Tests
         private static bool Shown(Zdg<Mo> f, string page) => f._g.Controls.OfType<Panel>().Single().Controls.Find(page, true).Single().Visible;
 
         [Fact]
-        public void SaveRefusesAFailingPageAndShowsIt()
+        public void SaveRefusesAFailingPageAndShowsIt() => Ui.Run(() =>
         {
             var bad = new Pg { Bad = true };
             var saved = 0;
@@ -63,10 +63,10 @@ namespace Program.Tests
             save.PerformClick();
             Assert.Equal(1, saved);
             f.Close();
-        }
+        });
 
         [Fact]
-        public void LastPageFileRoundTrips()
+        public void LastPageFileRoundTrips() => Ui.Run(() =>
         {
             using (var f = new Zdg<Mo>(Pm())) Click(f, "g2\\p3");
             var c = File.ReadAllText(_e).DecryptDes(Krjzm.Ka).ToJsonModel<Ctce>();
@@ -74,17 +74,17 @@ namespace Program.Tests
 
             using var g = new Zdg<Mo>(Pm());
             Assert.Equal("g2\\p3", Tree(g).SelectedNode.FullPath);
-        }
+        });
 
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void ABadLastPageFileFallsBackToTheFirstPage(bool cipher)
+        public void ABadLastPageFileFallsBackToTheFirstPage(bool cipher) => Ui.Run(() =>
         {
             var t = cipher ? new Ctce { Key = 1, Value = 3 }.ToJsonString().EncryptDes(Krjzm.Ka) : "不是密文";
             File.WriteAllText(_e.CreateDirByFilePath(), t);
             using var f = new Zdg<Mo>(Pm());
             Assert.Equal("g1\\p1", Tree(f).SelectedNode.FullPath);
-        }
+        });
     }
 }
