@@ -85,8 +85,8 @@ namespace Main
     #region 浏览器脚本与调试协议
     internal static partial class Lyg { internal const string O = "document.documentElement.outerHTML"; }
     internal static partial class Mcxlp { internal const string Y = "<!DOCTYPE html>\r\n"; }
-    internal static partial class Ztmk { internal const string F = "<!--cbx-->"; }
-    internal static partial class Rwdp { internal const string Ak = "<!--rsx-->"; }
+    internal static partial class Ztmk { internal const string F = " data-wxb=\"\""; }
+    internal static partial class Rwdp { internal const string Ak = " data-wxr=\"\""; }
     internal static partial class Tsd { internal const string O4 = ""; }
     internal static partial class Oul { internal const string Q = "document.documentElement.classList.toggle('cbx-on')"; }
     internal static partial class Kqfv { internal const string E = "Network.enable"; }

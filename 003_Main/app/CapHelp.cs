@@ -61,8 +61,8 @@ namespace Main
     {
         internal static void A(object settings) { }
 
-        /// <summary>为真时记录这个地址（没有排除规则时都记录）。</summary>
-        internal static bool B(string url) => true;
+        /// <summary>为真时记录这个地址（打开了视频链接拦截时，视频地址不记录）。</summary>
+        internal static bool B(string url) => !(Ansx.Ld() && Ansx.Vd(url));
     }
 
     /// <summary>去掉查询串和锚点的地址。</summary>
