@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Main;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>采集浏览器窗口的工具：在 127.0.0.1 上的页面里打开窗口，经菜单、按钮和按键操作。</summary>
+    public class BrowserToolsTests : IDisposable
+    {
+        private readonly string _d = Path.Combine(Path.GetTempPath(), "bt-" + Guid.NewGuid().ToString("N"));
+        private readonly HttpListener _h = new HttpListener();
+        private readonly Uri _u;
+        private Uoi _f;
+        private Exwg pm;
+        private Eedx pv;
+
+        private static readonly Dictionary<string, string> Pages = new()
+        {
+            ["/"] = "<!DOCTYPE html><html><head><title>首页</title><link rel=\"stylesheet\" href=\"s.css\"></head><body>" +
+                    "<a href=\"a\">A</a><a href=\"/a#x\">A</a><a href=\"sub/b?q=1\">B</a><a href=\"mailto:x@y\">m</a>" +
+                    "<form method=\"post\" action=\"p\"></form><img src=\"v.mp4\"></body></html>",
+            ["/a"] = "<html><head><title>A</title></head><body>a</body></html>",
+            ["/s.css"] = "body{color:red}",
+            ["/v.mp4"] = "video",
+        };
+
+        public BrowserToolsTests()
+        {
+            E.D5 = _d;
+            E.G9 = De.W;
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            _u = new Uri($"http://127.0.0.1:{port}/");
+            _h.Prefixes.Add(_u.AbsoluteUri);
+            _h.Start();
+            Task.Run(() =>
+            {
+                while (_h.IsListening)
+                {
+                    HttpListenerContext c;
+                    try { c = _h.GetContext(); } catch (Exception) { return; }
+                    var p = c.Request.Url.AbsolutePath;
+                    c.Response.StatusCode = Pages.ContainsKey(p) ? 200 : 404;
+                    c.Response.ContentType = p.EndsWith(".css") ? "text/css" : p.EndsWith(".mp4") ? "video/mp4" : "text/html; charset=utf-8";
+                    var b = Encoding.UTF8.GetBytes(Pages.TryGetValue(p, out var s) ? s : "");
+                    c.Response.OutputStream.Write(b, 0, b.Length);
+                    c.Response.Close();
+                }
+            });
+            Gv.Dr = Llpm.C(_u);
+        }
+
+        public void Dispose()
+        {
+            Close();
+            _h.Close();
+            try { Directory.Delete(_d, true); } catch (IOException) { }
+        }
+
+        private sealed class Ctx : SynchronizationContext
+        {
+            internal readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> L = new();
+            public override void Post(SendOrPostCallback d, object state) => L.Enqueue((d, state));
+            public override SynchronizationContext CreateCopy() => this;
+        }
+
+        private static readonly Ctx Q = new();
+
+        private static void Pump(int ms = 1200)
+        {
+            var t = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < t)
+            {
+                SynchronizationContext.SetSynchronizationContext(Q);
+                Application.DoEvents();
+                while (Q.L.TryDequeue(out var p)) p.Item1(p.Item2);
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>打开窗口并等首页加载完。</summary>
+        private void Open()
+        {
+            _f = new Uoi(new Atpvo { U = _u.AbsoluteUri, B = _u, C = true });
+            const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+            pm = (Exwg)typeof(Uoi).GetField("pm", bf).GetValue(_f);
+            pv = (Eedx)typeof(Uoi).GetField("pv", bf).GetValue(_f);
+            // 等待的后续排进 Q，由 Pump 在这个线程执行：测试可能换到别的线程上跑，
+            // 而 Mono 的 WindowsFormsSynchronizationContext 总是投递到最先用界面的那个线程。
+            SynchronizationContext.SetSynchronizationContext(Q);
+            _f.Show();
+            Pump(2000);
+        }
+
+        private void Close()
+        {
+            if (_f == null || _f.IsDisposed) return;
+            _f.Close();
+            Pump(800);
+        }
+
+        private void Key(Keys k) => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(_f, new object[] { new KeyEventArgs(k) });
+
+        /// <summary>稍后在打开的对话框里点“确定”，先交给 act 看一看。</summary>
+        private static void Confirm(Action<Form> act = null)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(p => p.Modal);
+                if (f == null) return;
+                t.Dispose();
+                act?.Invoke(f);
+                SynchronizationContext.SetSynchronizationContext(Q);
+                f.Controls.OfType<Button>().First(p => p.Text == "确定" || p.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void Device_follows_the_user_agent_sets_width_and_is_restored()
+        {
+            Open();
+            // 规则（Ckthf.B）：平板的 UA 总是平板；不再是平板 UA 的平板回到电脑；手机不变。
+            pm.H.A2 = So.Yo;
+            pm.H.C1 = 0;
+            Ckthf.B(pm, pv);
+            Assert.Equal(1, pm.H.C1);
+            pm.H.A2 = So.Jg;
+            Ckthf.B(pm, pv);
+            Assert.Equal(0, pm.H.C1);
+            Assert.Equal(DockStyle.Fill, pv.V.Dock);
+            Pump(300);
+
+            pm.C9.PerformClick();
+            Pump();
+            Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
+            Assert.Equal((DockStyle.None, 412, 2), (pv.V.Dock, pv.V.Width, pm.H.C1));
+            Close();
+
+            Open();
+            Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
+            Assert.Equal((412, 2), (pv.V.Width, pm.H.C1));
+            pm.C7.PerformClick();
+            Pump();
+            Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.V.CoreWebView2.Settings.UserAgent, pv.V.Dock, pm.H.C1));
+        }
+
+        [Fact]
+        public void Cookie_text_is_parsed_into_the_view_and_joined_back()
+        {
+            Open();
+            // 只取正好一个“=”的项，去掉空白；读回时按设置的先后以“; ”连接。
+            Zslvr.A(pv.V, "b = 2;bad; a=1 ;c=x=y");
+            Assert.True(Ihcc.C(pm, pv).IsCompleted);
+            Assert.Equal("b=2; a=1", pm.H.A1);
+            Zslvr.A(pv.V, " ");
+            Assert.True(Ihcc.C(pm, pv).IsCompleted);
+            Assert.Equal("", pm.H.A1);
+        }
+
+        [Fact]
+        public void Snapshot_is_kept_once_per_url_and_rewritten_by_ctrl_s()
+        {
+            Open();
+            // 每次加载完就保存页面脚本；同一地址沿用原记录和文件。
+            var vv = new VvDa(Gv.Dr).GetList();
+            var one = Assert.Single(vv);
+            Assert.Equal(_u.AbsoluteUri, one.A);
+            var fl = string.Format(Rexp.W0, Gv.Dr, one.B);
+            File.Delete(fl);
+            Key(Keys.Control | Keys.S);
+            Pump();
+            Assert.Equal(one.B, Assert.Single(new VvDa(Gv.Dr).GetList()).B);
+            Assert.Equal(Mcxlp.Y + Pages["/"].Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
+            Assert.Equal("首页", pv.P.Text);
+
+            pm.C5.Text = _u + "a";
+            pm.C6.PerformClick();
+            Pump();
+            Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
+            Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
+        }
+
+        [Fact]
+        public void Anti_block_state_is_kept_per_host()
+        {
+            var other = new Uri("http://other.test/");
+            Assert.False(Dqld.A(_u, out _));
+            Assert.True(Dqld.B(_u, true));
+            Assert.True(Dqld.A(_u, out bool b) && b);
+            Assert.False(Dqld.A(other, out _));
+            Assert.True(Dqld.B(other, false));
+            Assert.True(Dqld.A(other, out b) && !b);
+
+            Open();
+            Assert.True(pm.G.Checked);
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm.G, new object[] { EventArgs.Empty });
+            Assert.True(Dqld.A(_u, out b) && !b);
+        }
+
+        [Fact]
+        public void Keys_fill_and_clear_the_isolation_list_and_move_through_history()
+        {
+            Open();
+            Key(Keys.F1);
+            Pump(300);
+            Assert.Equal(new[] { _u + "a", _u + "p", _u + "sub/b?q=1" }, pm.C.OrderBy(p => p));
+            Assert.Equal(pm.St + "(3)", pm.A2.Text);
+            Confirm(f => Assert.IsType<Cbu>(f));
+            Key(Keys.F2);
+            Assert.Empty(pm.C);
+            Assert.Equal(pm.St, pm.A2.Text);
+
+            pm.C5.Text = _u + "a";
+            pm.C6.PerformClick();
+            Pump();
+            Key(Keys.F3);
+            Pump();
+            Assert.Equal(_u, pv.V.Source);
+            Key(Keys.F4);
+            Pump();
+            Assert.Equal(_u + "a", pv.V.Source.ToString());
+            Key(Keys.F6);
+            Pump();
+            Assert.Equal(_u, pv.V.Source);
+        }
+
+        [Fact]
+        public void Video_links_are_cleaned_and_then_no_longer_recorded()
+        {
+            Open();
+            bool Has() => new VdDa(Gv.Dr).GetList().Any(p => p.Url.EndsWith(".mp4"));
+            Assert.True(Has());
+            Confirm();
+            pm.A8.PerformClick();
+            Assert.False(Has());
+            Assert.Equal(string.Format(Cpx.L, 2), pm.B3.Text);
+
+            Confirm(f => f.Controls.OfType<CheckBox>().Single().Checked = true);
+            pm.A7.PerformClick();
+            Key(Keys.F5);
+            Pump();
+            Assert.False(Has());
+        }
+
+        [Fact]
+        public void Clearing_removes_the_site_files_and_records()
+        {
+            Open();
+            Assert.NotEmpty(Directory.GetFiles(Llpm.Dr()));
+            Confirm();
+            pm.B5.PerformClick();
+            Pump(2500);
+            Assert.False(Directory.Exists(Llpm.Dr()));
+            Assert.Empty(new VdDa(Gv.Dr).GetList());
+            Assert.Equal(string.Format(Cpx.L, 0), pm.B3.Text);
+        }
+    }
+}
