@@ -80,10 +80,11 @@ namespace Program.Tests
 
         private static readonly Ctx Q = new();
 
-        private static void Pump(int ms = 1200)
+        /// <summary>处理消息 ms 毫秒，done 成立时提前结束。</summary>
+        private static void Pump(int ms = 1200, Func<bool> done = null)
         {
             var t = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < t)
+            while (DateTime.Now < t && !(done?.Invoke() ?? false))
             {
                 SynchronizationContext.SetSynchronizationContext(Q);
                 Application.DoEvents();
@@ -103,7 +104,7 @@ namespace Program.Tests
             // 而 Mono 的 WindowsFormsSynchronizationContext 总是投递到最先用界面的那个线程。
             SynchronizationContext.SetSynchronizationContext(Q);
             _f.Show();
-            Pump(2000);
+            Pump(10000, () => pv.P.Text == "首页" && pm.B3.Text == string.Format(Cpx.L, 3));
         }
 
         private void Close()
@@ -266,7 +267,7 @@ namespace Program.Tests
             Assert.NotEmpty(Directory.GetFiles(Llpm.Dr()));
             Confirm();
             pm.B5.PerformClick();
-            Pump(2500);
+            Pump(10000, () => pm.B4.Text == Osil.F);
             Assert.False(Directory.Exists(Llpm.Dr()));
             Assert.Empty(new VdDa(Gv.Dr).GetList());
             Assert.Equal(string.Format(Cpx.L, 0), pm.B3.Text);
