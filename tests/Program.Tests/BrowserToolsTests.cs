@@ -117,8 +117,10 @@ namespace Program.Tests
         private void Key(Keys k) => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(_f, new object[] { new KeyEventArgs(k) });
 
-        /// <summary>稍后在打开的对话框里点“确定”，先交给 act 看一看。</summary>
-        private static void Confirm(Action<Form> act = null)
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(p => new[] { p }.Concat(All(p)));
+
+        /// <summary>稍后在打开的对话框里点“确定”（或 ok 所指的按钮，没有按钮时关闭），先交给 act 看一看。</summary>
+        private static void Confirm(Action<Form> act = null, string ok = "确定")
         {
             var t = new System.Windows.Forms.Timer { Interval = 300 };
             t.Tick += (s, e) =>
@@ -128,7 +130,9 @@ namespace Program.Tests
                 t.Dispose();
                 act?.Invoke(f);
                 SynchronizationContext.SetSynchronizationContext(Q);
-                f.Controls.OfType<Button>().First(p => p.Text == "确定" || p.Text == "OK").PerformClick();
+                var b = All(f).OfType<Button>().FirstOrDefault(p => p.Text == ok || p.Text == "OK");
+                b?.PerformClick();
+                if (f.Visible) f.Close();
             };
             t.Start();
         }
@@ -196,6 +200,42 @@ namespace Program.Tests
             Pump();
             Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
             Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
+        }
+
+        [Fact]
+        public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts()
+        {
+            Open();
+            var fl = string.Format(Eqku.Aj, Llpm.Dr(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
+            File.WriteAllText(fl, "old");
+            pm.A10.PerformClick();
+            Pump(300);
+            Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.Dr, new VvDa(Gv.Dr).GetList().Single().B)), File.ReadAllText(fl));
+
+            var ot = pm.A3.Text;
+            pm.A3.PerformClick();
+            Pump(300);
+            Assert.Equal(Wfs.T, pm.A3.Text);
+            pm.A3.PerformClick();
+            Pump(300);
+            Assert.Equal(ot, pm.A3.Text);
+
+            string txt = null;
+            Confirm(f => txt = Assert.IsType<Txf>(f).A.Text);
+            _f.v.PerformClick();
+            Pump(300, () => txt != null);
+            Assert.Equal("127.0.0.1 → 127.0.0.1", txt.Trim());
+        }
+
+        [Fact]
+        public void Profile_window_applies_the_saved_user_agent()
+        {
+            Open();
+            Confirm(f => All(f).OfType<TextBox>().First().Text = So.Yo, "保存设置");
+            pm.A6.PerformClick();
+            Assert.Equal(So.Yo, pv.V.CoreWebView2.Settings.UserAgent);
+            Assert.Equal(So.Yo, pm.H.A2);
+            Assert.Equal(So.Yo, new VcDa(Gv.Dr).GetList().Single().A2);
         }
 
         [Fact]
