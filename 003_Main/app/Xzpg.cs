@@ -63,6 +63,14 @@ namespace Main
                 bw.RunWorkerAsync();
             };
             S.Click += (s, e) => Tdws.Of(this);
+            P.Click += (s, e) =>
+            {
+                Ylpv.Stop();
+                if (Ylpv.Start(Dir, t => BeginInvoke(new Action(() => Lg(t))), out string u))
+                {
+                    Lg("预览地址：" + u);
+                }
+            };
             C.Click += (s, e) =>
             {
                 if (Parent is Panel pn)
