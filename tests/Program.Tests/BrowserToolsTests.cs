@@ -66,19 +66,10 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            Close();
+            Ui.Run(Close);
             _h.Close();
             try { Directory.Delete(_d, true); } catch (IOException) { }
         }
-
-        private sealed class Ctx : SynchronizationContext
-        {
-            internal readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> L = new();
-            public override void Post(SendOrPostCallback d, object state) => L.Enqueue((d, state));
-            public override SynchronizationContext CreateCopy() => this;
-        }
-
-        private static readonly Ctx Q = new();
 
         /// <summary>处理消息 ms 毫秒，done 成立时提前结束。</summary>
         private static void Pump(int ms = 1200, Func<bool> done = null)
@@ -86,9 +77,7 @@ namespace Program.Tests
             var t = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < t && !(done?.Invoke() ?? false))
             {
-                SynchronizationContext.SetSynchronizationContext(Q);
                 Application.DoEvents();
-                while (Q.L.TryDequeue(out var p)) p.Item1(p.Item2);
                 Thread.Sleep(10);
             }
         }
@@ -100,9 +89,6 @@ namespace Program.Tests
             const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
             pm = (Exwg)typeof(Uoi).GetField("pm", bf).GetValue(_f);
             pv = (Eedx)typeof(Uoi).GetField("pv", bf).GetValue(_f);
-            // 等待的后续排进 Q，由 Pump 在这个线程执行：测试可能换到别的线程上跑，
-            // 而 Mono 的 WindowsFormsSynchronizationContext 总是投递到最先用界面的那个线程。
-            SynchronizationContext.SetSynchronizationContext(Q);
             _f.Show();
             Pump(10000, () => pv.P.Text == "首页" && pm.B3.Text == string.Format(Cpx.L, 3));
         }
@@ -129,7 +115,6 @@ namespace Program.Tests
                 if (f == null) return;
                 t.Dispose();
                 act?.Invoke(f);
-                SynchronizationContext.SetSynchronizationContext(Q);
                 var b = All(f).OfType<Button>().FirstOrDefault(p => p.Text == ok || p.Text == "OK");
                 b?.PerformClick();
                 if (f.Visible) f.Close();
@@ -138,7 +123,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Device_follows_the_user_agent_sets_width_and_is_restored()
+        public void Device_follows_the_user_agent_sets_width_and_is_restored() => Ui.Run(() =>
         {
             Open();
             // 规则（Ckthf.B）：平板的 UA 总是平板；不再是平板 UA 的平板回到电脑；手机不变。
@@ -164,10 +149,10 @@ namespace Program.Tests
             pm.C7.PerformClick();
             Pump();
             Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.V.CoreWebView2.Settings.UserAgent, pv.V.Dock, pm.H.C1));
-        }
+        });
 
         [Fact]
-        public void Cookie_text_is_parsed_into_the_view_and_joined_back()
+        public void Cookie_text_is_parsed_into_the_view_and_joined_back() => Ui.Run(() =>
         {
             Open();
             // 只取正好一个“=”的项，去掉空白；读回时按设置的先后以“; ”连接。
@@ -177,10 +162,10 @@ namespace Program.Tests
             Zslvr.A(pv.V, " ");
             Assert.True(Ihcc.C(pm, pv).IsCompleted);
             Assert.Equal("", pm.H.A1);
-        }
+        });
 
         [Fact]
-        public void Snapshot_is_kept_once_per_url_and_rewritten_by_ctrl_s()
+        public void Snapshot_is_kept_once_per_url_and_rewritten_by_ctrl_s() => Ui.Run(() =>
         {
             Open();
             // 每次加载完就保存页面脚本；同一地址沿用原记录和文件。
@@ -200,10 +185,10 @@ namespace Program.Tests
             Pump();
             Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
             Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
-        }
+        });
 
         [Fact]
-        public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts()
+        public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts() => Ui.Run(() =>
         {
             Open();
             var fl = string.Format(Eqku.Aj, Llpm.Dr(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
@@ -225,10 +210,10 @@ namespace Program.Tests
             _f.v.PerformClick();
             Pump(300, () => txt != null);
             Assert.Equal("127.0.0.1 → 127.0.0.1", txt.Trim());
-        }
+        });
 
         [Fact]
-        public void Profile_window_applies_the_saved_user_agent()
+        public void Profile_window_applies_the_saved_user_agent() => Ui.Run(() =>
         {
             Open();
             Confirm(f => All(f).OfType<TextBox>().First().Text = So.Yo, "保存设置");
@@ -236,10 +221,10 @@ namespace Program.Tests
             Assert.Equal(So.Yo, pv.V.CoreWebView2.Settings.UserAgent);
             Assert.Equal(So.Yo, pm.H.A2);
             Assert.Equal(So.Yo, new VcDa(Gv.Dr).GetList().Single().A2);
-        }
+        });
 
         [Fact]
-        public void Anti_block_state_is_kept_per_host()
+        public void Anti_block_state_is_kept_per_host() => Ui.Run(() =>
         {
             var other = new Uri("http://other.test/");
             Assert.False(Dqld.A(_u, out _));
@@ -253,10 +238,10 @@ namespace Program.Tests
             Assert.True(pm.G.Checked);
             typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm.G, new object[] { EventArgs.Empty });
             Assert.True(Dqld.A(_u, out b) && !b);
-        }
+        });
 
         [Fact]
-        public void Keys_fill_and_clear_the_isolation_list_and_move_through_history()
+        public void Keys_fill_and_clear_the_isolation_list_and_move_through_history() => Ui.Run(() =>
         {
             Open();
             Key(Keys.F1);
@@ -280,10 +265,10 @@ namespace Program.Tests
             Key(Keys.F6);
             Pump();
             Assert.Equal(_u, pv.V.Source);
-        }
+        });
 
         [Fact]
-        public void Video_links_are_cleaned_and_then_no_longer_recorded()
+        public void Video_links_are_cleaned_and_then_no_longer_recorded() => Ui.Run(() =>
         {
             Open();
             bool Has() => new VdDa(Gv.Dr).GetList().Any(p => p.Url.EndsWith(".mp4"));
@@ -298,10 +283,10 @@ namespace Program.Tests
             Key(Keys.F5);
             Pump();
             Assert.False(Has());
-        }
+        });
 
         [Fact]
-        public void Clearing_removes_the_site_files_and_records()
+        public void Clearing_removes_the_site_files_and_records() => Ui.Run(() =>
         {
             Open();
             Assert.NotEmpty(Directory.GetFiles(Llpm.Dr()));
@@ -311,6 +296,6 @@ namespace Program.Tests
             Assert.False(Directory.Exists(Llpm.Dr()));
             Assert.Empty(new VdDa(Gv.Dr).GetList());
             Assert.Equal(string.Format(Cpx.L, 0), pm.B3.Text);
-        }
+        });
     }
 }
