@@ -27,7 +27,7 @@ namespace Program.Tests
                 new Control().Dispose();
                 bool ok = false;
                 new WindowsFormsSynchronizationContext().Post(_ => ok = true, null);
-                for (int i = 0; i < 100 && !ok; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                for (int i = 0; i < 1000 && !ok; i++) { Application.DoEvents(); Thread.Sleep(10); }
                 _own = ok;
                 foreach (var a in q.GetConsumingEnumerable()) a();
             }) { IsBackground = true };
