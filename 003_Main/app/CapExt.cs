@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json;
+using Tool.Common;
 
 namespace Main
 {
@@ -9,11 +9,7 @@ namespace Main
     internal static partial class Cext
     {
         /// <summary>JSON 文本转对象，出错时为默认值。</summary>
-        internal static T Tod<T>(this string json)
-        {
-            try { return json == null ? default : JsonConvert.DeserializeObject<T>(json); }
-            catch (JsonException) { return default; }
-        }
+        internal static T Tod<T>(this string json) => Thhk.Tod<T>(json);
 
         /// <summary>a 中键不在 b 的键里的项。</summary>
         internal static IEnumerable<T> Except<T, K>(this IEnumerable<T> a, IEnumerable<T> b, Func<T, K> ka, Func<T, K> kb)

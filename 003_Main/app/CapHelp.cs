@@ -78,12 +78,7 @@ namespace Main
     /// <summary>解码后的地址（没有变化时原样返回）。</summary>
     internal static partial class Fzgx
     {
-        internal static string A(string url)
-        {
-            if (url == null) return null;
-            try { return Uri.UnescapeDataString(url); }
-            catch (Exception) { return url; }
-        }
+        internal static string A(string url) => url == null ? null : Pyw.Ud(url);
     }
 
     /// <summary>比较请求时忽略的参数（来自站点配置 Fpph.E1）。</summary>
@@ -152,7 +147,7 @@ namespace Main
     /// <summary>本地相对路径：空时为空串，其余解码。</summary>
     internal static partial class Ywec
     {
-        internal static string C(string path) => path == null ? string.Empty : Fzgx.A(path);
+        internal static string C(string path) => Pyw.Ud(path);
     }
 
     /// <summary>Sec-Fetch-Dest 是否有意义（非空且不是 empty）。</summary>
