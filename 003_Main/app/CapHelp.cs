@@ -43,8 +43,11 @@ namespace Main
         /// <summary>为真时不记录这个主机的响应（没有主机名的不记录）。</summary>
         internal static bool D(Fpph h, string host, bool isHtml) => host.IsWhiteSpace();
 
-        /// <summary>清除前稍等，让正在处理的响应写完。</summary>
-        internal static Task Wt(Eedx pv) => Task.Delay(300);
+        /// <summary>等正在处理的响应写完（pv.N 回到 0）。</summary>
+        internal static async Task Wt(Eedx pv)
+        {
+            while (pv.N > 0) await Task.Delay(50);
+        }
     }
 
     /// <summary>响应状态过滤。</summary>

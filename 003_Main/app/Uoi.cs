@@ -32,6 +32,8 @@ namespace Main
         internal bool F { get; set; }
         /// <summary>GET 请求地址 → 所在页面与是否已有响应。</summary>
         internal ConcurrentDictionary<string, Ptp> Uls { get; set; }
+        /// <summary>还在记录中（Wll.A 未完成）的响应数。</summary>
+        internal int N { get; set; }
     }
 
     /// <summary>采集浏览器窗口的模型：窗口、控件、记录状态和数据库。</summary>

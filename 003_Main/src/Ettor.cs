@@ -124,7 +124,9 @@ namespace Main
                 string fu = pv.V.Source.ToString();
                 // The response is passed as a delegate, so it is read only when recording needs
                 // it.
-                await Wll.A(pm, pv, dr, e.Request, () => e.Response,fu);
+                pv.N++;
+                try { await Wll.A(pm, pv, dr, e.Request, () => e.Response,fu); }
+                finally { pv.N--; }
             };
         }
 

@@ -41,6 +41,8 @@ namespace Main
 
                 // 保存 20260104
                 await Vfxq.A(pm, pv);
+                // pr.A refreshes the capture page's list, so the responses still being recorded are written first.
+                await Llpm.Wt(pv);
 
                 // 赃数据提示 20260219
                 var dc = pv.Uls.Where(p => p.Value.A == false).Select(p => new Wnew
