@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -36,8 +35,8 @@ namespace Main
                     it.Enabled = true;
                 }
                 Opza.Sv(pm, null);
-                using var f = new Form { Text = "导入 HAR 文件", ClientSize = new Size(560, 360), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false };
-                f.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = r.A });
+                using var f = new Txf("导入 HAR 文件", r.A);
+                f.A.WordWrap = false;
                 Oen.Of(this, f);
             };
         }
