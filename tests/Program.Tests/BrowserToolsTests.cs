@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Main;
 using Tool.Common;
@@ -20,66 +15,35 @@ namespace Program.Tests
     public class BrowserToolsTests : IDisposable
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "bt-" + Guid.NewGuid().ToString("N"));
-        private readonly HttpListener _h = new HttpListener();
-        private readonly Uri _u;
+        private Uri _u => _s.U;
         private Uoi _f;
         private Exwg pm;
         private Eedx pv;
 
-        private static readonly Dictionary<string, string> Pages = new()
-        {
-            ["/"] = "<!DOCTYPE html><html><head><title>首页</title><link rel=\"stylesheet\" href=\"s.css\"></head><body>" +
+        private const string Home = "<!DOCTYPE html><html><head><title>首页</title><link rel=\"stylesheet\" href=\"s.css\"></head><body>" +
                     "<a href=\"a\">A</a><a href=\"/a#x\">A</a><a href=\"sub/b?q=1\">B</a><a href=\"mailto:x@y\">m</a>" +
-                    "<form method=\"post\" action=\"p\"></form><img src=\"v.mp4\"></body></html>",
-            ["/a"] = "<html><head><title>A</title></head><body>a</body></html>",
-            ["/s.css"] = "body{color:red}",
-            ["/v.mp4"] = "video",
-        };
+                    "<form method=\"post\" action=\"p\"></form><img src=\"v.mp4\"></body></html>";
+
+        private readonly Site _s = new(new()
+        {
+            ["/"] = ("text/html; charset=utf-8", Home),
+            ["/a"] = ("text/html; charset=utf-8", "<html><head><title>A</title></head><body>a</body></html>"),
+            ["/s.css"] = ("text/css", "body{color:red}"),
+            ["/v.mp4"] = ("video/mp4", "video"),
+        });
 
         public BrowserToolsTests()
         {
             E.D5 = _d;
             E.G9 = De.W;
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _u = new Uri($"http://127.0.0.1:{port}/");
-            _h.Prefixes.Add(_u.AbsoluteUri);
-            _h.Start();
-            Task.Run(() =>
-            {
-                while (_h.IsListening)
-                {
-                    HttpListenerContext c;
-                    try { c = _h.GetContext(); } catch (Exception) { return; }
-                    var p = c.Request.Url.AbsolutePath;
-                    c.Response.StatusCode = Pages.ContainsKey(p) ? 200 : 404;
-                    c.Response.ContentType = p.EndsWith(".css") ? "text/css" : p.EndsWith(".mp4") ? "video/mp4" : "text/html; charset=utf-8";
-                    var b = Encoding.UTF8.GetBytes(Pages.TryGetValue(p, out var s) ? s : "");
-                    c.Response.OutputStream.Write(b, 0, b.Length);
-                    c.Response.Close();
-                }
-            });
             Gv.Dr = Llpm.C(_u);
         }
 
         public void Dispose()
         {
             Ui.Run(Close);
-            _h.Close();
+            _s.Dispose();
             try { Directory.Delete(_d, true); } catch (IOException) { }
-        }
-
-        /// <summary>处理消息 ms 毫秒，done 成立时提前结束。</summary>
-        private static void Pump(int ms = 1200, Func<bool> done = null)
-        {
-            var t = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < t && !(done?.Invoke() ?? false))
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>打开窗口并等首页加载完。</summary>
@@ -90,14 +54,14 @@ namespace Program.Tests
             pm = (Exwg)typeof(Uoi).GetField("pm", bf).GetValue(_f);
             pv = (Eedx)typeof(Uoi).GetField("pv", bf).GetValue(_f);
             _f.Show();
-            Pump(10000, () => pv.P.Text == "首页" && pm.B3.Text == string.Format(Cpx.L, 3));
+            Ui.Pump(10000, () => pv.P.Text == "首页" && pm.B3.Text == string.Format(Cpx.L, 3));
         }
 
         private void Close()
         {
             if (_f == null || _f.IsDisposed) return;
             _f.Close();
-            Pump(800);
+            Ui.Pump(800);
         }
 
         private void Key(Keys k) => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -135,10 +99,10 @@ namespace Program.Tests
             Ckthf.B(pm, pv);
             Assert.Equal(0, pm.H.C1);
             Assert.Equal(DockStyle.Fill, pv.V.Dock);
-            Pump(300);
+            Ui.Pump(300);
 
             pm.C9.PerformClick();
-            Pump();
+            Ui.Pump();
             Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
             Assert.Equal((DockStyle.None, 412, 2), (pv.V.Dock, pv.V.Width, pm.H.C1));
             Close();
@@ -147,7 +111,7 @@ namespace Program.Tests
             Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
             Assert.Equal((412, 2), (pv.V.Width, pm.H.C1));
             pm.C7.PerformClick();
-            Pump();
+            Ui.Pump();
             Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.V.CoreWebView2.Settings.UserAgent, pv.V.Dock, pm.H.C1));
         });
 
@@ -175,14 +139,14 @@ namespace Program.Tests
             var fl = string.Format(Rexp.W0, Gv.Dr, one.B);
             File.Delete(fl);
             Key(Keys.Control | Keys.S);
-            Pump();
+            Ui.Pump();
             Assert.Equal(one.B, Assert.Single(new VvDa(Gv.Dr).GetList()).B);
-            Assert.Equal(Mcxlp.Y + Pages["/"].Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
+            Assert.Equal(Mcxlp.Y + Home.Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
             Assert.Equal("首页", pv.P.Text);
 
             pm.C5.Text = _u + "a";
             pm.C6.PerformClick();
-            Pump();
+            Ui.Pump();
             Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
             Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
         });
@@ -194,21 +158,21 @@ namespace Program.Tests
             var fl = string.Format(Eqku.Aj, Llpm.Dr(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
             File.WriteAllText(fl, "old");
             pm.A10.PerformClick();
-            Pump(300);
+            Ui.Pump(300);
             Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.Dr, new VvDa(Gv.Dr).GetList().Single().B)), File.ReadAllText(fl));
 
             var ot = pm.A3.Text;
             pm.A3.PerformClick();
-            Pump(300);
+            Ui.Pump(300);
             Assert.Equal(Wfs.T, pm.A3.Text);
             pm.A3.PerformClick();
-            Pump(300);
+            Ui.Pump(300);
             Assert.Equal(ot, pm.A3.Text);
 
             string txt = null;
             Confirm(f => txt = Assert.IsType<Txf>(f).A.Text);
             _f.v.PerformClick();
-            Pump(300, () => txt != null);
+            Ui.Pump(300, () => txt != null);
             Assert.Equal("127.0.0.1 → 127.0.0.1", txt.Trim());
         });
 
@@ -245,7 +209,7 @@ namespace Program.Tests
         {
             Open();
             Key(Keys.F1);
-            Pump(300);
+            Ui.Pump(300);
             Assert.Equal(new[] { _u + "a", _u + "p", _u + "sub/b?q=1" }, pm.C.OrderBy(p => p));
             Assert.Equal(pm.St + "(3)", pm.A2.Text);
             Confirm(f => Assert.IsType<Cbu>(f));
@@ -255,15 +219,15 @@ namespace Program.Tests
 
             pm.C5.Text = _u + "a";
             pm.C6.PerformClick();
-            Pump();
+            Ui.Pump();
             Key(Keys.F3);
-            Pump();
+            Ui.Pump();
             Assert.Equal(_u, pv.V.Source);
             Key(Keys.F4);
-            Pump();
+            Ui.Pump();
             Assert.Equal(_u + "a", pv.V.Source.ToString());
             Key(Keys.F6);
-            Pump();
+            Ui.Pump();
             Assert.Equal(_u, pv.V.Source);
         });
 
@@ -281,7 +245,7 @@ namespace Program.Tests
             Confirm(f => f.Controls.OfType<CheckBox>().Single().Checked = true);
             pm.A7.PerformClick();
             Key(Keys.F5);
-            Pump();
+            Ui.Pump();
             Assert.False(Has());
         });
 
@@ -292,7 +256,7 @@ namespace Program.Tests
             Assert.NotEmpty(Directory.GetFiles(Llpm.Dr()));
             Confirm();
             pm.B5.PerformClick();
-            Pump(10000, () => pm.B4.Text == Osil.F);
+            Ui.Pump(10000, () => pm.B4.Text == Osil.F);
             Assert.False(Directory.Exists(Llpm.Dr()));
             Assert.Empty(new VdDa(Gv.Dr).GetList());
             Assert.Equal(string.Format(Cpx.L, 0), pm.B3.Text);

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Main;
@@ -20,47 +17,23 @@ namespace Program.Tests
     public class CaptureTests : IDisposable
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "cap-" + Guid.NewGuid().ToString("N"));
-        private readonly HttpListener _h = new HttpListener();
-        private readonly Uri _u;
+        private readonly Site _s = new(new()
+        {
+            ["/"] = ("text/html; charset=utf-8", "<html><head><title>t</title><link rel=\"stylesheet\" href=\"s.css\"></head><body><img src=\"i.png\"></body></html>"),
+            ["/s.css"] = ("text/css", "body{color:red}"),
+            ["/i.png"] = ("image/png", "\u0089PNG\r\n\u001a\n"),
+        });
+        private Uri _u => _s.U;
 
         public CaptureTests()
         {
             E.D5 = _d;
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _u = new Uri($"http://127.0.0.1:{port}/");
-            _h.Prefixes.Add(_u.AbsoluteUri);
-            _h.Start();
-            Task.Run(Serve);
             Gv.Dr = Llpm.C(_u);
-        }
-
-        private void Serve()
-        {
-            var files = new Dictionary<string, (string, string)>
-            {
-                ["/"] = ("text/html; charset=utf-8", "<html><head><title>t</title><link rel=\"stylesheet\" href=\"s.css\"></head><body><img src=\"i.png\"></body></html>"),
-                ["/s.css"] = ("text/css", "body{color:red}"),
-                ["/i.png"] = ("image/png", "\u0089PNG\r\n\u001a\n"),
-            };
-            while (_h.IsListening)
-            {
-                HttpListenerContext c;
-                try { c = _h.GetContext(); } catch (Exception) { return; }
-                var ok = files.TryGetValue(c.Request.Url.AbsolutePath, out var f);
-                c.Response.StatusCode = ok ? 200 : 404;
-                var b = Encoding.UTF8.GetBytes(ok ? f.Item2 : "");
-                if (ok) c.Response.ContentType = f.Item1;
-                c.Response.OutputStream.Write(b, 0, b.Length);
-                c.Response.Close();
-            }
         }
 
         public void Dispose()
         {
-            _h.Close();
+            _s.Dispose();
             try { Directory.Delete(_d, true); } catch (IOException) { }
         }
 

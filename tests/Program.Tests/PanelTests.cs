@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DwrUtility;
 using Main;
@@ -42,7 +41,7 @@ namespace Program.Tests
         private static void Run(Button b)
         {
             b.PerformClick();
-            for (var t = DateTime.Now; !b.Enabled && DateTime.Now - t < TimeSpan.FromSeconds(30); Thread.Sleep(10)) Application.DoEvents();
+            Ui.Pump(30000, () => b.Enabled);
             Application.DoEvents();
         }
 

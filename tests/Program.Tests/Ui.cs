@@ -56,6 +56,17 @@ namespace Program.Tests
             e?.Throw();
         }
 
+        /// <summary>Pumps messages for ms milliseconds, ending early once done holds.</summary>
+        internal static void Pump(int ms = 1200, Func<bool> done = null)
+        {
+            var t = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < t && !(done?.Invoke() ?? false))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
         /// <summary>Runs an async test body, pumping messages so its awaits go on.</summary>
         internal static void Run(Func<Task> f) => Run(() =>
         {
