@@ -73,11 +73,9 @@ namespace Main
             f.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(600, 0) });
             var at = host?.Bounds ?? Screen.PrimaryScreen.WorkingArea;
             f.Location = new Point(at.Left + at.Width / 3, at.Top + 40 + (opt?.Y ?? 0));
-            var t = new Timer { Interval = Math.Max(ms, 1) };
-            t.Tick += (s, e) => { t.Dispose(); f.Close(); };
             f.FormClosed += (s, e) => opt?.Close?.Invoke();
             if (host != null && host.Visible) f.Show(host); else f.Show();
-            t.Start();
+            Oet.Dec(f, Math.Max(ms, 1), p => p.Close());
         }
     }
 
