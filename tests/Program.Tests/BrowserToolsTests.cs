@@ -24,7 +24,7 @@ namespace Program.Tests
                     "<a href=\"a\">A</a><a href=\"/a#x\">A</a><a href=\"sub/b?q=1\">B</a><a href=\"mailto:x@y\">m</a>" +
                     "<form method=\"post\" action=\"p\"></form><img src=\"v.mp4\"></body></html>";
 
-        private readonly Site _s = new(new()
+        private readonly Web _s = new(new()
         {
             ["/"] = ("text/html; charset=utf-8", Home),
             ["/a"] = ("text/html; charset=utf-8", "<html><head><title>A</title></head><body>a</body></html>"),

@@ -17,7 +17,7 @@ namespace Program.Tests
     public class CaptureTests : IDisposable
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "cap-" + Guid.NewGuid().ToString("N"));
-        private readonly Site _s = new(new()
+        private readonly Web _s = new(new()
         {
             ["/"] = ("text/html; charset=utf-8", "<html><head><title>t</title><link rel=\"stylesheet\" href=\"s.css\"></head><body><img src=\"i.png\"></body></html>"),
             ["/s.css"] = ("text/css", "body{color:red}"),

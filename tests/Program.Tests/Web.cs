@@ -8,12 +8,12 @@ using Tool.Common;
 namespace Program.Tests
 {
     /// <summary>A small web site on 127.0.0.1 at a free port: path → (content type, body); any other path answers 404.</summary>
-    internal sealed class Site : IDisposable
+    internal sealed class Web : IDisposable
     {
         private readonly HttpListener _h = new HttpListener();
         internal readonly Uri U;
 
-        internal Site(Dictionary<string, (string type, string body)> pages)
+        internal Web(Dictionary<string, (string type, string body)> pages)
         {
             Cpe.Gup(out int port, null);
             U = new Uri($"http://127.0.0.1:{port}/");
