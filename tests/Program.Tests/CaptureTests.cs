@@ -87,6 +87,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Kpe_rejects_empty_unchanged_and_error_statuses_but_not_redirects()
+        {
+            Assert.False(Kpe.B(200));
+            Assert.False(Kpe.B(302));
+            Assert.True(Kpe.B(0));
+            Assert.True(Kpe.B(204));
+            Assert.True(Kpe.B(304));
+            Assert.True(Kpe.B(404));
+        }
+
+        [Fact]
         public void Llpm_A_keeps_the_site_and_its_subdomains_in_scope()
         {
             var pm = Pm();
