@@ -94,7 +94,7 @@ namespace Main
     }
 
     /// <summary>向导第二页（采集页）：打开采集浏览器、列出已采集的页面、清除缓存，上一步、下一步。</summary>
-    internal class Uwcm : UserControl
+    internal class Uwcm : Nm
     {
         internal De H { get; }
         internal string U { get; }
@@ -107,9 +107,6 @@ namespace Main
         internal readonly Button F = new Button { Text = "清除缓存", AutoSize = true };
         internal readonly CheckBox G = new CheckBox { Text = "打开时就记录请求", AutoSize = true, Checked = true, Padding = new Padding(0, 6, 0, 0) };
         internal readonly Button I = new Button { Text = "浏览设置", AutoSize = true };
-
-        /// <summary>可以点击删除页面记录时为真。</summary>
-        internal bool Hf() => Enabled;
 
         internal Uwcm(string u, De h)
         {
