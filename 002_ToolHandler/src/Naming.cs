@@ -14,7 +14,7 @@ namespace Tool.Handler
     {
         internal static bool Cc(Cts cts)
         {
-            return cts != null && cts.IsCancellationRequested;
+            return cts.IsCancel();
         }
     }
 
