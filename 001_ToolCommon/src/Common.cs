@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using DwrUtility;
 using Newtonsoft.Json;
 using Tool.Models;
 
@@ -293,7 +294,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Tes(string dir)
         {
-            return (dir ?? "").TrimEnd('/', '\\');
+            return (dir ?? "").TrimEndSlash();
         }
 
         /// <summary>
@@ -310,7 +311,7 @@ namespace Tool.Common
         /// </summary>
         internal static Uri? ToUr(string? url)
         {
-            return Uri.TryCreate(url, UriKind.Absolute, out Uri? u) ? u : null;
+            return url.ToUri();
         }
 
         /// <summary>
