@@ -216,8 +216,7 @@ namespace Tool.Common
 
         internal static bool B(Dictionary<string, string> d, string key, out string val)
         {
-            val = null!;
-            return d != null && key != null && d.TryGetValue(key, out val!);
+            return A(d, key, out val);
         }
     }
 
