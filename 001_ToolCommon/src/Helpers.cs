@@ -6,6 +6,7 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using DwrUtility;
+using DwrUtility.Randoms;
 using Tool.Models;
 
 namespace Tool.Common
@@ -225,8 +226,6 @@ namespace Tool.Common
     /// </summary>
     internal static class Tzx
     {
-        private static readonly Random Rd = new();
-
         /// <summary>
         /// 把粘贴来的 HTML 实体（如 &amp;#26631;）还原成文字，写入页面时再统一编码
         /// </summary>
@@ -248,10 +247,7 @@ namespace Tool.Common
         /// </summary>
         internal static IEnumerable<string> G(this List<string> l, int n)
         {
-            lock (Rd)
-            {
-                return Enumerable.Range(0, n).Select(_ => l[Rd.Next(l.Count)]).ToList();
-            }
+            return Enumerable.Range(0, n).Select(_ => l[RandomHelper.New(0, l.Count)]).ToList();
         }
 
         /// <summary>
@@ -259,10 +255,7 @@ namespace Tool.Common
         /// </summary>
         internal static int Num(this int v)
         {
-            lock (Rd)
-            {
-                return Rd.Next(v) + 1;
-            }
+            return RandomHelper.New(1, v + 1);
         }
     }
 
