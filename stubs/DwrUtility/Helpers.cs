@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Microsoft.Web.WebView2.Core;
 
 namespace DwrUtility
 {
@@ -52,19 +53,12 @@ namespace DwrUtility
 
     public static class WebView2Helper
     {
-        /// <summary>True when CoreWebView2Environment (looked up by name) reports a browser version.</summary>
+        /// <summary>True when CoreWebView2Environment reports a browser version.</summary>
         public static bool IsInstalledRuntime()
         {
-            const string n = "Microsoft.Web.WebView2.Core.CoreWebView2Environment";
             try
             {
-                var t = Type.GetType(n + ", WebView2")
-                    ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(n, false)).FirstOrDefault(x => x != null);
-                var m = t?.GetMethod("GetAvailableBrowserVersionString", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null)
-                    ?? t?.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(x => x.Name == "GetAvailableBrowserVersionString");
-                if (m == null) return false;
-                var args = m.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue : null).ToArray();
-                return !string.IsNullOrEmpty(m.Invoke(null, args) as string);
+                return !string.IsNullOrEmpty(CoreWebView2Environment.GetAvailableBrowserVersionString());
             }
             catch (Exception)
             {
