@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DwrUtility;
-using Newtonsoft.Json;
 using Tool.Models;
 
 namespace Tool.Common
@@ -171,18 +170,7 @@ namespace Tool.Common
         /// </summary>
         internal static T? Tod<T>(string? json)
         {
-            if (string.IsNullOrWhiteSpace(json))
-            {
-                return default;
-            }
-            try
-            {
-                return JsonConvert.DeserializeObject<T>(json!);
-            }
-            catch (JsonException)
-            {
-                return default;
-            }
+            return string.IsNullOrWhiteSpace(json) ? default : json!.ToJsonModel<T>();
         }
     }
 
