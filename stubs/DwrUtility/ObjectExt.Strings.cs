@@ -7,14 +7,13 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using DwrUtility.Randoms;
 using Newtonsoft.Json;
 
 namespace DwrUtility
 {
     public static partial class ObjectExt
     {
-        private static readonly Random R = new Random();
-
         public static bool IsWhiteSpace(this string s) => string.IsNullOrWhiteSpace(s);
 
         public static bool HasValue(this string s) => !string.IsNullOrWhiteSpace(s);
@@ -118,7 +117,7 @@ namespace DwrUtility
         public static T GetRandomRecord<T>(this List<T> l)
         {
             if (l == null || l.Count == 0) return default;
-            lock (R) return l[R.Next(l.Count)];
+            return l[RandomHelper.New(0, l.Count)];
         }
 
         public static string SetHtmlTitle(this string html, string v) =>
