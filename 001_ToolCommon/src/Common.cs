@@ -7,7 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
+using DwrUtility;
 using Tool.Models;
 
 namespace Tool.Common
@@ -170,18 +170,7 @@ namespace Tool.Common
         /// </summary>
         internal static T? Tod<T>(string? json)
         {
-            if (string.IsNullOrWhiteSpace(json))
-            {
-                return default;
-            }
-            try
-            {
-                return JsonConvert.DeserializeObject<T>(json!);
-            }
-            catch (JsonException)
-            {
-                return default;
-            }
+            return string.IsNullOrWhiteSpace(json) ? default : json!.ToJsonModel<T>();
         }
     }
 
@@ -293,7 +282,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Tes(string dir)
         {
-            return (dir ?? "").TrimEnd('/', '\\');
+            return (dir ?? "").TrimEndSlash();
         }
 
         /// <summary>
@@ -310,7 +299,7 @@ namespace Tool.Common
         /// </summary>
         internal static Uri? ToUr(string? url)
         {
-            return Uri.TryCreate(url, UriKind.Absolute, out Uri? u) ? u : null;
+            return url.ToUri();
         }
 
         /// <summary>
