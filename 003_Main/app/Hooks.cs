@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Main
@@ -19,23 +18,10 @@ namespace Main
     internal static partial class Rne { internal static void Ju(Tnlh a) { } }
 
     /// <summary>升级窗口；a 为 1 时是强制升级。</summary>
-    internal class Crd : Form
+    internal class Crd : Okd
     {
-        internal Crd(int a)
+        internal Crd(int a) : base("升级", a == 1 ? "当前版本需要升级，请下载安装最新版本后再使用。" : "有新版本可用，请下载安装最新版本。")
         {
-            Text = "升级";
-            ClientSize = new Size(420, 140);
-            StartPosition = FormStartPosition.CenterParent;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Location = new Point(320, 100) };
-            Controls.Add(new Label
-            {
-                Text = a == 1 ? "当前版本需要升级，请下载安装最新版本后再使用。" : "有新版本可用，请下载安装最新版本。",
-                Location = new Point(20, 20), Size = new Size(380, 60)
-            });
-            Controls.Add(ok);
-            AcceptButton = ok;
         }
     }
 

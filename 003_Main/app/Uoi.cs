@@ -196,21 +196,25 @@ namespace Main
     }
 
     /// <summary>没有 WebView2 运行时时的提示窗口。</summary>
-    internal class Pls : Form
+    internal class Pls : Okd
     {
-        internal Pls()
+        internal Pls() : base("需要 WebView2 运行时", "采集浏览器需要 Microsoft Edge WebView2 运行时。请先安装该运行时，然后重新打开采集浏览器。")
         {
-            Text = "需要 WebView2 运行时";
+        }
+    }
+
+    /// <summary>只有一段说明和“确定”按钮的对话框。</summary>
+    internal class Okd : Form
+    {
+        internal Okd(string title, string text)
+        {
+            Text = title;
             ClientSize = new Size(420, 150);
             StartPosition = FormStartPosition.CenterParent;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Location = new Point(320, 110) };
-            Controls.Add(new Label
-            {
-                Text = "采集浏览器需要 Microsoft Edge WebView2 运行时。请先安装该运行时，然后重新打开采集浏览器。",
-                Location = new Point(16, 16), Size = new Size(390, 80)
-            });
+            Controls.Add(new Label { Text = text, Location = new Point(16, 16), Size = new Size(390, 80) });
             Controls.Add(ok);
             AcceptButton = ok;
         }
