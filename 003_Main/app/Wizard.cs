@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DwrUtility;
+using Tool.Common;
 using Tool.Models;
 
 namespace Main
@@ -60,7 +61,7 @@ namespace Main
             nx.Click += (s, e) =>
             {
                 var u = Ur.Text.Trim();
-                if (u.ToUri() == null)
+                if (!Obe.Ihu(u))
                 {
                     Oen.Message(this, "请输入完整的站点地址（以 http:// 或 https:// 开头）。", 3000);
                     Ur.Focus();

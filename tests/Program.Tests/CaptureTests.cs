@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Main;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
@@ -43,6 +44,25 @@ namespace Program.Tests
             H = new Fpph { C2 = true },
             K = new Sjjw { A = true, B = count ?? (_ => { }), C = last ?? (_ => { }) },
         };
+
+        [Fact]
+        public void Page_one_passes_on_only_an_http_or_https_address() => Ui.Run(() =>
+        {
+            var pn = new Panel();
+            var p1 = Otrm.Op;
+            pn.Controls.Add(p1);
+            var tb = p1.Controls[0].Controls.OfType<TextBox>().Single();
+            var nx = p1.Controls[0].Controls.OfType<Button>().Single();
+            foreach (var u in new[] { "ftp://127.0.0.1/", "localhost:8000/" })
+            {
+                tb.Text = u;
+                nx.PerformClick();
+                Assert.Same(p1, pn.Controls[0]);
+            }
+            tb.Text = _u.AbsoluteUri;
+            nx.PerformClick();
+            Assert.IsType<Uwcm>(pn.Controls[0]);
+        });
 
         [Fact]
         public void Recording_stores_the_page_and_its_resources_through_Ettor() => Ui.Run(async () =>
