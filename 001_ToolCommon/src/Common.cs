@@ -64,7 +64,7 @@ namespace Tool.Common
     internal static class Ind
     {
         /// <summary>
-        /// 记住上次保存目录名的文件
+        /// 记住上次保存目录名的文件（在各站点的数据目录 Gv.Dr 下）
         /// </summary>
         internal const string B = "savedir.txt";
         /// <summary>

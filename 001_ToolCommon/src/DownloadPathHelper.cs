@@ -85,7 +85,7 @@ namespace Tool.Common
         internal static string GetSaveDirName(string dir)
         {
             string result;
-            string recordFile = string.Format(Tz.Py, E.D5, Ind.B);
+            string recordFile = string.Format(Tz.Py, Gv.Dr, Ind.B);
             // The record file's folder is created first so the write at the end cannot fail on a
             // missing directory.
             recordFile.CreateDirByFilePath();

@@ -105,7 +105,7 @@ namespace Program.Tests
         [Fact]
         public void SaveAndTargetFoldersAreNumbered()
         {
-            string d4 = E.D4, d5 = E.D5;
+            string d4 = E.D4, d5 = E.D5, dr = Gv.Dr;
             De g9 = E.G9;
             string root = Path.Combine(Path.GetTempPath(), "tc" + Guid.NewGuid().ToString("N"));
             try
@@ -118,9 +118,13 @@ namespace Program.Tests
 
                 Directory.CreateDirectory(Path.Combine(E.D4, "s"));
                 Directory.CreateDirectory(Path.Combine(E.D4, "s_2"));
+                Gv.Dr = Path.Combine(E.D5, "a");
                 Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("s"));
-                // The recorded name is taken again once its folder exists.
+                // The recorded name is taken again once its folder exists, for its own site only.
                 Directory.CreateDirectory(Path.Combine(E.D4, "s_3"));
+                Gv.Dr = Path.Combine(E.D5, "b");
+                Assert.Equal("t", DownloadPathHelper.GetSaveDirName("t"));
+                Gv.Dr = Path.Combine(E.D5, "a");
                 Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("t"));
                 Directory.Delete(Path.Combine(E.D4, "s_3"));
                 Assert.Equal("t", DownloadPathHelper.GetSaveDirName("t"));
@@ -134,7 +138,7 @@ namespace Program.Tests
             }
             finally
             {
-                E.D4 = d4; E.D5 = d5; E.G9 = g9;
+                E.D4 = d4; E.D5 = d5; E.G9 = g9; Gv.Dr = dr;
                 Directory.Delete(root, true);
             }
         }
