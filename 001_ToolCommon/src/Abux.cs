@@ -72,8 +72,8 @@ namespace Tool.Common
         {
             //强制终止
             Ct?.Cancel(false);
-            // Cancel tells the accept loops and the Abt watchers to exit. Nulling Ct also ends
-            // loops that check it. An empty Up restarts site numbering at 1.
+            // Cancel tells the accept loops and the Abt watchers started with this Ct to exit.
+            // An empty Up restarts site numbering at 1.
             Up = new HashSet<int>();
             Listeners = null;
             Dict = null;

@@ -57,13 +57,13 @@ namespace Tool.Common
         // 异步监听取消信号
         protected static void Abt(HttpListener listener)
         {
+            // The watcher keeps the Ct of its start, so St stops this listener even when a new Ct follows at once.
+            var ct = Ct;
             Task.Run(async () =>
             {
                 // 如果已请求取消则退出监听任务
-                while (Ct != null && !ObjectExt.IsCancel(Ct))
+                while (!ObjectExt.IsCancel(ct))
                 {
-                    // Polling rather than awaiting the token lets the watcher also exit when St
-                    // sets Ct to null.
                     await Task.Delay(100);
                 }
 
@@ -79,7 +79,7 @@ namespace Tool.Common
                     // This clears only the local copy.
                     listener = null;
                 }
-            }, Ct.Token);
+            });
         }
 
         /// <summary>

@@ -129,11 +129,12 @@ namespace Tool.Common
 
         private static void Rws(string dir, HttpListener hlr, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
         {
-            // Ct must be non-null here, because its token is read when the task is queued.
+            // Ct must be non-null here; the loop keeps the Ct of its start.
+            var ct = Ct;
             Task.Run(async () =>
             {
-                // Same exit rule as Wsu: the loop ends when Ct is cancelled or nulled by St.
-                while (Ct != null && !ObjectExt.IsCancel(Ct) && hlr != null)
+                // Same exit rule as Wsu: the loop ends when St cancels its Ct.
+                while (!ObjectExt.IsCancel(ct) && hlr != null)
                 {
                     try
                     {
@@ -153,7 +154,7 @@ namespace Tool.Common
                         //异常 基本上 需要重启这个程序
                     }
                 }
-            }, Ct.Token);
+            }, ct.Token);
         }
     }
 }

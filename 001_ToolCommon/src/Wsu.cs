@@ -145,15 +145,16 @@ namespace Tool.Common
 
         private static void Rn(HttpListener hlr)
         {
+            var ct = Ct;
             Task.Run(async () =>
             {
                 Dictionary<string, string> mts = MimeTypeHelper.GetMimeType();
 
                 var sfe = Sfe();
 
-                // The loop exits once St cancels or nulls Ct. A pending GetContextAsync fails when
+                // The loop exits once St cancels the Ct of its start. A pending GetContextAsync fails when
                 // Abt stops the listener, and the outer catch absorbs that.
-                while (Ct != null && !ObjectExt.IsCancel(Ct) && hlr != null)
+                while (!ObjectExt.IsCancel(ct) && hlr != null)
                 {
                     try
                     {
@@ -183,7 +184,7 @@ namespace Tool.Common
                         //异常 基本上 需要重启这个程序
                     }
                 }
-            }, Ct.Token);
+            }, ct.Token);
         }
     }
 }

@@ -77,10 +77,13 @@ namespace Program.Tests
             Assert.Equal("[1]", r.Content.ReadAsStringAsync().Result);
             Assert.Equal("[]", G(u + "api/list?x=2").Content.ReadAsStringAsync().Result);
 
-            // Stopping closes the listener.
+            // Stopping closes the listener, even when a new preview starts at once.
             Ylpv.Stop();
+            Assert.True(Ylpv.Start(dir, null, out string u2));
             Thread.Sleep(300);
+            Assert.NotEqual(u, u2);
             Assert.ThrowsAny<Exception>(() => G(u));
+            Assert.Equal(HttpStatusCode.OK, G(u2).StatusCode);
         }
 
         [Fact]
