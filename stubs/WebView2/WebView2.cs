@@ -20,6 +20,9 @@ namespace Microsoft.Web.WebView2.WinForms
             t.KeyDown += (s, e) => OnKeyDown(e);
         }
 
+        /// <summary>As in the real control, keys pressed inside the page never reach the form's key preview; KeyDown alone reports them.</summary>
+        protected override bool ProcessKeyPreview(ref Message m) => false;
+
         public CoreWebView2 CoreWebView2 { get; private set; }
 
         public event EventHandler<CoreWebView2InitializationCompletedEventArgs> CoreWebView2InitializationCompleted;
