@@ -27,6 +27,8 @@ namespace Main
 
         internal Ejuc()
         {
+            // 先取结果框右下各留 10 的大小，停靠填满后结果框随面板一起伸缩。
+            Size = new Size(980, 652);
             Controls.AddRange(new Control[]
             {
                 new Label { Text = "文件夹", Location = new Point(10, 15), AutoSize = true }, M.TbxDir, M.BtnFolder,

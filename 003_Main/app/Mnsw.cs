@@ -39,7 +39,7 @@ namespace Main
                         new Xlp("浏览器", () => new Kvu<Fpph>("A2|User-Agent（留空用浏览器自带的）", "C1|设备（0 电脑，1 平板，2 手机）")),
                         new Xlp("Cookie", () => new Kvu<Fpph>("*A1|Cookie（k=v; k=v）")),
                         new Xlp("请求头", () => new Kvu<Fpph>("*E2|附加的请求头（每行“名称: 值”）")),
-                        new Xlp("记录", () => new Kvu<Fpph>("C2|记录请求", "E1|比较时忽略的参数名（逗号分隔）"))),
+                        new Xlp("记录", () => new Kvu<Fpph>("E1|比较时忽略的参数名（逗号分隔）"))),
                 ],
             };
         }

@@ -170,7 +170,7 @@ namespace Main
             tools.DropDownItems.AddRange(new ToolStripItem[] { pm.A1, pm.A2, new ToolStripSeparator(), pm.A7, pm.A8,
                 new ToolStripSeparator(), pm.A9, pm.A10, pm.A3, new ToolStripSeparator(), pm.A6, v, new ToolStripSeparator(), pm.E1 });
             mn.Items.Add(tools);
-            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, WrapContents = false, Padding = new Padding(2) };
+            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, WrapContents = true, Padding = new Padding(2) };
             bar.Controls.AddRange(new Control[] { pm.C1, pm.C2, pm.C3, pm.C4, pm.C5, pm.C6, pm.C7, pm.C8, pm.C9, pm.G,
                 pm.B1, pm.B2, pm.B5, pm.B4, pm.B3 });
             Controls.Add(tc);

@@ -47,7 +47,7 @@ namespace Main
             {
                 await Ckthf.G(pm, pv);
             };
-            //保存cookies
+            //模拟电脑
             pm.C7.Click += async (s, e) =>
             {
                 // The value is saved first, then Ckthf.G runs, then the tip shows and focus moves
@@ -57,7 +57,7 @@ namespace Main
                 pm.Success(Tool.Common.Ss.Qp, 2000);
                 pm.B5.Focus();
             };
-            //保存UA
+            //模拟平板
             pm.C8.Click += async (s, e) =>
             {
                 Ckthf.D(pm, pv, ck: true);
@@ -65,7 +65,7 @@ namespace Main
                 pm.Success(Tool.Common.Ss.Zo, 2000);
                 pm.B5.Focus();
             };
-            //保存dt
+            //模拟手机
             pm.C9.Click += async (s, e) =>
             {
                 Ckthf.E(pm, pv, ck: true);
