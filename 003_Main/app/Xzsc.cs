@@ -71,6 +71,7 @@ namespace Main
             var da = new DuDa();
             var byUrl = rows.ToDictionary(p => p.Url);
             int np = 0, nf = 0, ns = 0, nr = 0;
+            var wr = new Dictionary<string, string>();
             foreach (D6 p in da.GetList<D6>().Where(p => p.FileName.HasValue()))
             {
                 if (!Jfki.B(p.ObjectUrl))
@@ -82,6 +83,7 @@ namespace Main
                 byte[] bs = Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr);
                 string html = B(System.Text.Encoding.UTF8.GetString(bs), p.ObjectUrl, rel, m);
                 File.WriteAllText(Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath(), html);
+                wr[p.ObjectUrl] = rel;
                 np++;
             }
             foreach (D20 p in da.GetList<D20>().Where(p => p.FileName.HasValue() && !pages.Contains(p.ObjectUrl)))
@@ -106,7 +108,39 @@ namespace Main
                 {
                     File.Copy(from, to, true);
                 }
+                wr[p.ObjectUrl] = rel;
                 nf++;
+            }
+            // 带查询串或提交内容的请求（GET 与 POST）：每个路径一个 .map（每种方法一段），rules.json 把路径交给预览的动态应答。
+            // 已写出的文件用 File-MD5 指向；POST 的应答按 url 格式以 MD5 命名写出。
+            var maps = new Dictionary<string, string>();
+            foreach (var g in new VnDa(Gv.Dr).GetList().Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
+                .GroupBy(p => Pyw.Ud(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
+            {
+                string txt = "// " + Cttji.U + "\n", fm = "/" + g.Key + "_{0}";
+                foreach (var h in g.GroupBy(p => p.Method == 2 ? Gfm.N : Soboo.Gj))
+                {
+                    txt += string.Format("{{\n method: \"{0}\",\n url: \"{1}\",\n Content-Type: \"{2}\",\n", h.Key, fm, h.Last().ContentType);
+                    foreach (Eset e in h)
+                    {
+                        string md = e.QueryPayloadMd5.HasValue() ? e.QueryPayloadMd5 : string.Empty.ToMd5();
+                        if (wr.TryGetValue(e.Url, out string f))
+                        {
+                            txt += string.Format(" File-{0}: \"{1}\",\n", md, f);
+                        }
+                        else if (e.Method == 2)
+                        {
+                            File.Copy(string.Format(Zivn.Mj, E.D5, tp, e.FileMd5Len), Path.Combine(dir, string.Format(fm, md).TrimStart('/')).CreateDirByFilePath(), true);
+                        }
+                    }
+                    txt += "}\n";
+                }
+                maps[g.Key] = g.Key + Tz.Pm;
+                File.WriteAllText(Path.Combine(dir, maps[g.Key]).CreateDirByFilePath(), txt);
+            }
+            if (maps.Count > 0)
+            {
+                File.WriteAllText(string.Format(Dkqp.S, dir), new Pxza { A = maps }.ToJsonString());
             }
             Obe.Msg(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
             return dir;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Text;
 using DwrUtility;
 using Main;
@@ -56,6 +57,47 @@ namespace Program.Tests
             }
             finally
             {
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void QueryAndBodyRequestsAreAnsweredByThePreview()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            E.D5 = Path.Combine(root, "data");
+            E.D4 = Path.Combine(root, "sites");
+            var hu = new Uri("http://127.0.0.1:8124/");
+            Gv.Dr = Llpm.C(hu);
+            try
+            {
+                var db = new VdDa(Gv.Dr);
+                // As the capture browser and the HAR import record them: two GETs with a query and a POST with a form body.
+                foreach (var (u, m, pd, b) in new[] { ("api/item?id=1", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?id=2", Mth.Get, "", "{\"id\": \"2\"}"), ("api/save", Mth.Post, "a=1&b=2", "{\"ok\": 1}") })
+                {
+                    byte[] bs = Encoding.UTF8.GetBytes(b);
+                    Eset e = Vdaj.B(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
+                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, e.FileMd5Len).CreateDirByFilePath(), bs);
+                    db.Add(e);
+                }
+
+                string dir = Xzsc.A(null, hu.ToString(), new Ttdw(true));
+
+                Assert.True(Ylpv.Start(dir, null, out string pv));
+                using var hc = new HttpClient();
+                foreach (var (q, b) in new[] { ("api/item?id=1", "{\"id\": \"1\"}"), ("api/item?id=2", "{\"id\": \"2\"}") })
+                {
+                    var r = hc.GetAsync(pv + q).Result;
+                    Assert.Equal("application/json", r.Content.Headers.ContentType.MediaType);
+                    Assert.Equal(b, r.Content.ReadAsStringAsync().Result);
+                }
+                var p = hc.PostAsync(pv + "api/save", new StringContent("a=1&b=2", Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
+                Assert.Equal("application/json", p.Content.Headers.ContentType.MediaType);
+                Assert.Equal("{\"ok\": 1}", p.Content.ReadAsStringAsync().Result);
+            }
+            finally
+            {
+                Ylpv.Stop();
                 Directory.Delete(root, true);
             }
         }
