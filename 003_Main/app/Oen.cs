@@ -73,9 +73,10 @@ namespace Main
             f.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(600, 0) });
             var at = host?.Bounds ?? Screen.PrimaryScreen.WorkingArea;
             f.Location = new Point(at.Left + at.Width / 3, at.Top + 40 + (opt?.Y ?? 0));
-            f.FormClosed += (s, e) => opt?.Close?.Invoke();
+            f.Disposed += (s, e) => opt?.Close?.Invoke();
             if (host != null && host.Visible) f.Show(host); else f.Show();
-            Oet.Dec(f, Math.Max(ms, 1), p => p.Close());
+            // Mono 打开模态窗口时禁用其余窗口，被禁用的窗口不理会 Close；Dispose 不经此路，到时总能关掉。
+            Oet.Dec(f, Math.Max(ms, 1), p => p.Dispose());
         }
     }
 
