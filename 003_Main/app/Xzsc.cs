@@ -29,7 +29,8 @@ namespace Main
             Pgqqz.A(bgw, url);
 
             // 只取 GET 等非 POST 的成功记录，同一地址留最后一条。
-            List<Eset> rows = new VnDa(Gv.Dr).GetList()
+            List<Eset> all = new VnDa(Gv.Dr).GetList();
+            List<Eset> rows = all
                 .Where(p => p.Method != 2 && p.StatusCode < 300 && p.Url.HasValue())
                 .GroupBy(p => p.Url).Select(g => g.Last()).ToList();
             Obe.Msg(bgw, string.Format("整理后共 {0} 个文件，开始命名。", rows.Count));
@@ -114,7 +115,7 @@ namespace Main
             // 带查询串或提交内容的请求（GET 与 POST）：每个路径一个 .map（每种方法一段），rules.json 把路径交给预览的动态应答。
             // 已写出的文件用 File-MD5 指向；POST 的应答按 url 格式以 MD5 命名写出。
             var maps = new Dictionary<string, string>();
-            foreach (var g in new VnDa(Gv.Dr).GetList().Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
+            foreach (var g in all.Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
                 .GroupBy(p => Pyw.Ud(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
             {
                 string txt = "// " + Cttji.U + "\n", fm = "/" + g.Key + "_{0}";
