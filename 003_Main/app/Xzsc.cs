@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DwrRestSharp;
 using DwrUtility;
@@ -114,6 +115,9 @@ namespace Main
             }
             // 带查询串或提交内容的请求（GET 与 POST）：每个路径一个 .map（每种方法一段），rules.json 把路径交给预览的动态应答。
             // 已写出的文件用 File-MD5 指向；POST 的应答按 url 格式以 MD5 命名写出。
+            // 配置 E1 中比较时忽略的参数：写成 Skip-Query/Skip-Body，预览算 MD5 前像 Xxhd 一样去掉它们。
+            string[] ig = (pf?.E1 ?? string.Empty).Split(new[] { ',', '，', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            string sk = ig.Length == 0 ? null : string.Format(@"(?i)\G(?:{0})(?:=[^&]*)?(?:&|$)|&(?:{0})(?:=[^&]*)?(?=&|$)", string.Join("|", ig.Select(p => Regex.Escape(p.Trim()))));
             var maps = new Dictionary<string, string>();
             foreach (var g in all.Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
                 .GroupBy(p => Pyw.Ud(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
@@ -122,9 +126,15 @@ namespace Main
                 foreach (var h in g.GroupBy(p => p.Method == 2 ? Gfm.N : Soboo.Gj))
                 {
                     txt += string.Format("{{\n method: \"{0}\",\n url: \"{1}\",\n Content-Type: \"{2}\",\n", h.Key, fm, h.Last().ContentType);
-                    foreach (Eset e in h)
+                    if (sk != null)
                     {
-                        string md = e.QueryPayloadMd5.HasValue() ? e.QueryPayloadMd5 : string.Empty.ToMd5();
+                        txt += string.Format(h.Key == Gfm.N ? " Skip-Query: \"{0}\",\n Skip-Body: \"{0}\",\n" : " Skip-Query: \"{0}\",\n", sk);
+                    }
+                    // 同一 MD5 只写一条（最后一条）。
+                    foreach (var k in h.GroupBy(p => p.QueryPayloadMd5.HasValue() ? p.QueryPayloadMd5 : string.Empty.ToMd5()))
+                    {
+                        Eset e = k.Last();
+                        string md = k.Key;
                         if (wr.TryGetValue(e.Url, out string f))
                         {
                             txt += string.Format(" File-{0}: \"{1}\",\n", md, f);

@@ -69,11 +69,15 @@ namespace Program.Tests
             E.D4 = Path.Combine(root, "sites");
             var hu = new Uri("http://127.0.0.1:8124/");
             Gv.Dr = Llpm.C(hu);
+            // The profile ignores _t when requests are compared (比较时忽略的参数名).
+            var pf = new Fpph { E1 = "_t" };
+            Jrrf.B(pf);
+            Xxhd.A(pf);
             try
             {
                 var db = new VdDa(Gv.Dr);
-                // As the capture browser and the HAR import record them: two GETs with a query and a POST with a form body.
-                foreach (var (u, m, pd, b) in new[] { ("api/item?id=1", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?id=2", Mth.Get, "", "{\"id\": \"2\"}"), ("api/save", Mth.Post, "a=1&b=2", "{\"ok\": 1}") })
+                // As the capture browser and the HAR import record them: GETs with a query (two differing only in _t) and a POST with a form body.
+                foreach (var (u, m, pd, b) in new[] { ("api/item?id=1&_t=5", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?id=1&_t=6", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?_t=6&id=2", Mth.Get, "", "{\"id\": \"2\"}"), ("api/save", Mth.Post, "a=1&_t=3&b=2", "{\"ok\": 1}") })
                 {
                     byte[] bs = Encoding.UTF8.GetBytes(b);
                     Eset e = Vdaj.B(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
@@ -85,19 +89,20 @@ namespace Program.Tests
 
                 Assert.True(Ylpv.Start(dir, null, out string pv));
                 using var hc = new HttpClient();
-                foreach (var (q, b) in new[] { ("api/item?id=1", "{\"id\": \"1\"}"), ("api/item?id=2", "{\"id\": \"2\"}") })
+                foreach (var (q, b) in new[] { ("api/item?id=1&_t=99", "{\"id\": \"1\"}"), ("api/item?_t=7&id=2", "{\"id\": \"2\"}") })
                 {
                     var r = hc.GetAsync(pv + q).Result;
                     Assert.Equal("application/json", r.Content.Headers.ContentType.MediaType);
                     Assert.Equal(b, r.Content.ReadAsStringAsync().Result);
                 }
-                var p = hc.PostAsync(pv + "api/save", new StringContent("a=1&b=2", Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
+                var p = hc.PostAsync(pv + "api/save", new StringContent("a=1&_t=9&b=2", Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
                 Assert.Equal("application/json", p.Content.Headers.ContentType.MediaType);
                 Assert.Equal("{\"ok\": 1}", p.Content.ReadAsStringAsync().Result);
             }
             finally
             {
                 Ylpv.Stop();
+                Xxhd.A(null);
                 Directory.Delete(root, true);
             }
         }
