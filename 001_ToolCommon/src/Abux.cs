@@ -79,6 +79,8 @@ namespace Tool.Common
             Dict = null;
             Rs = null;
             Hls = null;
+            Fws?.ForEach(p => p.Dispose());
+            Fws = null;
             Ct = null;
         }
     }

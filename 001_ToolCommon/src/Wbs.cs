@@ -47,6 +47,11 @@ namespace Tool.Common
         protected static List<HttpListener> Hls { get; set; }
 
         /// <summary>
+        /// Rules-file watchers started by Ps; Abux.St disposes them.
+        /// </summary>
+        protected static List<FileSystemWatcher> Fws { get; set; }
+
+        /// <summary>
         /// May return null.
         /// </summary>
         internal static List<Wsm> Gs()
@@ -90,6 +95,13 @@ namespace Tool.Common
         protected static void Rus(HttpListenerContext context, string dir, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
         {
             HttpListenerRequest request = context.Request;
+
+            // The watcher refills ps and ls under this lock, so the request reads copies taken under it.
+            lock (ps)
+            {
+                ps = new Dictionary<string, string>(ps);
+                ls = new Dictionary<string, string>(ls);
+            }
 
             // The path is decoded before joining, so the containment check sees encoded segments
             // in their decoded form.
@@ -200,8 +212,8 @@ namespace Tool.Common
 
         protected static void Rsp(Dictionary<string, string> mts, System.Net.HttpListenerContext context, string fullPath, HashSet<string> sfe, string dir)
         {
-            // 非动态
-            if (Path.GetExtension(fullPath) != Tz.Pm)
+            // 非动态，或不存在（RspStatic 答 404）
+            if (Path.GetExtension(fullPath) != Tz.Pm || !File.Exists(fullPath))
             {
                 // The extension is compared exactly, so a differently cased extension is served as
                 // a static file.
@@ -441,14 +453,18 @@ namespace Tool.Common
                 Pxza shm = Qew.Pv(file);
 
                 // The dictionaries are cleared and refilled in place, not replaced, because the
-                // handlers hold references to them.
-                list.Clear();
-                row.Clear();
+                // handlers hold references to them; Rus copies them under the same lock.
+                lock (list)
+                {
+                    list.Clear();
+                    row.Clear();
 
-                Sd(shm, ref list, ref row);
+                    Sd(shm, ref list, ref row);
+                }
             };
 
             fsw.EnableRaisingEvents = true;
+            (Fws ??= new List<FileSystemWatcher>()).Add(fsw);
         }
 
         /// <summary>

@@ -100,6 +100,7 @@ namespace Program.Tests
             Assert.Contains("首页", G(u + "gone.html").Content.ReadAsStringAsync().Result);
             Assert.Equal(HttpStatusCode.Forbidden, G(u + "empty/").StatusCode);
             Assert.Equal(HttpStatusCode.NotFound, G(u + "none.html").StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, G(u + "none.map").StatusCode);
 
             // The rules file is read again when it changes.
             W("rules.json", "{\"A\":{\"a/b\":\"page.html\"}}");
