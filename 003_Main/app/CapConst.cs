@@ -92,7 +92,7 @@ namespace Main
     internal static partial class Kqfv { internal const string E = "Network.enable"; }
     internal static partial class Wqas { internal const string S = "{}"; }
     internal static partial class Qwnqr { internal const string W = "Network.requestWillBeSent"; }
-    internal static partial class Agyo { internal const string H = "Network.responseReceived"; }
+    internal static partial class Agyo { internal const string H = "Network.responseReceived"; internal const string F = "Network.loadingFailed"; }
     internal static partial class Keey { internal const string Tx = "requestId"; }
     internal static partial class Xdrih { internal const string Yn = "documentURL"; }
     internal static partial class Pxkr { internal const string Gp = "frameId"; }

@@ -74,6 +74,19 @@ namespace Main
                     _ = rs.RemoveAll(p => p.FrameId == fd.ToString() && p.RequestId == rd.ToString());
                 }
             };
+            //请求失败或取消：不会再有响应
+            wv.GetDevToolsProtocolEventReceiver(Agyo.F).DevToolsProtocolEventReceived += (s, e) =>
+            {
+                Dictionary<string, object> d = JsonConvert.DeserializeObject<Dictionary<string, object>>(e.ParameterObjectAsJson);
+                if (d == null || !d.TryGetValue(Keey.Tx, out object rd))
+                {
+                    return;
+                }
+                lock (rs)
+                {
+                    _ = rs.RemoveAll(p => p.RequestId == rd.ToString());
+                }
+            };
         }
         /// <summary>
         /// Holds a new-document navigation while any tracked request still has the current page's
@@ -96,7 +109,7 @@ namespace Main
                 return;
             }
             // The original navigation is cancelled first. The loop then polls every 200 ms and
-            // ends only once responses have removed every matching entry.
+            // ends only once responses or failures have removed every matching entry.
             e.Cancel = true;
             while (rrs.Count > 0)
             {

@@ -30,6 +30,7 @@ namespace Program.Tests
             ["/a"] = ("text/html; charset=utf-8", "<html><head><title>A</title></head><body>a</body></html>"),
             ["/s.css"] = ("text/css", "body{color:red}"),
             ["/v.mp4"] = ("video/mp4", "video"),
+            ["/f"] = ("text/html; charset=utf-8", "<html><head><title>F</title></head><body><img src=\"http://127.0.0.1:1/x.png\"></body></html>"),
         });
 
         public BrowserToolsTests()
@@ -200,6 +201,13 @@ namespace Program.Tests
 
             Open();
             Assert.True(pm.G.Checked);
+            // 防拦截时，加载失败的请求不让离开页面的导航一直等着。
+            pv.V.CoreWebView2.Navigate(_u + "f");
+            Ui.Pump(10000, () => pv.P.Text == "F");
+            Ui.Pump(500);
+            pv.V.CoreWebView2.Navigate(_u + "a");
+            Ui.Pump(10000, () => pv.P.Text == "A");
+            Assert.Equal("A", pv.P.Text);
             typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm.G, new object[] { EventArgs.Empty });
             Assert.True(Dqld.A(_u, out b) && !b);
         });
