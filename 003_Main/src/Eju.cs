@@ -98,6 +98,8 @@ namespace Main
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
                 m.BtnSearch.Text = Kt;
+                // 读文件或写结果出错时，结果不完整
+                if (b.Error != null) Oen.Alert(self, b.Error.Message);
             };
             m.BtnSearch.Click += (a, b) => {
                 // A set keeps each extension at most once, compared with Scof.DictSc. An empty

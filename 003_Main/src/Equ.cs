@@ -87,6 +87,8 @@ namespace Main
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
                 m.BtnSearch.Text = Kt;
+                // 读文件或写结果出错时，结果不完整
+                if (b.Error != null) Oen.Alert(self, b.Error.Message);
             };
             m.BtnSearch.Click += (a, b) => {
                 var exts = new List<string>();

@@ -20,7 +20,7 @@ namespace Main
             var ct = hs?.Count ?? 0;
             if (hs == null)
             {
-                hs = ls.Select(p => p.A).ToHashSetNew();
+                hs = pm.C = ls.Select(p => p.A).ToHashSetNew();
             }
             else
             {

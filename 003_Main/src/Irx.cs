@@ -34,6 +34,8 @@ namespace Main
         {
             return async (s, e) =>
             {
+                // A key taken here is marked handled, so with KeyPreview the focused child does not run it again.
+                e.Handled = e.KeyCode is >= Keys.F1 and <= Keys.F6 || e.Control && e.KeyCode == Keys.S;
                 if (e.KeyCode == Keys.F1)
                 {
                     pm.A1.PerformClick();

@@ -327,8 +327,9 @@ namespace Main
             // string.
             if (ip && req.Content != null && req.Content.CanRead)
             {
-                var b2 = new byte[req.Content.Length];
-                req.Content.Read(b2, 0, b2.Length);
+                var ms = new MemoryStream();
+                req.Content.CopyTo(ms);
+                var b2 = ms.ToArray();
                 content = Encoding.UTF8.GetString(b2);
                 if (content != null)
                 {

@@ -20,9 +20,9 @@ namespace Main
             {
                 if (item.Url.NotEquals(md.Url)) continue;
 
-                // A stored record whose UrlDc equals Fzgx.A of this URL is not counted as a
+                // A stored record whose UrlDc differs from Fzgx.A of this URL is not counted as a
                 // duplicate. A duplicate needs Url, Query, Payload and FileMd5Len all equal.
-                if (item.UrlDc != null && item.UrlDc.IsEquals(Fzgx.A(md.Url))) continue;
+                if (item.UrlDc != null && item.UrlDc.NotEquals(Fzgx.A(md.Url))) continue;
 
                 if (item.Query.NotEquals(md.Query)) continue;
                 if (item.Payload.NotEquals(md.Payload)) continue;

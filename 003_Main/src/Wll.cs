@@ -97,11 +97,13 @@ namespace Main
             if (res == null) return null;
             try
             {
-                var stream = await res.GetContentAsync();
+                using var stream = await res.GetContentAsync();
                 if(stream != null && stream.CanRead)
                 {
-                    byte[] bts = new byte[stream.Length];
-                    await stream.ReadAsync(bts, 0, (int)stream.Length);
+                    // A read may return fewer bytes than asked, so the stream is copied to its end.
+                    var ms = new System.IO.MemoryStream();
+                    await stream.CopyToAsync(ms);
+                    byte[] bts = ms.ToArray();
                     if (bts.Length > 0) return bts;
                 }
                 return null;

@@ -16,7 +16,7 @@ namespace Main
         internal static void A(WebView2 wv, string cs)
         {
             //删除Cookies
-            if (wv.CoreWebView2.CookieManager == null)
+            if (wv.CoreWebView2?.CookieManager == null)
             {
                 return;
             }

@@ -237,6 +237,14 @@ namespace Program.Tests
             Key(Keys.F6);
             Ui.Pump();
             Assert.Equal(_u, pv.V.Source);
+
+            // 子控件上的按键窗体先处理（KeyPreview），只执行一次。
+            int n = 0;
+            pm.C1.Click += (s, e) => n++;
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pm.Tc, new object[] { Message.Create(pm.Tc.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero) });
+            Ui.Pump();
+            Assert.Equal(1, n);
         });
 
         [Fact]

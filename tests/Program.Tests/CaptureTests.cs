@@ -104,6 +104,10 @@ namespace Program.Tests
             Assert.True(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
             Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "y_2", MethodUrlQueryPayloadMd5 = 7 }));
             Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "q=1", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
+            // 带转义字符的网址（记录有 UrlDc）同样算重复。
+            var e = new Eset { Url = _u + "%E7%94%B2.js", UrlDc = _u + "甲.js", Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 8 };
+            Assert.True(Opza.B(pm, e));
+            Assert.True(Qbzp.A(pm, new Eset { Url = e.Url, UrlDc = e.UrlDc, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 8 }));
         }
 
         [Fact]

@@ -45,6 +45,9 @@ namespace Program.Tests
             Application.DoEvents();
         }
 
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
         private static bool Shown(string text) => Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
 
         private string Src(params (string name, string text)[] files)
@@ -120,6 +123,11 @@ namespace Program.Tests
             j.M.TbxDir.Text = src;
             j.M.BtnSearch.PerformClick();
             Assert.True(Shown(Tz.Ic));
+            // 读不了的文件（指向已删除文件的链接）：提示出错。
+            Assert.Equal(0, symlink(Path.Combine(src, "gone.html"), Path.Combine(src, "x.html")));
+            j.M.TbxField.Text = "href";
+            Run(j.M.BtnSearch);
+            Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("x.html"))).Close();
 
             var q = Open<Equc>(1);
             q.M.TbxDir.Text = Path.Combine(_d, "none");
@@ -129,6 +137,9 @@ namespace Program.Tests
             q.M.TbxQuery.Text = "a";
             q.M.BtnSearch.PerformClick();
             Assert.True(Shown(So.Pl));
+            q.M.TbxAttr.Text = "href";
+            Run(q.M.BtnSearch);
+            Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("x.html")));
 
             var r = Open<Ryuc>(2);
             r.M.A.Text = "D1,D2";
