@@ -178,7 +178,7 @@ namespace Tool.Handler
                 // takes the first record's folder and name, so list order decides which name
                 // survives. The ToList only forces the lazy Select to run, and its result is
                 // dropped.
-                candidates.Where<T>(p => (p.TempFileName != null)).ToList<T>()
+                candidates.Where<T>(p => (p.TempFileName != null) && !p.Md5Value.IsWhiteSpace()).ToList<T>()
                     .GroupBy(p => new { p.Md5Value }, (p, q) => new { p, list = q.ToList<T>() })
                     .Select(m =>
                     {
@@ -419,16 +419,6 @@ namespace Tool.Handler
                 return p;
             }).ToList<D6>();
             Dwz.A(ref items, new Action<D6, Avfy>(Gpc.A), Tem.Atqn, p => E.C5, pm, cts);
-            // Final folder and name are copied back to the matching D20 rows so both tables point
-            // at the same file.
-            list2.Join(items, p => p.ObjectUrl, q => q.ObjectUrl, delegate (D20 p, D6 q)
-            {
-                p.TempFilePath = q.TempFilePath;
-                p.TempFileName = q.TempFileName;
-                p.FilePath = q.FilePath;
-                p.FileName = q.FileName;
-                return p;
-            }).ToList<D20>();
             Obe.Msg(pm.Rpt, Bp.Pa);
             if ((((E.G9 == De.Gpmt) || (E.G9 == De.Mqbb)) || ((E.G9 == De.Oymw) || (E.G9 == De.Ez))) && Ind.C.B3)
             {
@@ -444,7 +434,7 @@ namespace Tool.Handler
                     first.FileName = Fns.Idn;
                     foreach (D6 item in items)
                     {
-                        if (item.Md5Value == first.Md5Value)
+                        if ((item.Md5Value == first.Md5Value) && !first.Md5Value.IsWhiteSpace())
                         {
                             item.FileName = Fns.Idn;
                             item.FilePath = first.FilePath;
@@ -452,6 +442,16 @@ namespace Tool.Handler
                     }
                 }
             }
+            // Final folder and name are copied back to the matching D20 rows so both tables point
+            // at the same file.
+            list2.Join(items, p => p.ObjectUrl, q => q.ObjectUrl, delegate (D20 p, D6 q)
+            {
+                p.TempFilePath = q.TempFilePath;
+                p.TempFileName = q.TempFileName;
+                p.FilePath = q.FilePath;
+                p.FileName = q.FileName;
+                return p;
+            }).ToList<D20>();
             if ((DwrUtility.Randoms.RandomHelper.New(0, 3) == 0) && DwrUtility.ObjectExt.IsWhiteSpace(Knc.B))
             {
                 Loh.Log(string.Format(Tw.Jf, Ns.I), null);

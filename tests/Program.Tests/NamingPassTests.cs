@@ -13,8 +13,8 @@ namespace Program.Tests
     public class NamingPassTests
     {
         // Pages: (url, content). The trial limit may drop the second half of the D6 rows, so the
-        // checks read the first page from D6 and the others from D20, which gets every page's name
-        // (copied before the first page is renamed to the index).
+        // checks read the first page from D6 and the others from D20, which gets every page's final
+        // name (copied after the first page is renamed to the index).
         private static readonly (string u, string c)[] Pages =
         {
             ("http://localhost/home.php", "home"),
@@ -63,6 +63,7 @@ namespace Program.Tests
                 D15 css = da.GetList<D15>()[0];
                 Assert.Equal("/css/site.css", css.FilePath + css.FileName + css.FileExtensionName);
                 Dictionary<string, string> name = da.GetList<D20>().ToDictionary(p => p.ObjectUrl, p => p.FilePath + p.FileName + p.FileExtensionName);
+                Assert.Equal("/index.html", name[Pages[0].u]);
                 Assert.Equal(name[Pages[1].u], name[Pages[2].u]);
                 Assert.NotEqual(name[Pages[3].u], name[Pages[4].u]);
                 Assert.NotEqual(name[Pages[5].u], name[Pages[6].u]);
