@@ -1,6 +1,6 @@
 namespace Tool.Models
 {
-    // 只有采集部分（003_Main）用到、但以 using static Tool.Models.X 引入的类型。
+    // 只有采集部分（Main）用到、但以 using static Tool.Models.X 引入的类型。
 
     /// <summary>内容类型的默认值。</summary>
     internal static partial class Nvkk
