@@ -30,7 +30,7 @@ namespace Main
                     return;
                 }
                 // 按 \n 分行（Ver.K），结果用 \r\n 连接。
-                TbxOut.Text = new Auvw((int)NudG.Value, (int)NudR.Value).Fs(TbxIn.Text.Replace("\r\n", "\n"), out var msgs);
+                TbxOut.Text = new TextSplitter((int)NudG.Value, (int)NudR.Value).Split(TbxIn.Text.Replace("\r\n", "\n"), out var msgs);
                 TbxMsg.Text = string.Join("\r\n", msgs);
             };
         }

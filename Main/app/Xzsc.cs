@@ -76,7 +76,7 @@ namespace Main
             var wr = new Dictionary<string, string>();
             foreach (D6 p in da.GetList<D6>().Where(p => p.FileName.HasValue()))
             {
-                if (!Jfki.B(p.ObjectUrl))
+                if (!PageFilter.IsAccepted(p.ObjectUrl))
                 {
                     ns++;
                     continue;
@@ -93,8 +93,8 @@ namespace Main
                 string rel = p.FilePath + p.FileName + p.FileExtensionName;
                 string to = Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath();
                 string from = string.Format(Zivn.Mj, E.D5, p.TempFilePath, p.TempFileName);
-                // robots.txt 的内容由 Scq 决定。
-                if (rel.IsEquals("/robots.txt") && (Scq.Hl(p.ObjectUrl, "/sitemap.xml", out string? nu, null) || Scq.B1(out nu)))
+                // robots.txt 的内容由 SpecialFiles 决定。
+                if (rel.IsEquals("/robots.txt") && (SpecialFiles.Robots(p.ObjectUrl, "/sitemap.xml", out string? nu, null) || SpecialFiles.RobotsEmpty(out nu)))
                 {
                     File.WriteAllText(to, nu ?? string.Empty);
                 }
@@ -102,11 +102,11 @@ namespace Main
                 {
                     File.WriteAllBytes(to, Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr));
                 }
-                else if (Xokk.P4 != null && byUrl.TryGetValue(p.ObjectUrl, out Eset e) && e.IsTxt)
+                else if (ContentRules.TextRules != null && byUrl.TryGetValue(p.ObjectUrl, out Eset e) && e.IsTxt)
                 {
-                    File.WriteAllText(to, Xokk.P4.Aggregate(File.ReadAllText(from), (s, r) => r.Reg.Replace(s, r.Res)));
+                    File.WriteAllText(to, ContentRules.TextRules.Aggregate(File.ReadAllText(from), (s, r) => r.Reg.Replace(s, r.Res)));
                 }
-                else if (!Wqps.B2(from, to))
+                else if (!ForcedTimestamp.ApplyToFile(from, to))
                 {
                     File.Copy(from, to, true);
                 }
@@ -162,14 +162,14 @@ namespace Main
         /// </summary>
         internal static void S(Ttdw m)
         {
-            Scq.A(m);
-            Jfki.A(m);
-            Ygyq.A(m);
-            Xokk.A(m);
-            Wqps.A(m);
-            Zyhih.A(m);
-            Modo.A(m);
-            Ajzcp.A(m);
+            SpecialFiles.Init(m);
+            PageFilter.Init(m);
+            DownloadRetry.Init(m);
+            ContentRules.Init(m);
+            ForcedTimestamp.Init(m);
+            ExternalLinkAttributes.Init(m);
+            RandomSubdirs.Init(m);
+            PageMeta.Init(m);
         }
 
         /// <summary>
@@ -177,19 +177,19 @@ namespace Main
         /// </summary>
         internal static string B(string html, string url, string rel, Ttdw m)
         {
-            Edh.A(m, url);
-            Hbk.A(m, url);
-            html = Ajzcp.B(html, true);
-            html = Hbk.B(html, true);
-            html = Edh.B(html, rel.TrimStart('/'));
-            html = Modo.Ar(html);
-            if (Xokk.P1 != null)
+            InternalLink.Init(m, url);
+            CodeInsertion.Init(m, url);
+            html = PageMeta.Apply(html, true);
+            html = CodeInsertion.Apply(html, true);
+            html = InternalLink.Apply(html, rel.TrimStart('/'));
+            html = RandomSubdirs.Apply(html);
+            if (ContentRules.PageRules != null)
             {
-                html = Xokk.P1.Aggregate(html, (s, r) => r.Reg.Replace(s, r.Res));
+                html = ContentRules.PageRules.Aggregate(html, (s, r) => r.Reg.Replace(s, r.Res));
             }
             var doc = new HtmlDocument();
             doc.LoadHtml(html);
-            Zyhih.B(ref doc);
+            ExternalLinkAttributes.Apply(ref doc);
             var ns = doc.DocumentNode.SelectNodes("//*[@href or @src]");
             foreach (HtmlAttribute a in ns?.SelectMany(n => n.Attributes.Where(a => a.Name == "href" || a.Name == "src")).ToList() ?? [])
             {
@@ -208,7 +208,7 @@ namespace Main
                 }
                 else
                 {
-                    v = Wqps.B1(v);
+                    v = ForcedTimestamp.ApplyToLink(v);
                 }
                 a.Value = v;
             }
@@ -216,7 +216,7 @@ namespace Main
         }
 
         /// <summary>
-        /// 指向 sitemap.xml、logo.svg、favicon.ico、index.html、index.htm 的链接按 Scq 的决定改写。
+        /// 指向 sitemap.xml、logo.svg、favicon.ico、index.html、index.htm 的链接按 SpecialFiles 的决定改写。
         /// </summary>
         private static bool Lk(string page, string v, out string? nu)
         {
@@ -228,11 +228,11 @@ namespace Main
             string ab = u.ToString();
             switch (Obe.Gfn(u.AbsolutePath).ToLowerInvariant())
             {
-                case "sitemap.xml": return Scq.C(ab, out nu);
-                case "logo.svg": return Scq.D(ab, out nu);
-                case "favicon.ico": return Scq.E(ab, out nu);
-                case "index.html": return Scq.F(ab, out nu);
-                case "index.htm": return Scq.G(ab, out nu);
+                case "sitemap.xml": return SpecialFiles.Sitemap(ab, out nu);
+                case "logo.svg": return SpecialFiles.Logo(ab, out nu);
+                case "favicon.ico": return SpecialFiles.Favicon(ab, out nu);
+                case "index.html": return SpecialFiles.IndexHtml(ab, out nu);
+                case "index.htm": return SpecialFiles.IndexHtm(ab, out nu);
                 default: return false;
             }
         }
@@ -240,7 +240,7 @@ namespace Main
         private static bool Ip(Eset p) => p.FileType == (int)FileTypeEnum.Html;
 
         /// <summary>
-        /// 采集的内容；内容为空时用配置（Cookie、UA、请求头）重新获取，经 Ygyq 的失败重试。
+        /// 采集的内容；内容为空时用配置（Cookie、UA、请求头）重新获取，经 DownloadRetry 的失败重试。
         /// </summary>
         private static byte[] Rd(string url, string tp, string tn, Fpph pf, ref int nr)
         {
@@ -260,7 +260,7 @@ namespace Main
             RestResponse last = null;
             try
             {
-                RestResponse rs = Ygyq.B1(url, async () => last = await http.GetHttpRequestAsync(url), () => last, new System.Threading.CancellationTokenSource()).GetAwaiter().GetResult();
+                RestResponse rs = DownloadRetry.Fetch(url, async () => last = await http.GetHttpRequestAsync(url), () => last, new System.Threading.CancellationTokenSource()).GetAwaiter().GetResult();
                 if (rs != null && rs.IsSuccessful && rs.RawBytes != null)
                 {
                     nr++;

@@ -19,7 +19,7 @@ namespace Main
         /// </summary>
         internal static bool Start(string dir, Action<string> log, out string u)
         {
-            return Abux.A(dir, 1, string.Empty, log, null, out u);
+            return Preview.Start(dir, 1, string.Empty, log, null, out u);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace Main
         /// </summary>
         internal static void Stop()
         {
-            Abux.St();
+            Preview.Stop();
         }
     }
 }

@@ -75,31 +75,31 @@ namespace Tool.Common
         internal static bool A(string txt, out Dictionary<Mth, Ipxfq> ds)
         {
             ds = new Dictionary<Mth, Ipxfq>();
-            foreach (string b in Godw.Gpt(txt ?? ""))
+            foreach (string b in RequestBlockParser.Blocks(txt ?? ""))
             {
-                if (!Godw.Gmt(b, out Mth mth) || ds.ContainsKey(mth) || !Godw.Gpn(b, out string path))
+                if (!RequestBlockParser.TryGetMethod(b, out Mth mth) || ds.ContainsKey(mth) || !RequestBlockParser.TryGetUrl(b, out string path))
                 {
                     continue;
                 }
                 var m = new Ipxfq { A = path };
-                if (Godw.Gdv(b, out string dv))
+                if (RequestBlockParser.TryGetData(b, out string dv))
                 {
                     m.B = dv;
                 }
-                if (Shm.Ghn(b) > 0 && Shm.Gho(b, out string ct))
+                if (HeaderFieldParser.CountContentType(b) > 0 && HeaderFieldParser.TryGetContentType(b, out string ct))
                 {
                     m.C = ct;
                 }
-                if (Aaen.Ghs(b, out Dictionary<string, int> sc))
+                if (StatusLineParser.TryGetStatuses(b, out Dictionary<string, int> sc))
                 {
                     m.D = sc;
                 }
-                if (Aaen.Ghh(b, out Dictionary<string, string> hh))
+                if (StatusLineParser.TryGetMd5Lines(b, out Dictionary<string, string> hh))
                 {
-                    m.E = hh.Where(p => p.Key != "" && Aaen.Gho(p.Value, out _) && p.Value.Trim().Contains(' '))
+                    m.E = hh.Where(p => p.Key != "" && StatusLineParser.TryGetStatus(p.Value, out _) && p.Value.Trim().Contains(' '))
                         .ToDictionary(p => p.Key, p => p.Value.Trim().Substring(p.Value.Trim().IndexOf(' ') + 1).Trim());
                 }
-                if (Shm.Ghs(b, out Dictionary<string, string> hs))
+                if (HeaderFieldParser.TryGetFields(b, out Dictionary<string, string> hs))
                 {
                     m.H = Rx(hs, Q);
                     m.I = Rx(hs, B);

@@ -23,7 +23,7 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            Abux.St();
+            Preview.Stop();
             hc.Dispose();
             Directory.Delete(dir, true);
         }
@@ -94,7 +94,7 @@ namespace Program.Tests
             W("empty/x.txt", "x");
             W("rules.json", "{\"A\":{\"a/b\":\"c.html\",\"p/\\\\d+\":\"page.html\"},\"B\":{\"gone.html\":\"index.html\"}}");
 
-            Assert.True(Abux.A(dir, 1, "", out string u));
+            Assert.True(Preview.Start(dir, 1, "", out string u));
             Assert.Equal("c", G(u + "a/b").Content.ReadAsStringAsync().Result);
             Assert.Equal("page", G(u + "p/12").Content.ReadAsStringAsync().Result);
             Assert.Contains("首页", G(u + "gone.html").Content.ReadAsStringAsync().Result);
@@ -117,8 +117,8 @@ namespace Program.Tests
             string d2 = Path.Combine(dir, "two");
             W("two/index.html", "二");
 
-            Assert.True(Abux.A(dir, 2, "", out string u1));
-            Assert.True(Abux.A(d2, 2, "", out string u2));
+            Assert.True(Preview.Start(dir, 2, "", out string u1));
+            Assert.True(Preview.Start(d2, 2, "", out string u2));
             Assert.NotEqual(u1, u2);
             Assert.Contains("首页", G(u1).Content.ReadAsStringAsync().Result);
             Assert.Equal("二", G(u2).Content.ReadAsStringAsync().Result);

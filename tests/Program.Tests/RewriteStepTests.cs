@@ -107,31 +107,31 @@ namespace Program.Tests
         {
             var m = new Ttdw(true) { J9 = "/keep/\n[", U1 = true, C13 = "[{\"A\":\"a\",\"B\":4,\"C\":\"b\"},{\"A\":\"c\",\"B\":2,\"C\":\"d\"}]" };
             Xzsc.S(m);
-            Assert.True(Jfki.B("http://s.test/keep/1.html"));
-            Assert.False(Jfki.B("http://s.test/drop/1.html"));
-            Assert.Single(Xokk.P4!);
-            Assert.Null(Xokk.P1);
+            Assert.True(PageFilter.IsAccepted("http://s.test/keep/1.html"));
+            Assert.False(PageFilter.IsAccepted("http://s.test/drop/1.html"));
+            Assert.Single(ContentRules.TextRules!);
+            Assert.Null(ContentRules.PageRules);
 
             string f = Path.GetTempFileName(), g = f + ".2";
             File.WriteAllText(f, "body{}");
-            Assert.True(Wqps.B2(f, g));
+            Assert.True(ForcedTimestamp.ApplyToFile(f, g));
             Assert.NotEqual(f.ToFileMd5(), g.ToFileMd5());
             File.Delete(f);
             File.Delete(g);
 
             Xzsc.S(new Ttdw(true) { J9 = "[" });
-            Assert.True(Jfki.B("http://s.test/drop/1.html"));
+            Assert.True(PageFilter.IsAccepted("http://s.test/drop/1.html"));
         }
 
         [Fact]
         public void SiteFileDecisions()
         {
-            // robots.txt: 0 empty, 1 fixed text, 2 keep, 3 empty through B1, 4 a Sitemap line, 5 the address.
+            // robots.txt: 0 empty, 1 fixed text, 2 keep, 3 empty through RobotsEmpty, 4 a Sitemap line, 5 the address.
             string[] robots = new string[6];
             for (int i = 0; i < 6; i++)
             {
                 Xzsc.S(new Ttdw(true) { A9 = i });
-                robots[i] = Scq.Hl("http://s.test/robots.txt", "/sitemap.xml", out string? nu, null) ? nu! : Scq.B1(out nu) ? "B1:" + nu : "keep";
+                robots[i] = SpecialFiles.Robots("http://s.test/robots.txt", "/sitemap.xml", out string? nu, null) ? nu! : SpecialFiles.RobotsEmpty(out nu) ? "B1:" + nu : "keep";
             }
             Assert.Equal(new[] { "", Svap.L, "keep", "B1:", "Sitemap: http://s.test/sitemap.xml", "http://s.test/sitemap.xml" }, robots);
 

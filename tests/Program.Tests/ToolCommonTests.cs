@@ -32,7 +32,7 @@ namespace Program.Tests
         [Fact]
         public void RecordedRequestIsParsedPerMethod()
         {
-            Assert.Equal(2, Godw.Gpt(Rec).Count);
+            Assert.Equal(2, RequestBlockParser.Blocks(Rec).Count);
             Assert.True(Ifgfq.A(Rec, out Dictionary<Mth, Ipxfq> ds));
             Assert.Equal(2, ds.Count);
 
@@ -57,16 +57,16 @@ namespace Program.Tests
         public void ParsersRejectWhatTheyCannotRead()
         {
             // Two methods in one text: no method.
-            Assert.False(Godw.Gmt("method: \"GET\" method: \"POST\"", out Mth m));
+            Assert.False(RequestBlockParser.TryGetMethod("method: \"GET\" method: \"POST\"", out Mth m));
             Assert.Equal(default, m);
-            Assert.False(Godw.Gmt("method: \"PUT\"", out _));
-            Assert.False(Aaen.Ghs("nothing here", out _));
-            Assert.False(Aaen.Gho("0", out _));
-            Assert.Equal(2, Shm.Ghn("content-type: a\r\nCONTENT-TYPE: b"));
-            Assert.False(Shm.Gho("no type", out _));
-            Assert.Equal("", Ylh.A(null!));
+            Assert.False(RequestBlockParser.TryGetMethod("method: \"PUT\"", out _));
+            Assert.False(StatusLineParser.TryGetStatuses("nothing here", out _));
+            Assert.False(StatusLineParser.TryGetStatus("0", out _));
+            Assert.Equal(2, HeaderFieldParser.CountContentType("content-type: a\r\nCONTENT-TYPE: b"));
+            Assert.False(HeaderFieldParser.TryGetContentType("no type", out _));
+            Assert.Equal("", EscapedText.Unescape(null!));
             Assert.False(Ifgfq.A("{ url: \"/x\" }", out _));
-            Assert.True(Mayk.B("[{\"from\": \"/a\", \"to\": \"/b.html\"}]", out var map));
+            Assert.True(MapRedirect.TryParse("[{\"from\": \"/a\", \"to\": \"/b.html\"}]", out var map));
             Assert.Equal("/b.html", map["/a"]);
         }
 
@@ -74,16 +74,16 @@ namespace Program.Tests
         public void TextSplitGroupsAndReportsTheLeftover()
         {
             string s = string.Join("\n", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10");
-            var a = new Auvw(3, 1);
-            List<string[]>? rs = a.Tm(s, out List<string> msgs);
+            var a = new TextSplitter(3, 1);
+            List<string[]>? rs = a.ToGroups(s, out List<string> msgs);
             Assert.Equal(2, rs!.Count);
             Assert.Equal(new[] { "1", "2", "3" }, rs[0]);
             Assert.Equal(new[] { "5", "6", "7" }, rs[1]);
             Assert.Equal(new[] { string.Format(So.Mu, 3) }, msgs);
-            Assert.Equal("1\r\n2\r\n3\r\n\r\n5\r\n6\r\n7\r\n", a.Fs(s, out _));
-            Assert.Null(new Auvw(4, 0).Tm("a\nb", out msgs));
+            Assert.Equal("1\r\n2\r\n3\r\n\r\n5\r\n6\r\n7\r\n", a.Split(s, out _));
+            Assert.Null(new TextSplitter(4, 0).ToGroups("a\nb", out msgs));
             Assert.Single(msgs);
-            Assert.Equal("", a.Fs(" ", out msgs));
+            Assert.Equal("", a.Split(" ", out msgs));
             Assert.Empty(msgs);
         }
 

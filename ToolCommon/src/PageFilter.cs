@@ -10,19 +10,19 @@ namespace Tool.Common
     /// <summary>
     /// 网页过滤
     /// </summary>
-    internal class Jfki
+    internal class PageFilter
     {
         /// <summary>
         /// 得到结果筛选
         /// </summary>
-        private static List<Regex>? M { get; set; } = null;
+        private static List<Regex>? Patterns { get; set; } = null;
 
         /// <summary>
         /// 初始化环境设置
         /// </summary>
-        internal static void A(Ttdw m)
+        internal static void Init(Ttdw m)
         {
-            M = null;
+            Patterns = null;
             if (!Gv.A19)
             {
                 return;
@@ -46,23 +46,23 @@ namespace Tool.Common
 
                 }
             }
-            // If nothing compiles, M stays null and B accepts every address.
+            // If nothing compiles, Patterns stays null and IsAccepted accepts every address.
             if (listR.Count <= 0)
             {
                 return;
             }
-            M = listR;
+            Patterns = listR;
         }
 
-        internal static bool B(string u)
+        internal static bool IsAccepted(string u)
         {
-            if (M == null)
+            if (Patterns == null)
             {
                 return true;
             }
             // True when any pattern matches anywhere in u. Patterns are not anchored unless they
             // say so.
-            if (M.Exists(p => p.IsMatch(u)))
+            if (Patterns.Exists(p => p.IsMatch(u)))
             {
                 return true;
             }

@@ -9,15 +9,15 @@ namespace Tool.Common
     /// <summary>
     /// 文件内容转换
     /// </summary>
-    internal class Xokk
+    internal class ContentRules
     {
-        private static List<D4R>? Pg { get; set; } = null;
-        private static List<D4R>? Ig { get; set; } = null;
+        private static List<D4R>? PageRuleList { get; set; } = null;
+        private static List<D4R>? TextRuleList { get; set; } = null;
 
-        internal static void A(Ttdw m)
+        internal static void Init(Ttdw m)
         {
-            // Reset first, so an early return leaves both P1 and P4 null.
-            Ig = null; Pg = null;
+            // Reset first, so an early return leaves both PageRules and TextRules null.
+            TextRuleList = null; PageRuleList = null;
             if (!Gv.A19)
             {
                 return;
@@ -33,13 +33,13 @@ namespace Tool.Common
             {
                 return;
             }
-            Pg = G(list!, 1);
-            Ig = G(list!, 4);
+            PageRuleList = OfKind(list!, 1);
+            TextRuleList = OfKind(list!, 4);
         }
 
-        private static List<D4R>? G(List<Rlm> list, int n)
+        private static List<D4R>? OfKind(List<Rlm> list, int n)
         {
-            // Kind 1 feeds P1 and kind 4 feeds P4; other kinds are ignored. A kind with no rules
+            // Kind 1 feeds PageRules and kind 4 feeds TextRules; other kinds are ignored. A kind with no rules
             // yields null, not an empty list.
             List<D4R> w_list = list.Where(p => { return p.B == n; }).Select(p => { return new D4R { Reg = new Regex(p.A), Res = p.C }; }).ToList();
             if (w_list.Count > 0)
@@ -49,8 +49,8 @@ namespace Tool.Common
             return null;
         }
 
-        internal static List<D4R>? P1 { get { return Pg; } }
+        internal static List<D4R>? PageRules { get { return PageRuleList; } }
 
-        internal static List<D4R>? P4 { get { return Ig; } }
+        internal static List<D4R>? TextRules { get { return TextRuleList; } }
     }
 }

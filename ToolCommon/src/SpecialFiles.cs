@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// robots、sitemap、index、favicon
     /// </summary>
-    internal class Scq
+    internal class SpecialFiles
     {
         private static int A9 { get; set; }//robots.txt
         private static int A14 { get; set; }//logo.svg
@@ -20,7 +20,7 @@ namespace Tool.Common
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void A(Ttdw m)
+        internal static void Init(Ttdw m)
         {
             string[]? a3 = Vrbil.Tj;
             char[]? x2 = Kiuh.F;
@@ -54,7 +54,7 @@ namespace Tool.Common
         /// <param name="u">当前网页链接</param>
         /// <param name="p">robots文本</param>
         /// <param name="tg">使用乱码时用到</param>
-        internal static bool Hl(string u, string p, out string? nu, Action? tg)
+        internal static bool Robots(string u, string p, out string? nu, Action? tg)
         {
             // A true result means nu holds the content to use. Every false result here sets nu to
             // null.
@@ -113,7 +113,7 @@ namespace Tool.Common
                 nu = null;
                 return false;
             }
-            // Mode 3 and unknown values end here with false. Mode 3 is answered by B1.
+            // Mode 3 and unknown values end here with false. Mode 3 is answered by RobotsEmpty.
             nu = null;
             return false;
         }
@@ -121,7 +121,7 @@ namespace Tool.Common
         /// <summary>
         /// 文件 robots 处理
         /// </summary>
-        internal static bool B1(out string? lk)
+        internal static bool RobotsEmpty(out string? lk)
         {
             if (A9 == 3)
             {
@@ -136,9 +136,9 @@ namespace Tool.Common
         /// 文件 sitemap.xml 处理
         /// </summary>
         /// <param name="url">当前页面链接</param>
-        internal static bool C(string url, out string nu)
+        internal static bool Sitemap(string url, out string nu)
         {
-            // C, D and G share one scheme: 0 gives empty content, 1 gives the page URL, and any
+            // Sitemap, Logo and IndexHtm share one scheme: 0 gives empty content, 1 gives the page URL, and any
             // other value gives false with a null nu.
             if (A15 == 0)
             {
@@ -159,7 +159,7 @@ namespace Tool.Common
         /// 文件 logo.svg 处理
         /// </summary>
         /// <param name="url">当前页面链接</param>
-        internal static bool D(string url, out string nu)
+        internal static bool Logo(string url, out string nu)
         {
             if (A14 == 0)
             {
@@ -180,7 +180,7 @@ namespace Tool.Common
         /// 文件 favicon.ico 处理
         /// </summary>
         /// <param name="url">当前页面链接</param>
-        internal static bool E(string url, out string nu)
+        internal static bool Favicon(string url, out string nu)
         {
             if (A16 == 0)
             {
@@ -202,7 +202,7 @@ namespace Tool.Common
         /// 文件 index.html 处理
         /// </summary>
         /// <param name="url">当前页面链接</param>
-        internal static bool F(string url, out string nu)
+        internal static bool IndexHtml(string url, out string nu)
         {
             // index.html has more codes than the others: 0, 1 and 5 succeed, while 2 and any other
             // value give false.
@@ -234,7 +234,7 @@ namespace Tool.Common
         /// 文件 index.htm 处理
         /// </summary>
         /// <param name="url">当前页面链接</param>
-        internal static bool G(string url, out string nu)
+        internal static bool IndexHtm(string url, out string nu)
         {
             if (A18 == 0)
             {

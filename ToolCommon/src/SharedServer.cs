@@ -10,32 +10,32 @@ using DwrUtility.Web;
 using Tool.Models;
 namespace Tool.Common
 {
-    internal class Wsu : Wbs
+    internal class SharedServer : PreviewServer
     {
         /// <summary>
         /// One listener serves every dm == 2 site. Each site adds its own prefix, and requests are
-        /// routed by host through Dict.
+        /// routed by host through Hosts.
         /// </summary>
         internal static HttpListener Listener { get; set; }
 
         /// <summary>
         /// 真实绑定
         /// </summary>
-        internal static bool B(string dir, string qh, Action<string> at, Action<Wsm> du, int? ep, int dm, out string u)
+        internal static bool Start(string dir, string qh, Action<string> at, Action<Wsm> du, int? ep, int dm, out string u)
         {
             // The next number is one past the current maximum; for example {1, 2, 5} gives 6. Gaps
             // are never reused, and an empty or null set starts at 1.
             int num = 1;
 
             //递增 
-            if (ObjectExt.HasRow(Up))
+            if (ObjectExt.HasRow(SiteNumbers))
             {
-                num = Up.Max() + 1;
-                Up.Add(num);
+                num = SiteNumbers.Max() + 1;
+                SiteNumbers.Add(num);
             }
             else
             {
-                Up = new HashSet<int> { num };
+                SiteNumbers = new HashSet<int> { num };
             }
 
             //唯一生成
@@ -54,7 +54,7 @@ namespace Tool.Common
                 //必须指定超时时间 
                 if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
                     Listener.TimeoutManager.RequestQueue = System.TimeSpan.FromSeconds(15);
-                // Listeners is created in Abux.B. Calling this method before that throws on a null
+                // Listeners is created in Preview.StartTracked. Calling this method before that throws on a null
                 // list.
                 Listeners.Add(Listener);
             }
@@ -67,20 +67,20 @@ namespace Tool.Common
             //这里不需要等待listener启动了
             Action shd = () =>
             {
-                if (Dict == null)
+                if (Hosts == null)
                 {
-                    Dict = new Dictionary<string, Wsb>(Co.Sc);
+                    Hosts = new Dictionary<string, Wsb>(Co.Sc);
                 }
 
                 var ps = new Dictionary<string, string>();
                 var ls = new Dictionary<string, string>();
 
-                Ps(dir, ref ps, ref ls);
+                LoadRules(dir, ref ps, ref ls);
 
                 Uri uri = ObjectExt.ToUri(url);
 
-                // Keyed by host and port, which is how Rn picks the site for each request.
-                ObjectExt.TryAddDict(Dict, uri.Authority, new Wsb
+                // Keyed by host and port, which is how AcceptLoop picks the site for each request.
+                ObjectExt.TryAddDict(Hosts, uri.Authority, new Wsb
                 {
                     Dir = dir,
                     Ps = ps,
@@ -97,11 +97,11 @@ namespace Tool.Common
                     });
                 }
 
-                try { Ou(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
+                try { OpenBrowser(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
             };
 
             // On the first bind the site is registered only after Start succeeds, so a failed
-            // Start adds nothing to Dict or Rs.
+            // Start adds nothing to Hosts or Sites.
             if (ia)
             {
                 try
@@ -112,11 +112,11 @@ namespace Tool.Common
 
                     // Five accept loops on one listener allow up to five requests to be handled at
                     // once.
-                    Rn(Listener);
-                    Rn(Listener);
-                    Rn(Listener);
-                    Rn(Listener);
-                    Rn(Listener);
+                    AcceptLoop(Listener);
+                    AcceptLoop(Listener);
+                    AcceptLoop(Listener);
+                    AcceptLoop(Listener);
+                    AcceptLoop(Listener);
                 }
                 catch (Exception)
                 {
@@ -136,23 +136,23 @@ namespace Tool.Common
             }
 
             // Every bind starts its own watcher, including binds that reuse the shared listener.
-            Abt(Listener);
+            StopOnCancel(Listener);
 
             u = ou;
 
             return true;
         }
 
-        private static void Rn(HttpListener hlr)
+        private static void AcceptLoop(HttpListener hlr)
         {
             var ct = Ct;
             Task.Run(async () =>
             {
                 Dictionary<string, string> mts = MimeTypeHelper.GetMimeType();
 
-                var sfe = Sfe();
+                var sfe = StaticExtensions();
 
-                // The loop exits once St cancels the Ct of its start. A pending GetContextAsync fails when
+                // The loop exits once Stop cancels the Ct of its start. A pending GetContextAsync fails when
                 // Abt stops the listener, and the outer catch absorbs that.
                 while (!ObjectExt.IsCancel(ct) && hlr != null)
                 {
@@ -163,12 +163,12 @@ namespace Tool.Common
                         {
                             string host = context.Request.Url.Authority;
 
-                            if (Dict != null)
+                            if (Hosts != null)
                             {
-                                if (Dict.TryGetValue(host, out Wsb m))
+                                if (Hosts.TryGetValue(host, out Wsb m))
                                 {
                                     //可以确定 这里是  "localhost:" + port 说明是这个监听 写的
-                                    Rus(context, m.Dir, mts, m.Ps, m.Ls, sfe);
+                                    Serve(context, m.Dir, mts, m.Ps, m.Ls, sfe);
                                 }
                             }
                         }

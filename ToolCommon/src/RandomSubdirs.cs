@@ -13,20 +13,20 @@ namespace Tool.Common
     /// <summary>
     /// 随机子目录字符串转换 /wp-content/uploads/2024/06/filename.pdf/.../.../.../.../filename.pdf
     /// </summary>
-    internal class Modo
+    internal class RandomSubdirs
     {
         /// <summary>
         /// 随机子目录
         /// </summary>
-        private static Rim? M { get; set; }
+        private static Rim? Rule { get; set; }
 
 
         /// <summary>
         /// 初始化对象
         /// </summary>
-        internal static void A(Ttdw md)
+        internal static void Init(Ttdw md)
         {
-            M = null;
+            Rule = null;
             if (!Gv.A19)
             {
                 return;
@@ -47,7 +47,7 @@ namespace Tool.Common
             {
                 return;
             }
-            // If either check fails, a message is logged and M stays null, so Ar returns its input
+            // If either check fails, a message is logged and Rule stays null, so Apply returns its input
             // unchanged.
             if (Lix.A15)
             {
@@ -61,28 +61,28 @@ namespace Tool.Common
             }
             // Each line of the first file is paired with its own placeholder, built from Du.Xd, a
             // fresh GUID and Du.Se.
-            M = new Rim { A = true, B = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(Ymlo.A, Du.Xd, Guid.NewGuid(), Du.Se) }; }).ToList(), C = l2, D = md.D3 };
+            Rule = new Rim { A = true, B = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(Ymlo.A, Du.Xd, Guid.NewGuid(), Du.Se) }; }).ToList(), C = l2, D = md.D3 };
         }
         /// <summary>
         /// 替换地址
         /// </summary>
-        internal static string Ar(string s)
+        internal static string Apply(string s)
         {
-            if (M == null)
+            if (Rule == null)
             {
                 return s;
             }
-            if (!M.A)
+            if (!Rule.A)
             {
                 return s;
             }
-            return H(s, M.B!, M.C!, M.D);
+            return Insert(s, Rule.B!, Rule.C!, Rule.D);
         }
         /// <summary>
         /// 随机数+1
         /// </summary>
         /// <returns>替换的字符</returns>
-        private static string H(string s, List<KeyValue> t1, List<string> t2, int v)
+        private static string Insert(string s, List<KeyValue> t1, List<string> t2, int v)
         {
             // Only keys that occur in s are used; if none occur, s is returned as is.
             List<KeyValue> ut1 = t1.Where(p => { return s.Contains(p.Key!); }).ToList();
@@ -96,7 +96,7 @@ namespace Tool.Common
                 // and Du.Se parts, can find each occurrence.
                 s = s.Replace(item.Key!, item.Value);
             }
-            MatchCollection mr = Rg.Matches(s);
+            MatchCollection mr = PlaceholderPattern.Matches(s);
             // Piece i of the split is followed by match i, together with a path of v.Num() entries
             // taken from t2. Pieces beyond the match count get nothing appended.
             List<string> ls = s.Split(ut1.Select(p => { return p.Value!; }).ToArray(), StringSplitOptions.None).ToList();
@@ -121,6 +121,6 @@ namespace Tool.Common
         /// <summary>
         /// Built once per process. Singleline lets "." cross line breaks.
         /// </summary>
-        private static readonly Regex Rg = new(string.Format(Nnyi.A, Du.Xd, Du.Ou, Du.Se), RegexOptions.Singleline);
+        private static readonly Regex PlaceholderPattern = new(string.Format(Nnyi.A, Du.Xd, Du.Ou, Du.Se), RegexOptions.Singleline);
     }
 }

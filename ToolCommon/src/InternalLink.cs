@@ -7,19 +7,19 @@ namespace Tool.Common
     /// <summary>
     /// 内链追加
     /// </summary>
-    internal class Edh
+    internal class InternalLink
     {
-        private static bool X { get; set; } = false;
-        private static Lcx Y { get; set; } = Lcx.A;
-        private static string? Z { get; set; } = null;
+        private static bool On { get; set; } = false;
+        private static Lcx Mode { get; set; } = Lcx.A;
+        private static string? BaseUrl { get; set; } = null;
 
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void A(Ttdw m, string url)
+        internal static void Init(Ttdw m, string url)
         {
-            // Reset first, so an early return leaves B returning html unchanged.
-            X = false; Y = Lcx.A; Z = null;
+            // Reset first, so an early return leaves Apply returning html unchanged.
+            On = false; Mode = Lcx.A; BaseUrl = null;
             if (!Gv.A19)
             {
                 return;
@@ -29,16 +29,16 @@ namespace Tool.Common
             // global E41.
             if (w_b && tdm != null && tdm.U.HasValue())
             {
-                X = true;
-                Y = (Lcx)m.E41;
-                Z = tdm.U;
+                On = true;
+                Mode = (Lcx)m.E41;
+                BaseUrl = tdm.U;
                 return;
             }
             if (m.E40)
             {
-                X = true;
-                Y = (Lcx)m.E41;
-                Z = m.E42;
+                On = true;
+                Mode = (Lcx)m.E41;
+                BaseUrl = m.E42;
             }
         }
 
@@ -46,22 +46,22 @@ namespace Tool.Common
         /// 处理 html 文本
         /// </summary>
         /// <param name="path">处理的文件的原始相对路径</param>
-        internal static string B(string html, string path)
+        internal static string Apply(string html, string path)
         {
-            if (!X)
+            if (!On)
             {
                 return html;
             }
             // Under Lcx.A, a page whose file name equals Qk.So is left unchanged.
-            if (Y == Lcx.A)
+            if (Mode == Lcx.A)
             {
                 if (Obe.Gfn(path).IsEquals(Qk.So))
                 {
                     return html;
                 }
             }
-            string href = string.Format(Fs.Sr, Z, path);
-            // Every occurrence of Fs.Rh is replaced with a link built from Z and the page's
+            string href = string.Format(Fs.Sr, BaseUrl, path);
+            // Every occurrence of Fs.Rh is replaced with a link built from BaseUrl and the page's
             // relative path. Pages without that marker come back unchanged.
             return html.Replace(Fs.Rh, string.Format(Fs.Ik, href));
         }

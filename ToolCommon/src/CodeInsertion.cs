@@ -8,24 +8,24 @@ namespace Tool.Common
     /// <summary>
     /// 上传相关：转向首页
     /// </summary>
-    internal class Hbk
+    internal class CodeInsertion
     {
         /// <summary>
         /// 加载域源
         /// </summary>
-        private static List<KeyValue>? Rs { get; set; } = null;
+        private static List<KeyValue>? Rules { get; set; } = null;
         /// <summary>
         /// 替换模式
         /// </summary>
-        private static int M { get; set; } = -1;
+        private static int Mode { get; set; } = -1;
         /// <summary>
         /// 初始化源
         /// </summary>
-        internal static void A(Ttdw m, string url)
+        internal static void Init(Ttdw m, string url)
         {
-            // State is reset on every call, so an early return leaves B returning text unchanged.
-            Rs = null;
-            M = -1;
+            // State is reset on every call, so an early return leaves Apply returning text unchanged.
+            Rules = null;
+            Mode = -1;
             if (!Gv.A19)
             {
                 return;
@@ -41,22 +41,22 @@ namespace Tool.Common
             if (w_b2)
             {
                 // Hd supplies up to four values (A to D) and Bd up to three (E to G), by position
-                // after splitting. Missing positions become null through G.
+                // after splitting. Missing positions become null through At.
                 List<string> list1 = tdm!.Hd.HasValue() ? tdm.Hd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
                 List<string> list2 = tdm!.Bd.HasValue() ? tdm.Bd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
-                A1(new Ccm { A = G(list1, 0), B = G(list1, 1), C = G(list1, 2), D = G(list1, 3), E = G(list2, 0), F = G(list2, 1), G = G(list2, 2) });
+                SetRules(new Ccm { A = At(list1, 0), B = At(list1, 1), C = At(list1, 2), D = At(list1, 3), E = At(list2, 0), F = At(list2, 1), G = At(list2, 2) });
             }
             else if (m.E30)
             {
-                A1(new Ccm { A = m.E31, B = m.E32, C = m.E33, D = m.E34, E = m.E35, F = m.E36, G = m.E37 });
+                SetRules(new Ccm { A = m.E31, B = m.E32, C = m.E33, D = m.E34, E = m.E35, F = m.E36, G = m.E37 });
             }
-            // M is set whether or not any rules were loaded.
-            M = m.E44;
+            // Mode is set whether or not any rules were loaded.
+            Mode = m.E44;
         }
         /// <summary>
         /// 转换
         /// </summary>
-        private static void A1(Ccm m)
+        private static void SetRules(Ccm m)
         {
             List<KeyValue> list = [];
             // A pair adds a rule when either value is non-blank. A null partner is formatted as an
@@ -77,13 +77,13 @@ namespace Tool.Common
             {
                 list.Add(new KeyValue(Fs.Yi, string.Format(Fs.Jo, m.F, m.G)));
             }
-            // Rs stays null when no pair qualifies.
+            // Rules stays null when no pair qualifies.
             if (list.Count > 0)
             {
-                Rs = list;
+                Rules = list;
             }
         }
-        private static string? G(List<string> a, int i)
+        private static string? At(List<string> a, int i)
         {
             if (a.Count <= i)
             {
@@ -91,18 +91,18 @@ namespace Tool.Common
             }
             return a[i];
         }
-        internal static string B(string s, bool b)
+        internal static string Apply(string s, bool b)
         {
-            if (Rs == null || Rs.Count == 0)
+            if (Rules == null || Rules.Count == 0)
             {
                 return s;
             }
             // In mode 0, only calls with b set are processed.
-            if (M == 0 && !b)
+            if (Mode == 0 && !b)
             {
                 return s;
             }
-            foreach (var item in Rs)
+            foreach (var item in Rules)
             {
                 // Replacements run in list order, so a later key can match text inserted by an
                 // earlier value.

@@ -10,35 +10,35 @@ namespace Tool.Common
     /// <summary>
     /// 文本划分
     /// </summary>
-    internal class Auvw
+    internal class TextSplitter
     {
         /// <summary>
         /// 组数量
         /// </summary>
-        private int G { get; set; }
+        private int GroupLines { get; set; }
         /// <summary>
         /// 推后行数
         /// </summary>
-        private int R { get; set; }
+        private int SkipLines { get; set; }
         /// <summary>
         /// g is the number of lines per group and r is the number of lines skipped after each
         /// group.
         /// </summary>
-        internal Auvw(int g, int r)
+        internal TextSplitter(int g, int r)
         {
-            G = g; R = r;
+            GroupLines = g; SkipLines = r;
         }
         /// <summary>
         /// 调用划分
         /// </summary>
-        internal string Fs(string s, out List<string> msgs)
+        internal string Split(string s, out List<string> msgs)
         {
-            return Ts(Tm(s, out msgs));
+            return Join(ToGroups(s, out msgs));
         }
         /// <summary>
         /// 划分
         /// </summary>
-        internal List<string[]>? Tm(string s, out List<string> msgs)
+        internal List<string[]>? ToGroups(string s, out List<string> msgs)
         {
             msgs = [];
             if (s.IsWhiteSpace())
@@ -47,7 +47,7 @@ namespace Tool.Common
             }
             // Example with g = 3, r = 1 over 10 lines: groups start at 0 and 4. At i = 8, 8 + 2 >=
             // 10, so a message with fz = 3 is recorded and the last two lines are dropped.
-            int jg = G - 1;
+            int jg = GroupLines - 1;
             List<string[]> rs = [];
             string[] xs = s.Split(Ver.K);
             int fz = 0;
@@ -60,13 +60,13 @@ namespace Tool.Common
                     msgs.Add(letitbe);
                     break;
                 }
-                string[] ys = new string[G];
-                for (int j = 0; j < G; j++)
+                string[] ys = new string[GroupLines];
+                for (int j = 0; j < GroupLines; j++)
                 {
                     ys[j] = xs[i + j];
                 }
                 rs.Add(ys);
-                i += jg + R;
+                i += jg + SkipLines;
             }
             // Returns null when no complete group fits, including input shorter than g lines.
             if (rs.Count == 0)
@@ -78,7 +78,7 @@ namespace Tool.Common
         /// <summary>
         /// 组合
         /// </summary>
-        internal string Ts(List<string[]>? rs)
+        internal string Join(List<string[]>? rs)
         {
             if (!rs.HasRow())
             {
@@ -93,7 +93,7 @@ namespace Tool.Common
                 ysd.Append(ss);
                 // r separators follow each group before joining. Groups [a,b] and [c,d] with r = 1
                 // give "a|b||c|d|", where | stands for Oulf.S.
-                for (int i = 0; i < R; i++)
+                for (int i = 0; i < SkipLines; i++)
                 {
                     ysd.Append(fh);
                 }

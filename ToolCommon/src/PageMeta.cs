@@ -10,48 +10,48 @@ namespace Tool.Common
     /// <summary>
     /// 上传相关：页面标题、关键词与描述
     /// </summary>
-    internal class Ajzcp
+    internal class PageMeta
     {
         /// <summary>
         /// 0=未开启 1=固容量替换 2=分组替换
         /// </summary>
-        private static int O { get; set; } = 0;
+        private static int Mode { get; set; } = 0;
         /// <summary>
         /// 标题源
         /// </summary>
-        private static Func<string>? T { get; set; } = null;
+        private static Func<string>? Title { get; set; } = null;
         /// <summary>
         /// 关键词源
         /// </summary>
-        private static Func<string>? K { get; set; } = null;
+        private static Func<string>? Keywords { get; set; } = null;
         /// <summary>
         /// 描述源
         /// </summary>
-        private static Func<string>? D { get; set; } = null;
+        private static Func<string>? Description { get; set; } = null;
         /// <summary>
         /// 分组源
         /// </summary>
-        private static Func<Mkn>? Rs { get; set; } = null;
+        private static Func<Mkn>? NextGroup { get; set; } = null;
         /// <summary>
         /// 自动分组索引
         /// </summary>
-        private static int Ix { get; set; } = 0;
+        private static int GroupIndex { get; set; } = 0;
         /// <summary>
         /// 0不强制添加 1=强制添加 2=覆盖所有
         /// </summary>
-        private static int E { get; set; } = 0;
+        private static int ForceMode { get; set; } = 0;
         /// <summary>
         /// 三者规则相同的情况下忽略标签中的关键词的作用域
         /// </summary>
-        public static List<string>? Pk { get; set; } = null;
+        public static List<string>? ReplaceTerms { get; set; } = null;
         /// <summary>
         /// 初始化源
         /// </summary>
-        internal static void A(Ttdw? m)
+        internal static void Init(Ttdw? m)
         {
             // Every call clears all sources first, so any early return below leaves the feature
-            // off (O = 0) and B returns pages unchanged.
-            O = 0; D = K = T = null; Rs = null; Pk = null;
+            // off (Mode = 0) and Apply returns pages unchanged.
+            Mode = 0; Description = Keywords = Title = null; NextGroup = null; ReplaceTerms = null;
             if (m == null)
             {
                 return;
@@ -75,21 +75,21 @@ namespace Tool.Common
                 if (!m.E21.IsWhiteSpace())
                 {
                     string sw = m.E24 ? m.E21.Tu() : m.E21;
-                    T = () => { return sw; };
+                    Title = () => { return sw; };
                 }
                 if (!m.E22.IsWhiteSpace())
                 {
                     string sc = m.E24 ? m.E22.Tu() : m.E22;
-                    K = () => { return sc; };
+                    Keywords = () => { return sc; };
                 }
                 if (!m.E23.IsWhiteSpace())
                 {
                     string sh = m.E24 ? m.E23.Tu() : m.E23;
-                    D = () => { return sh; };
+                    Description = () => { return sh; };
                 }
-                // O becomes 1 even when every text is blank. T, K and D then stay null and B
+                // Mode becomes 1 even when every text is blank. Title, Keywords and Description then stay null and Apply
                 // changes nothing.
-                O = 1;
+                Mode = 1;
             }
             else if (m.E43 == 1)
             {
@@ -98,20 +98,20 @@ namespace Tool.Common
                 // from the same line.
                 if (!m.E21.IsWhiteSpace())
                 {
-                    List<string> sx = G(m.E21, m.E24);
-                    T = () => { return sx.GetRandomRecord(); };
+                    List<string> sx = SplitLines(m.E21, m.E24);
+                    Title = () => { return sx.GetRandomRecord(); };
                 }
                 if (!m.E22.IsWhiteSpace())
                 {
-                    List<string> su = G(m.E22, m.E24);
-                    K = () => { return su.GetRandomRecord(); };
+                    List<string> su = SplitLines(m.E22, m.E24);
+                    Keywords = () => { return su.GetRandomRecord(); };
                 }
                 if (!m.E23.IsWhiteSpace())
                 {
-                    List<string> ss = G(m.E23, m.E24);
-                    D = () => { return ss.GetRandomRecord(); };
+                    List<string> ss = SplitLines(m.E23, m.E24);
+                    Description = () => { return ss.GetRandomRecord(); };
                 }
-                O = 1;
+                Mode = 1;
             }
             else if (m.E43 == 2)
             {
@@ -119,21 +119,21 @@ namespace Tool.Common
                 // list forms one group.
                 if (m.E21.HasValue() && m.E22.HasValue() && m.E23.HasValue())
                 {
-                    List<string> sq = G(m.E21, m.E24), se = G(m.E22, m.E24), sr = G(m.E23, m.E24);
+                    List<string> sq = SplitLines(m.E21, m.E24), se = SplitLines(m.E22, m.E24), sr = SplitLines(m.E23, m.E24);
                     // Counts must match and be positive. For example, 3 titles, 3 keyword lines
-                    // and 2 descriptions give no groups. Rs then stays null while O is still 2, so
-                    // B leaves pages unchanged.
+                    // and 2 descriptions give no groups. NextGroup then stays null while Mode is still 2, so
+                    // Apply leaves pages unchanged.
                     if (sq.Count == se.Count && se.Count == sr.Count && sr.Count > 0)
                     {
                         List<Mkn> ro = []; for (int i = 0; i < sq.Count; i++) { ro.Add(new() { A = sq[i], B = se[i], C = sr[i] }); }
                         object lo = new();
                         /*自动分组*/
                         int rr = 0;
-                        // When G9 is De.One, the cursor resumes from the Ix saved by earlier
+                        // When G9 is De.One, the cursor resumes from the GroupIndex saved by earlier
                         // calls. It wraps to 0 if the new list is shorter.
                         if (Tool.Common.E.G9 == De.One)
                         {
-                            rr = Ix;
+                            rr = GroupIndex;
                             if (rr >= ro.Count)
                             {
                                 rr = 0;
@@ -141,9 +141,9 @@ namespace Tool.Common
                         }
                         // Groups are handed out round-robin. The lock keeps concurrent callers
                         // from reading or advancing the shared cursor at the same time. With 3
-                        // groups, calls return groups 0, 1, 2, 0, and so on. Ix always holds the
+                        // groups, calls return groups 0, 1, 2, 0, and so on. GroupIndex always holds the
                         // index of the next group.
-                        Rs = () =>
+                        NextGroup = () =>
                         {
                             lock (lo)
                             {
@@ -153,26 +153,26 @@ namespace Tool.Common
                                 {
                                     rr = 0;
                                 }
-                                Ix = rr;
+                                GroupIndex = rr;
                                 return rx;
                             }
                         };
                     }
                 }
-                O = 2;
+                Mode = 2;
             }
-            E = m.E29;
+            ForceMode = m.E29;
             if (m.E45.HasValue())
             {
-                // Pk keeps only non-blank, trimmed entries. It stays null when none remain.
+                // ReplaceTerms keeps only non-blank, trimmed entries. It stays null when none remain.
                 List<string> w_ps = m.E45!.Split([Dmxs.H], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return p.Trim(); }).ToList();
                 if (w_ps.Count > 0)
                 {
-                    Pk = w_ps;
+                    ReplaceTerms = w_ps;
                 }
             }
         }
-        private static List<string> G(string s, bool b)
+        private static List<string> SplitLines(string s, bool b)
         {
             // Empty pieces are dropped, so consecutive separators never produce blank entries.
             return s.Split([Pwdo.Bn, Smvi.W5], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return b ? p.Tu() : p; }).ToList();
@@ -183,65 +183,65 @@ namespace Tool.Common
         /// <param name="s">代码文本</param>
         /// <param name="ih">整页替换直接返回</param>
         /// <returns></returns>
-        internal static string B(string s, bool ih)
+        internal static string Apply(string s, bool ih)
         {
             if (s.IsWhiteSpace())
             {
                 return s;
             }
-            if (O == 0)
+            if (Mode == 0)
             {
                 //没有开启
                 return s;
             }
-            // With E == 0, a page is changed only when the caller passes ih.
-            if (E == 0 && !ih)
+            // With ForceMode == 0, a page is changed only when the caller passes ih.
+            if (ForceMode == 0 && !ih)
             {
                 return s;
             }
             // sw holds the keywords just applied. It stays empty when there is no keyword source,
-            // and that skips the Pk step.
+            // and that skips the ReplaceTerms step.
             string sw = string.Empty;
-            if (O == 1)
+            if (Mode == 1)
             {
-                if (T != null)
+                if (Title != null)
                 {
-                    s = s.SetHtmlTitle(T());
+                    s = s.SetHtmlTitle(Title());
                 }
-                if (K != null)
+                if (Keywords != null)
                 {
-                    sw = K();
+                    sw = Keywords();
                     s = s.SetHtmlKeywords(sw);
                 }
-                if (D != null)
+                if (Description != null)
                 {
-                    s = s.SetHtmlDescription(D());
+                    s = s.SetHtmlDescription(Description());
                 }
             }
-            else if (O == 2 && Rs != null)
+            else if (Mode == 2 && NextGroup != null)
             {
-                Mkn m = Rs();
+                Mkn m = NextGroup();
                 sw = m.B;
                 s = s.SetHtmlTitle(m.A);
                 s = s.SetHtmlKeywords(sw);
                 s = s.SetHtmlDescription(m.C);
             }
-            // At most one replacement is made per page. The first Pk entry found at or after the
+            // At most one replacement is made per page. The first ReplaceTerms entry found at or after the
             // Zvti.X position is replaced by the first non-blank term of sw.
-            if (Pk.HasRow() && sw.HasValue())
+            if (ReplaceTerms.HasRow() && sw.HasValue())
             {
                 int index = s.IndexOf(Zvti.X, System.StringComparison.OrdinalIgnoreCase);
                 if (index < 0)
                 {
                     index = 0;//没有找到head标签还是替换吧。
                 }
-                foreach (string item in Pk!)
+                foreach (string item in ReplaceTerms!)
                 {
                     int n = s.IndexOf(item, index, System.StringComparison.OrdinalIgnoreCase);
                     if (n >= 0)
                     {
                         string? s2 = sw.Split([Gzwi.Wl, Ynb.P], Co.Ree).Select(p => { return p.Trim(); }).FirstOrDefault(p => { return p.HasValue(); });
-                        // The loop also stops if sw has no usable term, so later Pk entries are
+                        // The loop also stops if sw has no usable term, so later ReplaceTerms entries are
                         // not tried.
                         if (s2 == null)
                         {

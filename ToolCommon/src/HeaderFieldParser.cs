@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 namespace Tool.Common
 {
-    internal class Shm
+    internal class HeaderFieldParser
     {
         /// <summary>
         /// Counts case-insensitive hits of Dcgb.Du. An empty text gives 0.
         /// </summary>
-        internal static int Ghn(string txt)
+        internal static int CountContentType(string txt)
         {
             int count = 0;
             int start = 0;
@@ -30,19 +30,19 @@ namespace Tool.Common
             return count;
         }
 
-        private static Regex R3 { get; set; }
+        private static Regex FieldPattern { get; set; }
 
         /// <summary>
         /// Keys and values are trimmed. Returns false with null when the pattern finds nothing.
         /// </summary>
-        internal static bool Ghs(string txt, out Dictionary<string, string> hds)
+        internal static bool TryGetFields(string txt, out Dictionary<string, string> hds)
         {
-            if (R3 == null)
+            if (FieldPattern == null)
             {
-                R3 = new Regex(Yfq.Yh, Co.Sic);
+                FieldPattern = new Regex(Yfq.Yh, Co.Sic);
             }
 
-            MatchCollection matches = R3.Matches(txt);
+            MatchCollection matches = FieldPattern.Matches(txt);
             if (matches.Count == 0)
             {
                 hds = null;
@@ -64,19 +64,19 @@ namespace Tool.Common
             return true;
         }
 
-        private static Regex R4 { get; set; }
+        private static Regex ContentTypePattern { get; set; }
 
         /// <summary>
         /// Only the first match is used, and its capture is trimmed.
         /// </summary>
-        internal static bool Gho(string txt, out string ct)
+        internal static bool TryGetContentType(string txt, out string ct)
         {
-            if (R4 == null)
+            if (ContentTypePattern == null)
             {
-                R4 = new Regex(Zdpw.Ud, Co.Sic);
+                ContentTypePattern = new Regex(Zdpw.Ud, Co.Sic);
             }
 
-            Match m = R4.Match(txt);
+            Match m = ContentTypePattern.Match(txt);
             if (!m.Success)
             {
                 ct = null;

@@ -15,9 +15,9 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// All state is static, so one set of servers exists per process. Abux.St resets all of it.
+    /// All state is static, so one set of servers exists per process. Preview.Stop resets all of it.
     /// </summary>
-    internal class Wbs
+    internal class PreviewServer
     {
         /// <summary>
         /// static cancel
@@ -27,7 +27,7 @@ namespace Tool.Common
         /// <summary>
         /// static for port
         /// </summary>
-        protected static HashSet<int> Up { get; set; }
+        protected static HashSet<int> SiteNumbers { get; set; }
 
         /// <summary>
         /// static for Listener
@@ -37,32 +37,32 @@ namespace Tool.Common
         /// <summary>
         /// static for domian dict
         /// </summary>
-        protected static Dictionary<string, Wsb> Dict { get; set; }
+        protected static Dictionary<string, Wsb> Hosts { get; set; }
 
         /// <summary>
-        /// Sites bound through Abux.B. Null until the first success and again after St.
+        /// Sites bound through Preview.StartTracked. Null until the first success and again after Stop.
         /// </summary>
-        protected static List<Wsm> Rs { get; set; }
+        protected static List<Wsm> Sites { get; set; }
 
-        protected static List<HttpListener> Hls { get; set; }
+        protected static List<HttpListener> SiteListeners { get; set; }
 
         /// <summary>
-        /// Rules-file watchers started by Ps; Abux.St disposes them.
+        /// Rules-file watchers started by LoadRules; Preview.Stop disposes them.
         /// </summary>
-        protected static List<FileSystemWatcher> Fws { get; set; }
+        protected static List<FileSystemWatcher> RuleWatchers { get; set; }
 
         /// <summary>
         /// May return null.
         /// </summary>
-        internal static List<Wsm> Gs()
+        internal static List<Wsm> GetSites()
         {
-            return Rs;
+            return Sites;
         }
 
         // 异步监听取消信号
-        protected static void Abt(HttpListener listener)
+        protected static void StopOnCancel(HttpListener listener)
         {
-            // The watcher keeps the Ct of its start, so St stops this listener even when a new Ct follows at once.
+            // The watcher keeps the Ct of its start, so Stop stops this listener even when a new Ct follows at once.
             var ct = Ct;
             Task.Run(async () =>
             {
@@ -92,7 +92,7 @@ namespace Tool.Common
         /// apply extensionless pattern rules, fall back to ls when the file is missing, redirect
         /// through a map file, then serve.
         /// </summary>
-        protected static void Rus(HttpListenerContext context, string dir, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
+        protected static void Serve(HttpListenerContext context, string dir, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
         {
             HttpListenerRequest request = context.Request;
 
@@ -111,7 +111,7 @@ namespace Tool.Common
             string fullPath = string.Format(Ovus.X, dir, abs);
 
             // A request that resolves outside dir gets 404 before any file is touched.
-            if (!Ind(dir, fullPath))
+            if (!IsInside(dir, fullPath))
             {
                 context.Response.StatusCode = 404;
                 context.Response.OutputStream.Close();
@@ -185,7 +185,7 @@ namespace Tool.Common
             // 统一处理重定向
             else
             {
-                if (Mayk.A(path, abs, out string a))
+                if (MapRedirect.TryGetTarget(path, abs, out string a))
                 {
                     // The original query string is carried over to the redirect target.
                     string q = string.Format(Krid.T7, a, request.Url.Query);
@@ -196,10 +196,10 @@ namespace Tool.Common
                 }
             }
 
-            Rsp(mts, context, path, sfe, dir);
+            Respond(mts, context, path, sfe, dir);
         }
 
-        private static bool Ind(string dir, string path)
+        private static bool IsInside(string dir, string path)
         {
             string root = Path.GetFullPath(dir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
             string full = Path.GetFullPath(path);
@@ -210,14 +210,14 @@ namespace Tool.Common
                 || full.StartsWith(root + Path.DirectorySeparatorChar, System.StringComparison.OrdinalIgnoreCase);
         }
 
-        protected static void Rsp(Dictionary<string, string> mts, System.Net.HttpListenerContext context, string fullPath, HashSet<string> sfe, string dir)
+        protected static void Respond(Dictionary<string, string> mts, System.Net.HttpListenerContext context, string fullPath, HashSet<string> sfe, string dir)
         {
-            // 非动态，或不存在（RspStatic 答 404）
+            // 非动态，或不存在（RespondStatic 答 404）
             if (Path.GetExtension(fullPath) != Tz.Pm || !File.Exists(fullPath))
             {
                 // The extension is compared exactly, so a differently cased extension is served as
                 // a static file.
-                RspStatic(context, fullPath, mts, sfe);
+                RespondStatic(context, fullPath, mts, sfe);
             }
             else
             {
@@ -227,16 +227,16 @@ namespace Tool.Common
 
                 if (!t.IsContains(Cttji.U))
                 {
-                    RspStatic(context, fullPath, mts, sfe);
+                    RespondStatic(context, fullPath, mts, sfe);
                 }
                 else
                 {
-                    RepDynamics(context, fullPath, dir, t);
+                    RespondDynamic(context, fullPath, dir, t);
                 }
             }
         }
 
-        private static void RepDynamics(HttpListenerContext context, string fullPath, string dir, string txt)
+        private static void RespondDynamic(HttpListenerContext context, string fullPath, string dir, string txt)
         {
             HttpListenerResponse response = context.Response;
 
@@ -282,10 +282,10 @@ namespace Tool.Common
                 return;
             }
 
-            // Rsv removes the configured parts from query and body before hashing, so requests
+            // StripMatches removes the configured parts from query and body before hashing, so requests
             // differing only there share one capture.
-            p = Rsv(hamRequest.H, p);
-            p2 = Rsv(hamRequest.I, p2);
+            p = StripMatches(hamRequest.H, p);
+            p2 = StripMatches(hamRequest.I, p2);
 
             // The hash of path and body together chooses the capture file.
             string md = ObjectExt.ToMd5(string.Format(Ovus.X, p, p2));
@@ -339,7 +339,7 @@ namespace Tool.Common
         /// <summary>
         /// A null pattern, or a null or empty input, is returned unchanged.
         /// </summary>
-        private static string Rsv(Regex r, string s)
+        private static string StripMatches(Regex r, string s)
         {
             if (r == null)
             {
@@ -359,7 +359,7 @@ namespace Tool.Common
         /// <summary>
         /// 直接返回文件 或者404
         /// </summary>
-        private static void RspStatic(HttpListenerContext context, string fullPath, Dictionary<string, string> mts, HashSet<string> sfe)
+        private static void RespondStatic(HttpListenerContext context, string fullPath, Dictionary<string, string> mts, HashSet<string> sfe)
         {
             HttpListenerResponse response = context.Response;
 
@@ -419,7 +419,7 @@ namespace Tool.Common
         /// <summary>
         /// Extensions whose type is neither MultiPath nor Download.
         /// </summary>
-        protected static HashSet<string> Sfe()
+        protected static HashSet<string> StaticExtensions()
         {
             return HttpFileTypeUtility.GetDictTypeStatic()
                 .Where(p => p.Value != FileTypeEnum.MultiPath && p.Value != FileTypeEnum.Download).Select(p => p.Key)
@@ -429,11 +429,11 @@ namespace Tool.Common
         /// <summary>
         /// Rules are loaded once, and the watcher reloads them whenever the rules file is written.
         /// </summary>
-        protected static void Ps(string dir, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
+        protected static void LoadRules(string dir, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
         {
             string file = string.Format(Dkqp.S, dir);
 
-            Sd(Qew.Pv(file), ref ps, ref ls);
+            AddRules(Qew.Pv(file), ref ps, ref ls);
 
             // ref parameters cannot be captured by a lambda, so the same dictionary instances are
             // copied to locals. The handlers keep those instances, so reloads reach them.
@@ -453,25 +453,25 @@ namespace Tool.Common
                 Pxza shm = Qew.Pv(file);
 
                 // The dictionaries are cleared and refilled in place, not replaced, because the
-                // handlers hold references to them; Rus copies them under the same lock.
+                // handlers hold references to them; Serve copies them under the same lock.
                 lock (list)
                 {
                     list.Clear();
                     row.Clear();
 
-                    Sd(shm, ref list, ref row);
+                    AddRules(shm, ref list, ref row);
                 }
             };
 
             fsw.EnableRaisingEvents = true;
-            (Fws ??= new List<FileSystemWatcher>()).Add(fsw);
+            (RuleWatchers ??= new List<FileSystemWatcher>()).Add(fsw);
         }
 
         /// <summary>
         /// A null model leaves both dictionaries unchanged. For a duplicate key the first value
         /// wins and is never overwritten.
         /// </summary>
-        private static void Sd(Pxza m, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
+        private static void AddRules(Pxza m, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
         {
             if (m == null)
             {
@@ -505,7 +505,7 @@ namespace Tool.Common
         /// Decides which page opens in the browser. When none applies, it writes the Ss.Qz marker
         /// and opens nothing, so a later bind of the same dir opens dm directly.
         /// </summary>
-        internal static void Ou(string dir, string dm)
+        internal static void OpenBrowser(string dir, string dm)
         {
             string sfile = string.Format(Ss.Qz, dir);
 
@@ -527,7 +527,7 @@ namespace Tool.Common
                 }
             }
 
-            if (Tgp(dir, out string o))
+            if (TryGetFirstPage(dir, out string o))
             {
                 System.Diagnostics.Process.Start(string.Format(Ovus.X, dm, o));
                 return;
@@ -540,7 +540,7 @@ namespace Tool.Common
         /// Files are taken in Windows name order, and the first one not under Xpuqt.M wins. Returns
         /// false when none qualifies.
         /// </summary>
-        internal static bool Tgp(string dir, out string path)
+        internal static bool TryGetFirstPage(string dir, out string path)
         {
             List<string> list = DirectoryHelper.GetFilesSortByWindowsName(dir, Vex.Pc, SearchOption.AllDirectories);
             if (list.Count > 0)

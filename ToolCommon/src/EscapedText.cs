@@ -2,12 +2,12 @@ using System.Text.RegularExpressions;
 using DwrUtility;
 namespace Tool.Common
 {
-    internal class Ylh
+    internal class EscapedText
     {
         /// <summary>
         /// Null becomes the empty string.
         /// </summary>
-        internal static string A(string s)
+        internal static string Unescape(string s)
         {
             if (s == null)
             {

@@ -10,7 +10,7 @@ namespace Tool.Common
     /// <summary>
     /// 处理map
     /// </summary>
-    internal class Mayk
+    internal class MapRedirect
     {
         /// <summary>
         /// 检查一个文件是否存在于map中       
@@ -19,7 +19,7 @@ namespace Tool.Common
         /// <param name="abs">相对地址</param>
         /// <param name="ph">真实地址</param>
         /// <returns></returns>
-        internal static bool A(string fp, string abs, out string ph)
+        internal static bool TryGetTarget(string fp, string abs, out string ph)
         {
             // 不是map 排除
             if (!ObjectExt.IsEquals(FileHelper.GetFileExtension(fp), Tz.Pm))
@@ -32,7 +32,7 @@ namespace Tool.Common
             string txt = File.ReadAllText(fp, Encoding.UTF8);
 
             // 转成字典
-            if (!B(txt, out Dictionary<string, string> ds))
+            if (!TryParse(txt, out Dictionary<string, string> ds))
             {
                 ph = null;
                 return false;
@@ -48,7 +48,7 @@ namespace Tool.Common
         /// <param name="txt"></param>
         /// <param name="ds"></param>
         /// <returns></returns>
-        internal static bool B(string txt, out Dictionary<string, string> ds)
+        internal static bool TryParse(string txt, out Dictionary<string, string> ds)
         {
             if (ObjectExt.IsWhiteSpace(txt))
             {

@@ -8,19 +8,19 @@ namespace Tool.Common
     /// <summary>
     /// 添加外链设置的 rel 属性
     /// </summary>
-    internal class Zyhih
+    internal class ExternalLinkAttributes
     {
         /// <summary>
         /// These are attribute name/value pairs to add to matched nodes. Null means the feature is
         /// off.
         /// </summary>
-        private static List<KeyValue>? M { get; set; } = null;
+        private static List<KeyValue>? Attributes { get; set; } = null;
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void A(Ttdw m)
+        internal static void Init(Ttdw m)
         {
-            M = null;
+            Attributes = null;
             if (!Gv.A19)
             {
                 return;
@@ -29,31 +29,31 @@ namespace Tool.Common
             {
                 return;
             }
-            // If none of the three options is on, M stays null rather than becoming an empty list.
+            // If none of the three options is on, Attributes stays null rather than becoming an empty list.
             if (!m.R11 && !m.R12 && !m.R13)
             {
                 return;
             }
-            M = [];
+            Attributes = [];
             if (m.R11)
             {
-                M.Add(new KeyValue(Tw.Dq, Tw.Js));
+                Attributes.Add(new KeyValue(Tw.Dq, Tw.Js));
             }
             if (m.R12)
             {
-                M.Add(new KeyValue(Tw.Pn, string.Empty));
+                Attributes.Add(new KeyValue(Tw.Pn, string.Empty));
             }
             if (m.R13)
             {
-                M.Add(new KeyValue(Tw.Kv, string.Empty));
+                Attributes.Add(new KeyValue(Tw.Kv, string.Empty));
             }
         }
         /// <summary>
         /// 处理
         /// </summary>
-        internal static void B(ref HtmlDocument doc)
+        internal static void Apply(ref HtmlDocument doc)
         {
-            if (M == null || M.Count == 0)
+            if (Attributes == null || Attributes.Count == 0)
             {
                 return;
             }
@@ -62,7 +62,7 @@ namespace Tool.Common
             {
                 return;
             }
-            foreach (KeyValue item in M)
+            foreach (KeyValue item in Attributes)
             {
                 // An attribute already present on a node is never overwritten; only missing ones
                 // are added.

@@ -11,17 +11,17 @@ namespace Tool.Common
     /// <summary>
     /// 下载需重试的内容（资源URL）
     /// </summary>
-    internal class Ygyq
+    internal class DownloadRetry
     {
-        private static bool O { get; set; } = false;
-        private static string? T { get; set; } = null;
-        private static int Ms { get; set; } = 0;
-        private static int Ts { get; set; } = 0;
-        internal static void A(Ttdw m)
+        private static bool On { get; set; } = false;
+        private static string? Marker { get; set; } = null;
+        private static int WaitMs { get; set; } = 0;
+        private static int Times { get; set; } = 0;
+        internal static void Init(Ttdw m)
         {
-            O = false; T = null; Ms = Ts = 0;
+            On = false; Marker = null; WaitMs = Times = 0;
             // Retry stays off unless Lmur.D8 contains Dgx.Yc and N4 is non-blank. Even then, N3
-            // decides O.
+            // decides On.
             if (!Lmur.D8.IsContains(Dgx.Yc))
             {
                 return;
@@ -30,21 +30,21 @@ namespace Tool.Common
             {
                 return;
             }
-            O = m.N3;
-            T = m.N4;
+            On = m.N3;
+            Marker = m.N4;
             // N5 is given in seconds; for example, 3 becomes a 3000 ms wait.
-            Ms = m.N5 * 1000;
-            Ts = m.N6;
+            WaitMs = m.N5 * 1000;
+            Times = m.N6;
         }
-        internal static async Task<RestResponse> B1(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, CancellationTokenSource ct)
+        internal static async Task<RestResponse> Fetch(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, CancellationTokenSource ct)
         {
             RestResponse rs = await func.Invoke();
-            return await C(url, func, nf, rs, ct);
+            return await Retry(url, func, nf, rs, ct);
         }
         /// <summary>
         /// html 或者 css 或者 xml 没有使用filetype时使用的
         /// </summary>
-        internal static async Task<RestResponse> B2(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, CancellationTokenSource ct)
+        internal static async Task<RestResponse> FetchText(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, CancellationTokenSource ct)
         {
             RestResponse rs = await func.Invoke();
             DwrUtility.FileTypeModel file = rs.GetFileType(url, true);
@@ -56,30 +56,30 @@ namespace Tool.Common
             {
                 return rs;
             }
-            return await C(url, func, nf, rs, ct);
+            return await Retry(url, func, nf, rs, ct);
         }
-        private static async Task<RestResponse> C(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, RestResponse res, CancellationTokenSource ct)
+        private static async Task<RestResponse> Retry(string url, Func<Task<RestResponse>> func, Func<RestResponse> nf, RestResponse res, CancellationTokenSource ct)
         {
-            if (!O)
+            if (!On)
             {
                 return res;
             }
-            // A response counts as failed when its content contains the marker T.
-            if (!res.Content.IsContains(T!))
+            // A response counts as failed when its content contains the Marker.
+            if (!res.Content.IsContains(Marker!))
             {
                 return res;
             }
             int c = 0;
-            // At most Ts retries are made, each after waiting Ms. Ts = 3 with Ms = 2000 waits up
-            // to 6 s in total. With Ts = 0, nf() is returned at once.
-            for (int i = 0; i < Ts; i++)
+            // At most Times retries are made, each after waiting WaitMs. Times = 3 with WaitMs = 2000 waits up
+            // to 6 s in total. With Times = 0, nf() is returned at once.
+            for (int i = 0; i < Times; i++)
             {
                 c++;
                 // Cancellation surfaces as an exception from Task.Delay rather than as a return of
                 // nf().
-                await Task.Delay(Ms, ct.Token);
+                await Task.Delay(WaitMs, ct.Token);
                 RestResponse rs = await func();
-                if (!rs.Content.IsContains(T!))
+                if (!rs.Content.IsContains(Marker!))
                 {
                     return rs;
                 }

@@ -12,12 +12,12 @@ namespace Tool.Common
     /// <summary>
     /// Binds each site to its own listener and port, so no host routing is needed.
     /// </summary>
-    internal class Wsh : Wbs
+    internal class SiteServer : PreviewServer
     {
         /// <summary>
         /// 测试 HTTP 端口是否可用
         /// </summary>
-        internal static bool An(string dir, int dm, string qh, Action<string> at, Action<Wsm> du, int? ep, out string u)
+        internal static bool Start(string dir, int dm, string qh, Action<string> at, Action<Wsm> du, int? ep, out string u)
         {
             u = null;
 
@@ -55,7 +55,7 @@ namespace Tool.Common
 
             string url = string.Format(urls[dm], port);
 
-            // The timeout must be set before Start, like the shared listener in Wsu.
+            // The timeout must be set before Start, like the shared listener in SharedServer.
             var httpListener = new HttpListener();
 
             //必须指定超时时间
@@ -78,13 +78,13 @@ namespace Tool.Common
                 return false;
             }
 
-            if (Hls == null)
+            if (SiteListeners == null)
             {
-                Hls = new List<HttpListener>();
+                SiteListeners = new List<HttpListener>();
             }
 
             // Listeners are recorded in Hls only after a successful Start.
-            Hls.Add(httpListener);
+            SiteListeners.Add(httpListener);
 
             if (du != null)
             {
@@ -98,7 +98,7 @@ namespace Tool.Common
 
             Dictionary<string, string> mts = MimeTypeHelper.GetMimeType();
 
-            var sfe = Sfe();
+            var sfe = StaticExtensions();
 
 
             var ps = new Dictionary<string, string>();
@@ -106,34 +106,34 @@ namespace Tool.Common
 
             // Rules must be loaded before the accept loops start, since the loops read these
             // dictionaries.
-            Ps(dir, ref ps, ref ls);
+            LoadRules(dir, ref ps, ref ls);
 
             // Six accept loops share this listener, allowing up to six requests at once.
-            Rws(dir, httpListener, mts, ps, ls, sfe);
-            Rws(dir, httpListener, mts, ps, ls, sfe);
-            Rws(dir, httpListener, mts, ps, ls, sfe);
-            Rws(dir, httpListener, mts, ps, ls, sfe);
-            Rws(dir, httpListener, mts, ps, ls, sfe);
-            Rws(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
+            AcceptLoop(dir, httpListener, mts, ps, ls, sfe);
 
             string ou = url + qh;
             // The browser opens before the cancel watcher starts.
-            try { Ou(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
+            try { OpenBrowser(dir, ou); } catch (System.ComponentModel.Win32Exception) { } // no browser opener (e.g. Linux without xdg-open)
 
             // 异步监听取消信号
-            Abt(httpListener);
+            StopOnCancel(httpListener);
 
             u = ou;
             return true;
         }
 
-        private static void Rws(string dir, HttpListener hlr, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
+        private static void AcceptLoop(string dir, HttpListener hlr, Dictionary<string, string> mts, Dictionary<string, string> ps, Dictionary<string, string> ls, HashSet<string> sfe)
         {
             // Ct must be non-null here; the loop keeps the Ct of its start.
             var ct = Ct;
             Task.Run(async () =>
             {
-                // Same exit rule as Wsu: the loop ends when St cancels its Ct.
+                // Same exit rule as SharedServer: the loop ends when Stop cancels its Ct.
                 while (!ObjectExt.IsCancel(ct) && hlr != null)
                 {
                     try
@@ -141,7 +141,7 @@ namespace Tool.Common
                         HttpListenerContext context = await hlr.GetContextAsync();
                         try
                         {
-                            Rus(context, dir, mts, ps, ls, sfe);
+                            Serve(context, dir, mts, ps, ls, sfe);
                         }
                         catch (Exception)
                         {

@@ -3,15 +3,15 @@ using System.Text.RegularExpressions;
 using DwrUtility;
 namespace Tool.Common
 {
-    internal class Aaen
+    internal class StatusLineParser
     {
         /// <summary>
-        /// Keeps only headers whose value yields a positive integer through Gho. It returns false
+        /// Keeps only headers whose value yields a positive integer through TryGetStatus. It returns false
         /// with null when nothing parses or no entry survives.
         /// </summary>
-        internal static bool Ghs(string txt, out Dictionary<string, int> hds)
+        internal static bool TryGetStatuses(string txt, out Dictionary<string, int> hds)
         {
-            if (!Ghh(txt, out Dictionary<string, string> simpleHeads))
+            if (!TryGetMd5Lines(txt, out Dictionary<string, string> simpleHeads))
             {
                 hds = null;
                 return false;
@@ -21,7 +21,7 @@ namespace Tool.Common
 
             foreach (var kv in simpleHeads)
             {
-                if (Gho(kv.Value, out int state))
+                if (TryGetStatus(kv.Value, out int state))
                 {
                     hds.Add(kv.Key, state);
                 }
@@ -39,27 +39,27 @@ namespace Tool.Common
         /// <summary>
         /// Each pattern is compiled once on first use and then reused by every later call.
         /// </summary>
-        private static Regex R3 { get; set; }
-        private static Regex R4 { get; set; }
+        private static Regex Md5LinePattern { get; set; }
+        private static Regex StatusFieldPattern { get; set; }
 
-        internal static bool Ghh(string txt, out Dictionary<string, string> hds)
+        internal static bool TryGetMd5Lines(string txt, out Dictionary<string, string> hds)
         {
-            if (R3 == null)
+            if (Md5LinePattern == null)
             {
-                R3 = new Regex(Ceqm.Tx, Co.Sic);
+                Md5LinePattern = new Regex(Ceqm.Tx, Co.Sic);
             }
 
-            MatchCollection matches = R3.Matches(txt);
+            MatchCollection matches = Md5LinePattern.Matches(txt);
             // When no header pairs are found, a match of the fallback pattern is returned as one
             // entry under the empty-string key.
             if (matches.Count == 0)
             {
-                if (R4 == null)
+                if (StatusFieldPattern == null)
                 {
-                    R4 = new Regex(Cnhl.R, Co.Sic);
+                    StatusFieldPattern = new Regex(Cnhl.R, Co.Sic);
                 }
 
-                Match m2 = R4.Match(txt);
+                Match m2 = StatusFieldPattern.Match(txt);
                 if (m2.Success)
                 {
                     hds = new Dictionary<string, string>
@@ -91,9 +91,9 @@ namespace Tool.Common
             return true;
         }
 
-        internal static bool Gho(string txt, out int kv)
+        internal static bool TryGetStatus(string txt, out int kv)
         {
-            if (!Ghc(txt, out int sc))
+            if (!TryGetStatusCode(txt, out int sc))
             {
                 kv = 0;
                 return false;
@@ -104,16 +104,16 @@ namespace Tool.Common
             return true;
         }
 
-        private static Regex R5 { get; set; }
+        private static Regex StatusCodePattern { get; set; }
 
-        internal static bool Ghc(string txt, out int sc)
+        internal static bool TryGetStatusCode(string txt, out int sc)
         {
-            if (R5 == null)
+            if (StatusCodePattern == null)
             {
-                R5 = new Regex(Vjf.L, Co.Sic);
+                StatusCodePattern = new Regex(Vjf.L, Co.Sic);
             }
 
-            Match m = R5.Match(txt);
+            Match m = StatusCodePattern.Match(txt);
             if (!m.Success)
             {
                 sc = 0;

@@ -5,14 +5,14 @@ namespace Tool.Common
     /// <summary>
     /// 强制时间戳
     /// </summary>
-    internal class Wqps
+    internal class ForcedTimestamp
     {
-        private static bool M { get; set; }
+        private static bool On { get; set; }
 
-        internal static void A(Models.Ttdw m)
+        internal static void Init(Models.Ttdw m)
         {
             // The option stays off unless m is non-null, A19 is set and U1 is true.
-            M = false;
+            On = false;
             if (m == null)
             {
                 return;
@@ -25,16 +25,16 @@ namespace Tool.Common
             {
                 return;
             }
-            M = true;
+            On = true;
         }
 
         /// <summary>
         /// 处理
         /// </summary>
         /// <param name="s">原来链接</param>
-        internal static string B1(string s)
+        internal static string ApplyToLink(string s)
         {
-            if (!M)
+            if (!On)
             {
                 return s;
             }
@@ -45,9 +45,9 @@ namespace Tool.Common
         /// <summary>
         /// 处理
         /// </summary>
-        internal static bool B2(string p, string np)
+        internal static bool ApplyToFile(string p, string np)
         {
-            if (!M)
+            if (!On)
             {
                 return false;
             }

@@ -4,13 +4,13 @@ using System.Text.RegularExpressions;
 using Tool.Models;
 namespace Tool.Common
 {
-    internal class Godw
+    internal class RequestBlockParser
     {
         /// <summary>
         /// Every Yzkd.L2 match is removed first, so Fvtl.U1 never matches inside removed text.
         /// Returns an empty list when nothing matches.
         /// </summary>
-        internal static List<string> Gpt(string txt)
+        internal static List<string> Blocks(string txt)
         {
             var r = new Regex(Yzkd.L2, Co.Sic);
 
@@ -30,7 +30,7 @@ namespace Tool.Common
             return list;
         }
 
-        internal static bool Gmt(string txt, out Mth mth)
+        internal static bool TryGetMethod(string txt, out Mth mth)
         {
             var r = new Regex(Hga.Re, Co.Sic);
 
@@ -64,21 +64,21 @@ namespace Tool.Common
             return false;
         }
 
-        private static Regex R1 { get; set; }
+        private static Regex UrlPattern { get; set; }
 
-        internal static bool Gpn(string txt, out string path)
+        internal static bool TryGetUrl(string txt, out string path)
         {
-            if (R1 == null)
+            if (UrlPattern == null)
             {
-                R1 = new Regex(Qxpt.C, Co.Sic);
+                UrlPattern = new Regex(Qxpt.C, Co.Sic);
             }
 
-            Match m = R1.Match(txt);
+            Match m = UrlPattern.Match(txt);
             if (m.Success)
             {
                 // The matched text is passed through Regex.Unescape, so escape sequences in it
                 // become literal characters.
-                path = Ylh.A(m.Value);
+                path = EscapedText.Unescape(m.Value);
                 return true;
             }
 
@@ -86,9 +86,9 @@ namespace Tool.Common
             return false;
         }
 
-        internal static bool Gdv(string txt, out string dv)
+        internal static bool TryGetData(string txt, out string dv)
         {
-            // Same single-match rule as Gmt, but with plain IgnoreCase rather than Co.Sic.
+            // Same single-match rule as TryGetMethod, but with plain IgnoreCase rather than Co.Sic.
             var r = new Regex(Ess.Ii, RegexOptions.IgnoreCase);
 
             MatchCollection matches = r.Matches(txt);
@@ -101,7 +101,7 @@ namespace Tool.Common
 
             string s = matches[0].Result(Uhthf.C);
 
-            dv = Ylh.A(s);
+            dv = EscapedText.Unescape(s);
 
             return true;
         }
