@@ -6,7 +6,7 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// 上传相关：转向首页
+    /// 上传相关：在页面中插入代码
     /// </summary>
     internal class CodeInsertion
     {

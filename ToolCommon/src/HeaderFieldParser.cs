@@ -21,9 +21,9 @@ namespace Tool.Common
                     break;
                 }
 
-                // The search resumes 12 characters past each hit, so hits starting closer together
-                // than that are counted once.
-                start = index + 12;
+                // The search resumes past the whole Dcgb.Du after each hit, so overlapping hits are
+                // counted once.
+                start = index + Dcgb.Du.Length;
                 count++;
             }
 
