@@ -58,11 +58,11 @@ namespace Main
             Ind.C = m;
             var pm = new Avfy { Rpt = new Rpt { A = s => Obe.Msg(bgw, s) } };
             var cts = new Cts();
-            Xjdw.A(pm, cts);
-            Uquu.A(pm, cts);
-            Vold.A(pm, cts);
-            Tsba.A(pm, cts);
-            Uije.A(pm, cts);
+            PageNaming.Run(pm, cts);
+            FileNaming.Run(pm, cts);
+            StyleNaming.Run(pm, cts);
+            ImageNaming.Run(pm, cts);
+            OtherFileNaming.Run(pm, cts);
 
             string dir = Path.Combine(E.D4, DownloadPathHelper.GetSaveDirName(DownloadPathHelper.GetDomainUrl(url.ToUri()?.Host ?? url)));
             Ind.Sd = dir;

@@ -55,7 +55,7 @@ namespace Tool.Handler
         internal static void H(D20 p, Avfy pm) => S(p, "");
 
         /// <summary>
-        /// 已有目录和文件名的记录不变（网页的 D20 记录已由 Xjdw 命名）。否则目录为网址路径（以 / 结尾），
+        /// 已有目录和文件名的记录不变（网页的 D20 记录已由 PageNaming 命名）。否则目录为网址路径（以 / 结尾），
         /// 文件名为最后一段去掉扩展名，空时用 dn；查询串要区分时文件名后接 _ 和查询串
         /// </summary>
         private static void S(IOb p, string dn)

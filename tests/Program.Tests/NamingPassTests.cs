@@ -54,8 +54,8 @@ namespace Program.Tests
                 }
                 var pm = new Avfy { Rpt = new Rpt() };
                 var cts = new Cts();
-                Assert.True(Xjdw.A(pm, cts));
-                Assert.True(Uquu.A(pm, cts) && Vold.A(pm, cts) && Tsba.A(pm, cts) && Uije.A(pm, cts));
+                Assert.True(PageNaming.Run(pm, cts));
+                Assert.True(FileNaming.Run(pm, cts) && StyleNaming.Run(pm, cts) && ImageNaming.Run(pm, cts) && OtherFileNaming.Run(pm, cts));
 
                 var da = new DuDa();
                 D6 first = da.GetList<D6>()[0];

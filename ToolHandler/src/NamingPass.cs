@@ -17,9 +17,9 @@ namespace Tool.Handler
     using Tool.Common;
     using Tool.Models;
 
-    internal class Dwz
+    internal class NamingPass
     {
-        internal static void A<T>(ref List<T> urls, Action<T, Avfy> gpn, Tem te, Func<T, string> sne, Avfy pm, Cts cts) where T : class, IOb, new()
+        internal static void Run<T>(ref List<T> urls, Action<T, Avfy> gpn, Tem te, Func<T, string> sne, Avfy pm, Cts cts) where T : class, IOb, new()
         {
             // Only records missing a checksum, name or folder that also have a temp file name are
             // processed. Counts, later duplicate sharing and grouping still use the full urls
@@ -232,7 +232,7 @@ namespace Tool.Handler
                                 local.FileName = Guid.NewGuid().ToString(Nbwb.Jz);
                             }
                             // This folds the extension into FileName using the same format as
-                            // Jdwz.
+                            // FlatNaming.
                             if (Dyzx.A())
                             {
                                 local.FileName = string.Format(Ius.A, local.FileName, local.FileExtensionName);
@@ -244,9 +244,9 @@ namespace Tool.Handler
         }
     }
 
-    internal class Tsba
+    internal class ImageNaming
     {
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool Run(Avfy pm, Cts cts)
         {
             DuDa da = new DuDa();
             List<D13> list = (from p in da.GetList<D13>()
@@ -256,16 +256,16 @@ namespace Tool.Handler
             {
                 return true;
             }
-            Dwz.A(ref list, new Action<D13, Avfy>(Gpc.E), Tem.Taj, delegate (D13 p)
+            NamingPass.Run(ref list, new Action<D13, Avfy>(Gpc.E), Tem.Taj, delegate (D13 p)
             {
                 string ext = Obe.Gue(p.ObjectUrl);
                 return Obe.Ipe(ext) ? ext : Ck.Ey;
             }, pm, cts);
-            // This runs after Dwz.A, so for De.Sie the checksum-based names replace the names
+            // This runs after NamingPass.Run, so for De.Sie the checksum-based names replace the names
             // assigned there.
             if (E.G9 == De.Sie)
             {
-                Jdwz.A(ref list);
+                FlatNaming.Run(ref list);
             }
             Obe.Msg(pm.Rpt, Czze.C);
             da.Updates<D13>(list);
@@ -280,13 +280,13 @@ namespace Tool.Handler
     }
 
 
-    internal class Jdwz
+    internal class FlatNaming
     {
         /// <summary>
         /// Every non-null record goes to the Bcg.Cc folder and is named from its checksum plus the
         /// URL extension, falling back to Ck.Ey. Identical content therefore shares one name.
         /// </summary>
-        internal static void A<T>(ref List<T> items) where T : class, IOb
+        internal static void Run<T>(ref List<T> items) where T : class, IOb
         {
             foreach (T local in items)
             {
@@ -301,9 +301,9 @@ namespace Tool.Handler
         }
     }
 
-    internal class Uquu
+    internal class FileNaming
     {
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool Run(Avfy pm, Cts cts)
         {
             DuDa da = new DuDa();
             List<D20> items = da.GetList<D20>();
@@ -311,7 +311,7 @@ namespace Tool.Handler
             {
                 return true;
             }
-            Dwz.A(ref items, new Action<D20, Avfy>(Gpc.H), Tem.Smrd, delegate (D20 p) {
+            NamingPass.Run(ref items, new Action<D20, Avfy>(Gpc.H), Tem.Smrd, delegate (D20 p) {
                 string text;
                 // For De.Sls the URL extension wins over the stored one; otherwise the stored one
                 // wins. The result is never null and may be empty.
@@ -328,7 +328,7 @@ namespace Tool.Handler
             }, pm, cts);
             if (E.G9 == De.Sie)
             {
-                Jdwz.A(ref items);
+                FlatNaming.Run(ref items);
             }
             Obe.Msg(pm.Rpt, Bp.Dk);
             da.Updates<D20>(items);
@@ -341,9 +341,9 @@ namespace Tool.Handler
         }
     }
 
-    internal class Vold
+    internal class StyleNaming
     {
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool Run(Avfy pm, Cts cts)
         {
             DuDa da = new DuDa();
             List<D15> items = da.GetList<D15>();
@@ -352,7 +352,7 @@ namespace Tool.Handler
                 return true;
             }
             // The URL extension is used, or Ck.Ce when there is none.
-            Dwz.A(ref items, new Action<D15, Avfy>(Gpc.G), Tem.Sljk, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? Ck.Ce : Obe.Gue(p.ObjectUrl), pm, cts);
+            NamingPass.Run(ref items, new Action<D15, Avfy>(Gpc.G), Tem.Sljk, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? Ck.Ce : Obe.Gue(p.ObjectUrl), pm, cts);
             Obe.Msg(pm.Rpt, Bp.Qj);
             da.Updates<D15>(items);
             foreach (string str2 in (from p in items
@@ -364,9 +364,9 @@ namespace Tool.Handler
         }
     }
 
-    internal class Uije
+    internal class OtherFileNaming
     {
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool Run(Avfy pm, Cts cts)
         {
             DuDa da = new DuDa();
             List<D19> list = (from p in da.GetList<D19>()
@@ -376,7 +376,7 @@ namespace Tool.Handler
             {
                 return true;
             }
-            Dwz.A(ref list, new Action<D19, Avfy>(Gpc.F), Tem.Smqd, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? "" : Obe.Gue(p.ObjectUrl), pm, cts);
+            NamingPass.Run(ref list, new Action<D19, Avfy>(Gpc.F), Tem.Smqd, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? "" : Obe.Gue(p.ObjectUrl), pm, cts);
             Obe.Msg(pm.Rpt, Bp.Ry);
             da.Updates<D19>(list);
             foreach (string str2 in (from p in list
@@ -388,9 +388,9 @@ namespace Tool.Handler
         }
     }
 
-    internal class Xjdw
+    internal class PageNaming
     {
-        internal static bool A(Avfy pm, Cts cts)
+        internal static bool Run(Avfy pm, Cts cts)
         {
             DuDa da = new DuDa();
             List<D6> items = da.GetList<D6>();
@@ -405,7 +405,7 @@ namespace Tool.Handler
             }
             List<D20> list2 = da.GetList<D20>();
             // The temp location and extension come from D20 rows with the same ObjectUrl whose
-            // temp file exists. This must happen before Dwz.A, which keeps the extension for
+            // temp file exists. This must happen before NamingPass.Run, which keeps the extension for
             // Tem.Atqn.
             items.Join(list2, p => p.ObjectUrl, q => q.ObjectUrl, delegate (D6 p, D20 q)
             {
@@ -418,7 +418,7 @@ namespace Tool.Handler
                 p.FileExtensionName = q.FileExtensionName;
                 return p;
             }).ToList<D6>();
-            Dwz.A(ref items, new Action<D6, Avfy>(Gpc.A), Tem.Atqn, p => E.C5, pm, cts);
+            NamingPass.Run(ref items, new Action<D6, Avfy>(Gpc.A), Tem.Atqn, p => E.C5, pm, cts);
             Obe.Msg(pm.Rpt, Bp.Pa);
             if ((((E.G9 == De.Gpmt) || (E.G9 == De.Mqbb)) || ((E.G9 == De.Oymw) || (E.G9 == De.Ez))) && Ind.C.B3)
             {
