@@ -65,7 +65,7 @@ namespace Main
         internal static void A(object settings) { }
 
         /// <summary>为真时记录这个地址（打开了视频链接拦截时，视频地址不记录）。</summary>
-        internal static bool B(string url) => !(Ansx.Ld() && Ansx.Vd(url));
+        internal static bool B(string url) => !(VideoBlockForm.IsBlocking() && VideoBlockForm.IsVideoUrl(url));
     }
 
     /// <summary>去掉查询串和锚点的地址。</summary>

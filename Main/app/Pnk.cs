@@ -1,6 +1,6 @@
 namespace Main
 {
-    // 工具面板（Eju、Equ、Ryu）用到的常量。
+    // 工具面板（FieldValueTool、AttrValueTool、OrderJobTool）用到的常量。
 
     /// <summary>网页文件的扩展名（小写，带点）。</summary>
     internal static partial class Ku { internal const string Uk = ".html"; }

@@ -11,7 +11,7 @@ namespace Main
             Ftp.A();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Tnlh());
+            Application.Run(new MainForm());
         }
     }
 }

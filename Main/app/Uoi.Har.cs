@@ -35,9 +35,9 @@ namespace Main
                     it.Enabled = true;
                 }
                 Opza.Sv(pm, null);
-                using var f = new Txf("导入 HAR 文件", r.A);
-                f.A.WordWrap = false;
-                Oen.Of(this, f);
+                using var f = new TextViewForm("导入 HAR 文件", r.A);
+                f.Body.WordWrap = false;
+                DialogHelper.ShowModal(this, f);
             };
         }
     }

@@ -5,7 +5,7 @@ namespace Main
 {
     static class Bnu
     {
-        internal static bool A(Nm m)
+        internal static bool A(WizardPage m)
         {
             // Passes m straight through and returns Jjnec.Hf's result unchanged.
             return Jjnec.Hf(m);

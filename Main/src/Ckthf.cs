@@ -123,7 +123,7 @@ namespace Main
             {
                 // 启动失败 20211008
                 Loh.Log(e.Message, e);
-                Oen.Alert(pm.T, e.Message);
+                DialogHelper.Alert(pm.T, e.Message);
                 return;
             }
             await Ihcc.C(pm, pv);

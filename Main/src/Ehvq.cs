@@ -5,11 +5,11 @@ namespace Main
     class Ehvq
     {
         /// <summary>
-        /// The calls run only for a Tnlh. The method always returns true.
+        /// The calls run only for a MainForm. The method always returns true.
         /// </summary>
         internal static bool A(object a)
         {
-            if (a is Tnlh o)
+            if (a is MainForm o)
             {
                 Clyt.G(o);
                 Sztk.Q(o);

@@ -11,8 +11,8 @@ namespace Main
     {
         internal static async Task A(Exwg pm, Eedx pv)
         {
-            var ts = await Wzx.C(pm, pv.V);
-            var ls = Uay.B(pm, ts, 1, 2);
+            var ts = await CurrentPage.Read(pm, pv.V);
+            var ls = PageLinks.Find(pm, ts, 1, 2);
 
             var hs = pm.C;
             // ct is taken before adding, so nw counts only links new to the set. Duplicates add
@@ -20,13 +20,13 @@ namespace Main
             var ct = hs?.Count ?? 0;
             if (hs == null)
             {
-                hs = pm.C = ls.Select(p => p.A).ToHashSetNew();
+                hs = pm.C = ls.Select(p => p.Url).ToHashSetNew();
             }
             else
             {
                 foreach (var item in ls)
                 {
-                    hs.Add(item.A);
+                    hs.Add(item.Url);
                 }
             }
 

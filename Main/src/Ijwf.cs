@@ -103,8 +103,8 @@ namespace Main
             pm.A2.Click += (s, e) =>
             {
                 // 确认窗体 
-                var cf = new Cbu(pm);
-                Oen.Of(pm.T, cf);
+                var cf = new ClearIsolationForm(pm);
+                DialogHelper.ShowModal(pm.T, cf);
             };
 
             #endregion
@@ -114,16 +114,16 @@ namespace Main
             // 视频链接拦截 20220623
             pm.A7.Click += (s, e) =>
             {
-                var mc = new Ansx(pm);
-                Oen.Of(pm.T, mc);
+                var mc = new VideoBlockForm(pm);
+                DialogHelper.ShowModal(pm.T, mc);
             };
 
             // 清理视频链接 20250318
             pm.A8.Click += (s, e) =>
             {
                 // 确认窗体 
-                var cf = new Vcva(pm);
-                Oen.Of(pm.T, cf);
+                var cf = new VideoCleanupForm(pm);
+                DialogHelper.ShowModal(pm.T, cf);
             };
             pm.A9.Click += async (s, e) => await Yiecx.A(pm, pv);
             pm.A10.Click += async (s, e) =>
@@ -135,7 +135,7 @@ namespace Main
                 var rs = vh.GetList().Where(p => p.FileType == 1 && p.Url == uri).ToList();
                 if (rs.Count == 0)
                 {
-                    Oen.Message(pm.T, Frno.Cu, 2000);
+                    DialogHelper.Message(pm.T, Frno.Cu, 2000);
                     return;
                 }
 
@@ -143,7 +143,7 @@ namespace Main
                 var rt = await Yiecx.Gh(pv);
                 if (rt == null)
                 {
-                    Oen.Message(pm.T, Wzwe.S, 2000);
+                    DialogHelper.Message(pm.T, Wzwe.S, 2000);
                     return;
                 }
 
@@ -165,11 +165,11 @@ namespace Main
                 }
                 if (ji > 0)
                 {
-                    Oen.Message(pm.T, String.Format(Mpm.P9, ji), 2000);
+                    DialogHelper.Message(pm.T, String.Format(Mpm.P9, ji), 2000);
                 }
                 else
                 {
-                    Oen.Success(pm.T, Sujym.B, 1000);
+                    DialogHelper.Success(pm.T, Sujym.B, 1000);
                 }
             };
 
@@ -178,7 +178,7 @@ namespace Main
             #region 配置模拟设备_视图点击
 
             // 选择配置 20210727
-            var code = Mnsw.A(pm.A, pm.H, pr.C, g =>
+            var code = CaptureConfigDialog.Spec(pm.A, pm.H, pr.C, g =>
             {
                 // The chosen profile is stored and applied as A2 then A1. The callback always
                 // reports success.
@@ -190,10 +190,10 @@ namespace Main
                 return true;
             });
             // The task is started once. Every click awaits that same result.
-            var it = Ybwd.A(code);
+            var it = SettingsDialogFactory.Create(code);
             pm.A6.Click += async (s, e) =>
             {
-                (await it).A?.Invoke(pm.T);
+                (await it).Open?.Invoke(pm.T);
                 pm.B1.Focus();
                 Xxhd.A(pm.H);
             };
@@ -211,7 +211,7 @@ namespace Main
             #endregion
 
             // 基域名解析 20220304
-            Oet.Smn(new List<ToolStripMenuItem> { pm.T.v });
+            WindowHelper.BindHostLookup(new List<ToolStripMenuItem> { pm.T.v });
         }
     }
 
@@ -237,11 +237,11 @@ namespace Main
             pv.P.Text = sb?.ToString() + (pv.F ? String.Empty : Xpr.Go);
 
             // 输出树
-            await Lqb.A(pm);
+            await ResourceTree.Write(pm);
             if (await Vc(pv))
             {
                 var cs = Lhna.If;
-                Oen.Success(pm.T, cs, 1000, new Topx
+                DialogHelper.Success(pm.T, cs, 1000, new ToastOptions
                 {
                     Y = 120
                 });
@@ -292,8 +292,8 @@ namespace Main
         {
             // Two preparing scripts run before Lyg.O is read. ExecuteScriptAsync returns JSON, so
             // the string is deserialized. An empty or whitespace result gives null.
-            await pv.V.CoreWebView2.ExecuteScriptAsync(Resx.Blob);
-            await pv.V.CoreWebView2.ExecuteScriptAsync(Resx.Restyle);
+            await pv.V.CoreWebView2.ExecuteScriptAsync(PageScripts.Blob);
+            await pv.V.CoreWebView2.ExecuteScriptAsync(PageScripts.Restyle);
             var js = await pv.V.CoreWebView2.ExecuteScriptAsync(Lyg.O);
             var text = JsonConvert.DeserializeObject(js)?.ToString();
             if (text.IsWhiteSpace()) return null;
@@ -335,7 +335,7 @@ namespace Main
             if (pv.V.CoreWebView2 != null)
             {
                 // The returned id is kept so this script can be removed later.
-                Sid = await pv.V.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Resx.ClickBorder);
+                Sid = await pv.V.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(PageScripts.ClickBorder);
             }
         }
 

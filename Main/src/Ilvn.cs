@@ -17,12 +17,12 @@ namespace Main
         /// 消息提示
         /// </summary>
         internal static void Message(this Exwg pm, string msg, int time = 3500)
-            => Oen.Message(pm.T, msg, time, new Topx { Y = 35, Shake = true });
+            => DialogHelper.Message(pm.T, msg, time, new ToastOptions { Y = 35, Shake = true });
         /// <summary>
         /// 成功提示
         /// </summary>
         internal static void Success(this Exwg pm, string msg, int time = 2000)
-            => Oen.Success(pm.T, msg, time, new Topx { Y = 35 });
+            => DialogHelper.Success(pm.T, msg, time, new ToastOptions { Y = 35 });
         /// <summary>
         /// 取消令牌
         /// </summary>

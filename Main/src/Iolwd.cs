@@ -32,7 +32,7 @@ namespace Main
                 if (!e.IsSuccess)
                 {
                     Log(e.InitializationException?.Message, e.InitializationException);
-                    Oen.Alert(pm.T, e.InitializationException.Message);
+                    DialogHelper.Alert(pm.T, e.InitializationException.Message);
                     return;
                 }
                 //拦截资源器拦截所有请求
@@ -52,10 +52,10 @@ namespace Main
                 //下载
                 pv.V.CoreWebView2.DownloadStarting += async (s1, e1) =>
                 {
-                    // Every download is cancelled and handed to Lqb.A.
+                    // Every download is cancelled and handed to ResourceTree.Write.
                     e1.Cancel = true;
                     e1.Handled = false;
-                    await Lqb.A(pm);
+                    await ResourceTree.Write(pm);
 
                 };
                 //刷新事件每次跳转都执行

@@ -22,13 +22,13 @@ namespace Main
             pv.V.KeyDown += C(pm);
 
             // 浮动提示 20201227
-            Oen.Tip(pm.C1, Dmtb.E, Mvxa.Cf);
-            Oen.Tip(pm.C2, Guby.Q, Mvxa.Cf);
-            Oen.Tip(pm.C3, Emuq.P, Mvxa.Cf);
-            Oen.Tip(pm.C4, Xxva.T, Mvxa.Cf);
+            DialogHelper.SetTip(pm.C1, Dmtb.E, Mvxa.Cf);
+            DialogHelper.SetTip(pm.C2, Guby.Q, Mvxa.Cf);
+            DialogHelper.SetTip(pm.C3, Emuq.P, Mvxa.Cf);
+            DialogHelper.SetTip(pm.C4, Xxva.T, Mvxa.Cf);
             pm.Sc += p => p.KeyDown += C(pm);
 
-            Oen.Tip(pm.A9, Nssm.U, Mvxa.Cf);
+            DialogHelper.SetTip(pm.A9, Nssm.U, Mvxa.Cf);
         }
         internal static KeyEventHandler C(Exwg pm)
         {

@@ -53,7 +53,7 @@ namespace Main
                 return mo;
             }
             
-            mo = Mnsw.B(u, b);
+            mo = CaptureConfigDialog.CreateDefault(u, b);
             if (!vcDa.Add(mo))
             {
                 mo._id = -1;

@@ -10,7 +10,7 @@ namespace Main
         /// Startup hook that always returns true. The forced-upgrade prompt appears only when Ftp.B
         /// is true.
         /// </summary>
-        internal static bool A(Tnlh a)
+        internal static bool A(MainForm a)
         {
             Bbzs.F();
             Nmpx.G9(a);
@@ -19,9 +19,9 @@ namespace Main
             // 强制升级 20200725
             if (Ftp.B())
             {
-                Oet.Dec(a, 800, o =>
+                WindowHelper.RunLater(a, 800, o =>
                 {
-                    Oen.Confirm(o, Ss.Qr, () => Oen.Of(o, new Crd(1)));
+                    DialogHelper.Confirm(o, Ss.Qr, () => DialogHelper.ShowModal(o, new Crd(1)));
                 });
             }
 

@@ -23,7 +23,7 @@ namespace Main
         /// carries the page list and progress 20 the row count; when b is given, pm.D ends up as
         /// its negation.
         /// </summary>
-        internal static void A(Uwcm pm, bool? b = null)
+        internal static void A(CapturePage pm, bool? b = null)
         {
             var bw = new BackgroundWorker() { WorkerReportsProgress = true };
             bw.DoWork += delegate
@@ -57,21 +57,21 @@ namespace Main
                         // Only the first 5000 pages are shown; the message from progress 20 counts
                         // rows, not this list.
                         var top = list.Take(5000).ToList();
-                        pm.B.Text = top.ToStr(Dqgv.Tz);
+                        pm.PageList.Text = top.ToStr(Dqgv.Tz);
                         // pm.D is enabled only when at least one page was found.
                         if (list.Count > 0)
                         {
-                            pm.D.Enabled = true;
+                            pm.NextButton.Enabled = true;
                         }
                     }
                 }
                 if (e.ProgressPercentage == 20)
                 {
-                    pm.B.Msg = string.Format(Lwxp.C7, e.UserState);
+                    pm.PageList.StatusText = string.Format(Lwxp.C7, e.UserState);
                     // A zero count disables pm.D even if the page list had enabled it.
                     if (ObjectExt.ToInt(e.UserState.ToString()) <= 0)
                     {
-                        pm.D.Enabled = false;
+                        pm.NextButton.Enabled = false;
                     }
                 }
             };
@@ -80,16 +80,16 @@ namespace Main
                 // A null b leaves pm.D as the progress handlers set it.
                 if (b != null)
                 {
-                    pm.D.Enabled = !b.Value;
+                    pm.NextButton.Enabled = !b.Value;
                 }
-                pm.A.Focus();
+                pm.OpenBrowserButton.Focus();
             };
             // These run on the UI thread before the worker starts; pm.D stays disabled until
             // results arrive.
-            pm.F.Enabled = Directory.Exists(Gv.Dr);
-            pm.B.Text = string.Empty;
-            pm.B.Msg = Xll.Za;
-            pm.D.Enabled = false;
+            pm.ClearCacheButton.Enabled = Directory.Exists(Gv.Dr);
+            pm.PageList.Text = string.Empty;
+            pm.PageList.StatusText = Xll.Za;
+            pm.NextButton.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -104,10 +104,10 @@ namespace Main
         /// Removes the temp folder first and then the cache folder. act receives true only when
         /// both are gone or the cache folder is left empty, and false otherwise.
         /// </summary>
-        internal static void A(Uwcm pm, Action<bool> act)
+        internal static void A(CapturePage pm, Action<bool> act)
         {
             // Saved so the caption comes back after the status messages.
-            var txt = pm.F.Text;
+            var txt = pm.ClearCacheButton.Text;
             BackgroundWorker bw = new BackgroundWorker() { WorkerReportsProgress = true };
             bw.DoWork += delegate
             {
@@ -158,16 +158,16 @@ namespace Main
             {
                 if (e.ProgressPercentage == 10)
                 {
-                    pm.F.Text = e.UserState.ToString();
+                    pm.ClearCacheButton.Text = e.UserState.ToString();
                 }
                 if (e.ProgressPercentage == 20)
                 {
-                    pm.T.Alert(Hgrw.Q);
+                    pm.View.Alert(Hgrw.Q);
                     act?.Invoke(false);
                 }
                 if (e.ProgressPercentage == 100)
                 {
-                    pm.T.Success(Vzt.Lo, 1000);
+                    pm.View.Success(Vzt.Lo, 1000);
                     act?.Invoke(true);
                 }
             };
@@ -175,10 +175,10 @@ namespace Main
             {
                 // This runs after every outcome, so the caption always reverts; pm.F stays
                 // disabled here.
-                pm.F.Text = txt;
+                pm.ClearCacheButton.Text = txt;
             };
-            pm.F.Text = Orur.O;
-            pm.F.Enabled = false;
+            pm.ClearCacheButton.Text = Orur.O;
+            pm.ClearCacheButton.Enabled = false;
             bw.RunWorkerAsync();
         }
     }

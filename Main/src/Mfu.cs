@@ -5,7 +5,7 @@ namespace Main
 {
     static class Mfu
     {
-        internal static bool Z(Tnlh a)
+        internal static bool Z(MainForm a)
         {
             // Calls both in this order; always returns true.
             Wkig.Z5(a);

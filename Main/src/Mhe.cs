@@ -8,7 +8,7 @@ namespace Main
 {
     static class Mhe
     {
-        internal static bool A(Tnlh a)
+        internal static bool A(MainForm a)
         {
             var bw = new BackgroundWorker();
             // This work runs off the UI thread. The values are applied in RunWorkerCompleted,

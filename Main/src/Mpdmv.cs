@@ -54,20 +54,20 @@ namespace Main
                 // checks are on.
                 if (pm.H.C2)
                 {
-                    Oen.Confirm(pm.T, Wsvw.Tt, delegate
+                    DialogHelper.Confirm(pm.T, Wsvw.Tt, delegate
                     {
                         Fedd.Y(pm, pv);
                     });
                 }
                 else
                 {
-                    Oen.Confirm(pm.T, Bvsh.Qi, delegate
+                    DialogHelper.Confirm(pm.T, Bvsh.Qi, delegate
                     {
                         Fedd.Y(pm, pv);
                     });
                 }
             };
-            Oen.Tip(pm.B5, Sthc.M);
+            DialogHelper.SetTip(pm.B5, Sthc.M);
         }
     }
 }

@@ -7,13 +7,13 @@ namespace Main
 {
     class Nsu
     {
-        internal void A()
+        internal void RegisterPopup()
         {
             // The callback acts only on 1, showing a popup, and ignores every other value.
-            Wst.Rc(new Action<int>((int p) =>
+            Wst.Register(new Action<int>((int p) =>
             {
                 if(p!=1) return;
-                Oet.Popup(Srs.Jo);
+                WindowHelper.Popup(Srs.Jo);
             }));
         }
     }

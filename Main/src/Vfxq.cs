@@ -22,7 +22,7 @@ namespace Main
 
         private static async Task D(Exwg pm)
         {
-            var js = Resx.WvStorage;
+            var js = PageScripts.WvStorage;
             var js2 = await pm.Wv.CoreWebView2.ExecuteScriptAsync(js);
             // The script yields code points. A null result becomes an empty array, which writes an
             // empty file.

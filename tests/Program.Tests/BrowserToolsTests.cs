@@ -171,7 +171,7 @@ namespace Program.Tests
             Assert.Equal(ot, pm.A3.Text);
 
             string txt = null;
-            Confirm(f => txt = Assert.IsType<Txf>(f).A.Text);
+            Confirm(f => txt = Assert.IsType<TextViewForm>(f).Body.Text);
             _f.v.PerformClick();
             Ui.Pump(300, () => txt != null);
             Assert.Equal("127.0.0.1 → 127.0.0.1", txt.Trim());
@@ -220,7 +220,7 @@ namespace Program.Tests
             Ui.Pump(300);
             Assert.Equal(new[] { _u + "a", _u + "p", _u + "sub/b?q=1" }, pm.C.OrderBy(p => p));
             Assert.Equal(pm.St + "(3)", pm.A2.Text);
-            Confirm(f => Assert.IsType<Cbu>(f));
+            Confirm(f => Assert.IsType<ClearIsolationForm>(f));
             Key(Keys.F2);
             Assert.Empty(pm.C);
             Assert.Equal(pm.St, pm.A2.Text);

@@ -49,7 +49,7 @@ namespace Program.Tests
         public void Page_one_passes_on_only_an_http_or_https_address() => Ui.Run(() =>
         {
             var pn = new Panel();
-            var p1 = Otrm.Op;
+            var p1 = TypeWAddressPage.Page;
             pn.Controls.Add(p1);
             var tb = p1.Controls[0].Controls.OfType<TextBox>().Single();
             var nx = p1.Controls[0].Controls.OfType<Button>().Single();
@@ -61,7 +61,7 @@ namespace Program.Tests
             }
             tb.Text = _u.AbsoluteUri;
             nx.PerformClick();
-            Assert.IsType<Uwcm>(pn.Controls[0]);
+            Assert.IsType<CapturePage>(pn.Controls[0]);
         });
 
         [Fact]

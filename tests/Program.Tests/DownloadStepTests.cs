@@ -45,7 +45,7 @@ namespace Program.Tests
                 // A row whose file is gone is dropped by the compaction.
                 db.Add(new Eset { FromUrl = Rows[0].u, Url = "http://127.0.0.1:8123/gone.js", FileMd5Len = "x_1", Method = 1, StatusCode = 200 });
 
-                string dir = Xzsc.A(null, Rows[0].u, new Ttdw(true));
+                string dir = SiteGenerator.Generate(null, Rows[0].u, new Ttdw(true));
 
                 Assert.Equal(Path.Combine(E.D4, "site_127.0.0.1"), dir);
                 string index = File.ReadAllText(Path.Combine(dir, "index.html"));
@@ -85,9 +85,9 @@ namespace Program.Tests
                     db.Add(e);
                 }
 
-                string dir = Xzsc.A(null, hu.ToString(), new Ttdw(true));
+                string dir = SiteGenerator.Generate(null, hu.ToString(), new Ttdw(true));
 
-                Assert.True(Ylpv.Start(dir, null, out string pv));
+                Assert.True(SitePreview.Start(dir, null, out string pv));
                 using var hc = new HttpClient();
                 foreach (var (q, b) in new[] { ("api/item?id=1&_t=99", "{\"id\": \"1\"}"), ("api/item?_t=7&id=2", "{\"id\": \"2\"}") })
                 {
@@ -101,7 +101,7 @@ namespace Program.Tests
             }
             finally
             {
-                Ylpv.Stop();
+                SitePreview.Stop();
                 Xxhd.A(null);
                 Directory.Delete(root, true);
             }

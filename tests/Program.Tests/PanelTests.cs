@@ -13,13 +13,13 @@ namespace Program.Tests
     public class PanelTests : IDisposable
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "panels-" + Guid.NewGuid().ToString("N"));
-        private Tnlh _f;
+        private MainForm _f;
 
         public PanelTests() => Ui.Run(() =>
         {
             Directory.CreateDirectory(_d);
             E.D5 = Path.Combine(_d, "data");
-            _f = new Tnlh();
+            _f = new MainForm();
             _f.Show();
         });
 
@@ -33,8 +33,8 @@ namespace Program.Tests
         // Opens a panel through the main window's "工具" menu.
         private T Open<T>(int i) where T : Control
         {
-            ((ToolStripMenuItem)_f.Mn.Items.Cast<ToolStripMenuItem>().Single(p => p.Text == "工具").DropDownItems[i]).PerformClick();
-            return (T)_f.Pn.Controls[0];
+            ((ToolStripMenuItem)_f.MenuBar.Items.Cast<ToolStripMenuItem>().Single(p => p.Text == "工具").DropDownItems[i]).PerformClick();
+            return (T)_f.PagePanel.Controls[0];
         }
 
         // Clicks and waits until the button is enabled again (the worker has finished).
@@ -63,48 +63,48 @@ namespace Program.Tests
         [Fact]
         public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes() => Ui.Run(() =>
         {
-            var p = Open<Ejuc>(0);
-            p.M.TbxDir.Text = Src(("a.html", "<script>var o = {\"title\": \"甲\", \"n\": 1};</script>"),
+            var p = Open<FieldValuePanel>(0);
+            p.Parts.TbxDir.Text = Src(("a.html", "<script>var o = {\"title\": \"甲\", \"n\": 1};</script>"),
                 ("sub/b.js", "x = {title: '乙'}; y = {title: \"甲\"};"), ("c.txt", "title: '丙'"));
-            p.M.CbxJs.Checked = true;
-            p.M.TbxField.Text = "title";
-            p.M.TbxPre.Text = "<";
-            p.M.TbxEnd.Text = ">";
-            Run(p.M.BtnSearch);
+            p.Parts.CbxJs.Checked = true;
+            p.Parts.TbxField.Text = "title";
+            p.Parts.TbxPre.Text = "<";
+            p.Parts.TbxEnd.Text = ">";
+            Run(p.Parts.BtnSearch);
             Assert.Equal(new[] { "<乙>", "<甲>" }, Out());
-            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(E.D5).Single()), p.M.TbxMsg.Text);
+            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(E.D5).Single()), p.Parts.TbxMsg.Text);
         });
 
         [Fact]
         public void AttributePanelWritesTheAttributeValuesOfTheSelectedTags() => Ui.Run(() =>
         {
-            var p = Open<Equc>(1);
-            p.M.TbxDir.Text = Src(("a.html", "<a class='x' href='/1'>1</a><a href='/2'>2</a>"), ("b.html", "<a class='x' href='/3' title='t'>3</a><a class='x' href='/1'>1</a>"));
-            p.M.TbxQuery.Text = "a.x";
-            p.M.TbxAttr.Text = "href,title";
-            Run(p.M.BtnSearch);
+            var p = Open<AttrValuePanel>(1);
+            p.Parts.TbxDir.Text = Src(("a.html", "<a class='x' href='/1'>1</a><a href='/2'>2</a>"), ("b.html", "<a class='x' href='/3' title='t'>3</a><a class='x' href='/1'>1</a>"));
+            p.Parts.TbxQuery.Text = "a.x";
+            p.Parts.TbxAttr.Text = "href,title";
+            Run(p.Parts.BtnSearch);
             Assert.Equal(new[] { "/1", "/3", "t" }, Out());
         });
 
         [Fact]
         public void OrderPanelRunsTheJobWithTheFixedCountAndShowsItsProgress() => Ui.Run(() =>
         {
-            var p = Open<Ryuc>(2);
-            Assert.Equal(Ns.O.ToString(), p.M.B.Text);
-            Assert.True(p.M.B.ReadOnly);
-            p.M.A.Text = "D001";
-            Run(p.M.C);
-            Assert.Equal("D001", p.e.Title);
-            Assert.Equal($"完成，共 {Ns.O} 份", p.e.Text);
+            var p = Open<OrderPanel>(2);
+            Assert.Equal(Ns.O.ToString(), p.Parts.B.Text);
+            Assert.True(p.Parts.B.ReadOnly);
+            p.Parts.A.Text = "D001";
+            Run(p.Parts.C);
+            Assert.Equal("D001", p.Status.Title);
+            Assert.Equal($"完成，共 {Ns.O} 份", p.Status.Text);
         });
 
         [Fact]
         public void SplitPanelRegroupsTheTextAndReportsTheIncompleteGroup() => Ui.Run(() =>
         {
-            var p = Open<Auvc>(3);
+            var p = Open<TextSplitPanel>(3);
             p.TbxIn.Text = "1\r\n2\r\n3\r\n4\r\n5\r\n6\r\n7";
-            p.NudG.Value = 2;
-            p.NudR.Value = 1;
+            p.NudGroup.Value = 2;
+            p.NudSkip.Value = 1;
             p.BtnRun.PerformClick();
             Assert.Equal("1\r\n2\r\n\r\n4\r\n5\r\n", p.TbxOut.Text);
             Assert.DoesNotContain("3", p.TbxOut.Text);
@@ -115,43 +115,43 @@ namespace Program.Tests
         public void PanelsRefuseAMissingInputWithTheirMessage() => Ui.Run(() =>
         {
             var src = Src(("a.html", "<a href='/1'>"));
-            var j = Open<Ejuc>(0);
-            j.M.CbxHtml.Checked = false;
-            j.M.BtnSearch.PerformClick();
+            var j = Open<FieldValuePanel>(0);
+            j.Parts.CbxHtml.Checked = false;
+            j.Parts.BtnSearch.PerformClick();
             Assert.True(Shown(Nz.Gn));
-            j.M.CbxHtml.Checked = true;
-            j.M.TbxDir.Text = src;
-            j.M.BtnSearch.PerformClick();
+            j.Parts.CbxHtml.Checked = true;
+            j.Parts.TbxDir.Text = src;
+            j.Parts.BtnSearch.PerformClick();
             Assert.True(Shown(Tz.Ic));
             // 读不了的文件（指向已删除文件的链接）：提示出错。
             Assert.Equal(0, symlink(Path.Combine(src, "gone.html"), Path.Combine(src, "x.html")));
-            j.M.TbxField.Text = "href";
-            Run(j.M.BtnSearch);
+            j.Parts.TbxField.Text = "href";
+            Run(j.Parts.BtnSearch);
             Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("x.html"))).Close();
 
-            var q = Open<Equc>(1);
-            q.M.TbxDir.Text = Path.Combine(_d, "none");
-            q.M.BtnSearch.PerformClick();
+            var q = Open<AttrValuePanel>(1);
+            q.Parts.TbxDir.Text = Path.Combine(_d, "none");
+            q.Parts.BtnSearch.PerformClick();
             Assert.True(Shown(Nz.Vb));
-            q.M.TbxDir.Text = src;
-            q.M.TbxQuery.Text = "a";
-            q.M.BtnSearch.PerformClick();
+            q.Parts.TbxDir.Text = src;
+            q.Parts.TbxQuery.Text = "a";
+            q.Parts.BtnSearch.PerformClick();
             Assert.True(Shown(So.Pl));
-            q.M.TbxAttr.Text = "href";
-            Run(q.M.BtnSearch);
+            q.Parts.TbxAttr.Text = "href";
+            Run(q.Parts.BtnSearch);
             Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("x.html")));
 
-            var r = Open<Ryuc>(2);
-            r.M.A.Text = "D1,D2";
-            r.M.C.PerformClick();
+            var r = Open<OrderPanel>(2);
+            r.Parts.A.Text = "D1,D2";
+            r.Parts.C.PerformClick();
             Assert.True(Shown(Rzxkj.K5));
-            r.M.A.Text = "D1";
-            r.M.B.Text = "x";
-            r.M.C.PerformClick();
+            r.Parts.A.Text = "D1";
+            r.Parts.B.Text = "x";
+            r.Parts.C.PerformClick();
             Assert.True(Shown(Biwa.D));
-            Assert.Equal("", r.M.B.Text);
+            Assert.Equal("", r.Parts.B.Text);
 
-            var a = Open<Auvc>(3);
+            var a = Open<TextSplitPanel>(3);
             a.BtnRun.PerformClick();
             Assert.True(Shown("请先输入要划分的文本"));
             Assert.False(Directory.Exists(E.D5));
@@ -160,7 +160,7 @@ namespace Program.Tests
         [Fact]
         public void FieldValuesFollowTheQuotingGreedAndDecodingRules()
         {
-            string[] A(string s, bool gr = false, bool du = false) => Nllk.A(s, "title", new Ejp { Gr = gr, Du = du }).ToArray();
+            string[] A(string s, bool gr = false, bool du = false) => FieldValueReader.Read(s, "title", new FieldMatchOptions { Greedy = gr, Decode = du }).ToArray();
             Assert.Equal(new[] { "a\\\"b", "5", "c", "d", "f" }, A("{\"title\":\"a\\\"b\",\"Title\": 5} x = {title: 'c'}; <meta title=\"d\" data-title=\"g\"> subtitle: 'e' title=\"\" o.title = 'f'; if (title == 'h')"));
             Assert.Equal(new[] { "a\",\"t\":\"b" }, A("{\"title\":\"a\",\"t\":\"b\"}", gr: true));
             Assert.Equal(new[] { "\\u7532&#x4e59;" }, A("{\"title\":\"\\u7532&#x4e59;\"}"));
@@ -168,12 +168,12 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void QrReadsTheNamedAttributesOfTheSelectedTags()
+        public void SelectAttrValuesReadsTheNamedAttributesOfTheSelectedTags()
         {
             const string html = "<div class='g'><img src='1.png'><a href='/x?a=1&amp;b=2' title='t'>x</a></div><a href='/y'>y</a>";
-            Assert.Equal(new[] { "/x?a=1&b=2", "t", "/y" }, html.Qr(new Upe { Qu = "a", Attr = new() { "href", "title" } }));
-            Assert.Empty(html.Qr(new Upe { Qu = "div.g", Attr = new() { "src" } }));
-            Assert.Equal(new[] { "1.png" }, html.Qr(new Upe { Qu = "div.g", Attr = new() { "src" }, Ac = true }));
+            Assert.Equal(new[] { "/x?a=1&b=2", "t", "/y" }, html.SelectAttrValues(new AttrQuery { Selector = "a", Attr = new() { "href", "title" } }));
+            Assert.Empty(html.SelectAttrValues(new AttrQuery { Selector = "div.g", Attr = new() { "src" } }));
+            Assert.Equal(new[] { "1.png" }, html.SelectAttrValues(new AttrQuery { Selector = "div.g", Attr = new() { "src" }, WithDescendants = true }));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Program.Tests
             W("api/list.json", "[]");
             W("api/list_" + ObjectExt.ToMd5("x=1") + ".json", "[1]");
 
-            Assert.True(Ylpv.Start(dir, null, out string u));
+            Assert.True(SitePreview.Start(dir, null, out string u));
             Assert.StartsWith("http://127.0.0.1:", u);
 
             var r = G(u);
@@ -78,8 +78,8 @@ namespace Program.Tests
             Assert.Equal("[]", G(u + "api/list?x=2").Content.ReadAsStringAsync().Result);
 
             // Stopping closes the listener, even when a new preview starts at once.
-            Ylpv.Stop();
-            Assert.True(Ylpv.Start(dir, null, out string u2));
+            SitePreview.Stop();
+            Assert.True(SitePreview.Start(dir, null, out string u2));
             Thread.Sleep(300);
             Assert.NotEqual(u, u2);
             Assert.ThrowsAny<Exception>(() => G(u));

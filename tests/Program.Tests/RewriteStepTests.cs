@@ -9,7 +9,7 @@ using Xunit;
 namespace Program.Tests
 {
     // Each page-rewriting step of the download step, set up from the settings as the generation
-    // job does (Xzsc.S), then one page through Xzsc.B. Gated steps need the licensed flag, which
+    // job does (SiteGenerator.PrepareSteps), then one page through SiteGenerator.RewritePage. Gated steps need the licensed flag, which
     // only the licence path sets: each test sets it itself and clears it again.
     public class RewriteStepTests : IDisposable
     {
@@ -23,13 +23,13 @@ namespace Program.Tests
         public void Dispose()
         {
             Gv.A19 = false;
-            Xzsc.S(new Ttdw(true));
+            SiteGenerator.PrepareSteps(new Ttdw(true));
         }
 
         private static string P(Ttdw m, string html = Page, string rel = "/p/a.html")
         {
-            Xzsc.S(m);
-            return Xzsc.B(html, "http://s.test" + rel, rel, m);
+            SiteGenerator.PrepareSteps(m);
+            return SiteGenerator.RewritePage(html, "http://s.test" + rel, rel, m);
         }
 
         [Fact]
@@ -59,8 +59,8 @@ namespace Program.Tests
         public void TitleGroupsRotateAndTheFirstKeywordReplacesTerms()
         {
             var m = new Ttdw(true) { E20 = true, E43 = 2, E21 = "T1\nT2", E22 = "k1，x\nk2", E23 = "D1\nD2", E29 = 1, E45 = "foo" };
-            Xzsc.S(m);
-            string[] s = new[] { Xzsc.B(Page, "u", "a", m), Xzsc.B(Page, "u", "a", m), Xzsc.B(Page, "u", "a", m) };
+            SiteGenerator.PrepareSteps(m);
+            string[] s = new[] { SiteGenerator.RewritePage(Page, "u", "a", m), SiteGenerator.RewritePage(Page, "u", "a", m), SiteGenerator.RewritePage(Page, "u", "a", m) };
             Assert.Contains("<title>T1</title>", s[0]);
             Assert.Contains("<body>k1 <a", s[0]);
             Assert.Contains("<title>T2</title>", s[1]);
@@ -106,7 +106,7 @@ namespace Program.Tests
         public void FilterTimestampAndContentRulesForFiles()
         {
             var m = new Ttdw(true) { J9 = "/keep/\n[", U1 = true, C13 = "[{\"A\":\"a\",\"B\":4,\"C\":\"b\"},{\"A\":\"c\",\"B\":2,\"C\":\"d\"}]" };
-            Xzsc.S(m);
+            SiteGenerator.PrepareSteps(m);
             Assert.True(PageFilter.IsAccepted("http://s.test/keep/1.html"));
             Assert.False(PageFilter.IsAccepted("http://s.test/drop/1.html"));
             Assert.Single(ContentRules.TextRules!);
@@ -119,7 +119,7 @@ namespace Program.Tests
             File.Delete(f);
             File.Delete(g);
 
-            Xzsc.S(new Ttdw(true) { J9 = "[" });
+            SiteGenerator.PrepareSteps(new Ttdw(true) { J9 = "[" });
             Assert.True(PageFilter.IsAccepted("http://s.test/drop/1.html"));
         }
 
@@ -130,7 +130,7 @@ namespace Program.Tests
             string[] robots = new string[6];
             for (int i = 0; i < 6; i++)
             {
-                Xzsc.S(new Ttdw(true) { A9 = i });
+                SiteGenerator.PrepareSteps(new Ttdw(true) { A9 = i });
                 robots[i] = SpecialFiles.Robots("http://s.test/robots.txt", "/sitemap.xml", out string? nu, null) ? nu! : SpecialFiles.RobotsEmpty(out nu) ? "B1:" + nu : "keep";
             }
             Assert.Equal(new[] { "", Svap.L, "keep", "B1:", "Sitemap: http://s.test/sitemap.xml", "http://s.test/sitemap.xml" }, robots);

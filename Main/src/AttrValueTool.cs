@@ -19,17 +19,17 @@ namespace Main
     /// Wires the attribute panel: a background scan of the chosen folder, progress lines in TbxMsg,
     /// and the search button's checks.
     /// </summary>
-    static class Equ
+    static class AttrValueTool
     {
-        internal static void A(UserControl self, Eqm m)
+        internal static void Wire(UserControl self, AttrPanelParts m)
         {
-            Oen.Dir(m.BtnFolder, m.TbxDir);
-            Oen.Tip(m.TbxQuery, Ij, null); 
-            Oen.Tip(m.TbxAttr, Pq, null);
+            DialogHelper.BindFolderPicker(m.BtnFolder, m.TbxDir);
+            DialogHelper.SetTip(m.TbxQuery, Ij, null); 
+            DialogHelper.SetTip(m.TbxAttr, Pq, null);
 
             var bgw = new BackgroundWorker { WorkerReportsProgress = true };
             bgw.DoWork += (a, b) => {
-                var md = (Uep)b.Argument;
+                var md = (AttrScanArgs)b.Argument;
                 bgw.ReportProgress(80, Gz);
                 // A file is kept only when its lower-cased extension equals an entry in md.Exts; a
                 // repeated entry would list the same file twice.
@@ -43,7 +43,7 @@ namespace Main
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
                     bgw.ReportProgress(80, string.Format(Rt, i + 1, files.Count, file));
-                    var eqAttrValue = FileHelper.ReadText(file).Qr(md.Upe);
+                    var eqAttrValue = FileHelper.ReadText(file).SelectAttrValues(md.Query);
                     if (eqAttrValue.HasRow()) {
                         // Except also drops repeats inside this file, so each value reaches htmls
                         // at most once.
@@ -68,11 +68,11 @@ namespace Main
                 // At most 20000 values per file, with files numbered from 1.
                 sum.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Tkc.A, items)));
                 bgw.ReportProgress(80, string.Format(Xv, sum.Count, dir));
-                Cds.Ps(dir);
+                ShellHelper.Open(dir);
                 var file2 = string.Format(Nxrsk.X, dir, Qw);
                 // The second path is opened only if that file exists in the new folder.
                 if(File.Exists(file2))
-                    Cds.Ps(file2);
+                    ShellHelper.Open(file2);
             };
             bgw.ProgressChanged += (a, b) =>
             {
@@ -88,7 +88,7 @@ namespace Main
                 m.BtnSearch.Enabled = true;
                 m.BtnSearch.Text = Kt;
                 // 读文件或写结果出错时，结果不完整
-                if (b.Error != null) Oen.Alert(self, b.Error.Message);
+                if (b.Error != null) DialogHelper.Alert(self, b.Error.Message);
             };
             m.BtnSearch.Click += (a, b) => {
                 var exts = new List<string>();
@@ -96,14 +96,14 @@ namespace Main
                 {
                     exts.Add(Ku.Uk); 
                 }
-                if (m.CbxNo.Checked)
+                if (m.CbxNoExt.Checked)
                 {
                     // An empty entry selects files that have no extension.
                     exts.Add(""); 
                 }
                 if (exts.Count == 0)
                 {
-                    Oen.Message(self, Gn);
+                    DialogHelper.Message(self, Gn);
                     return;
                 }
                 var dir =m.TbxDir.Text.Trim();
@@ -114,24 +114,24 @@ namespace Main
                 }
                 if (!Directory.Exists(dir))
                 {
-                    Oen.Message(self, Vb);
+                    DialogHelper.Message(self, Vb);
                     m.TbxDir.Select();
                     return;
                 }
                 if (m.TbxQuery.Text.Trim().IsWhiteSpace())
                 {
-                    Oen.Message(self, Ds);
+                    DialogHelper.Message(self, Ds);
                     m.TbxQuery.Select();
                     return;
                 }
                 if (m.TbxAttr.Text.Split(new[]{Stjwp.Tc},Ree).ToList().Count == 0)
                 {
-                    Oen.Message(self, Pl);
+                    DialogHelper.Message(self, Pl);
                     m.TbxAttr.Select();
                     return;
                 }
-                var upe = new Upe { Qu = m.TbxQuery.Text.Trim(), Attr = m.TbxAttr.Text.Split(new[] { Stjwp.Tc }, Ree).ToList(), Ac = m.CbxTags.Checked };
-                var md = new Uep { Exts = exts,  Dir = dir, Upe = upe, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim()};
+                var upe = new AttrQuery { Selector = m.TbxQuery.Text.Trim(), Attr = m.TbxAttr.Text.Split(new[] { Stjwp.Tc }, Ree).ToList(), WithDescendants = m.CbxDescendants.Checked };
+                var md = new AttrScanArgs { Exts = exts,  Dir = dir, Query = upe, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim()};
                 bgw.RunWorkerAsync(md);
                 // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
                 // throws if the worker is still busy.
@@ -140,17 +140,17 @@ namespace Main
             };
         }
     }
-    class Eqm
+    class AttrPanelParts
     {
         public TextBox TbxDir { get; set; }
         public Button BtnFolder { get; set; }
         public CheckBox CbxHtml { get; set; }
-        public CheckBox CbxNo { get; set; }
+        public CheckBox CbxNoExt { get; set; }
         public TextBox TbxQuery { get; set; }
         public TextBox TbxAttr { get; set; }
         public Button BtnSearch { get; set; }
         public TextBox TbxMsg { get; set; }
-        public CheckBox CbxTags { get; set; }
+        public CheckBox CbxDescendants { get; set; }
         public TextBox TbxPre { get; set; }
         public TextBox TbxEnd { get; set; }
     }

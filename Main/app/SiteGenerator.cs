@@ -19,12 +19,12 @@ namespace Main
     /// <summary>
     /// 下载步骤：由采集的数据生成站点文件夹。
     /// </summary>
-    internal static class Xzsc
+    internal static class SiteGenerator
     {
         /// <summary>
         /// 配置、整理数据、填命名表、命名，再把站点写进 DownloadPathHelper 给出的文件夹；返回这个文件夹。
         /// </summary>
-        internal static string A(BackgroundWorker bgw, string url, Ttdw m)
+        internal static string Generate(BackgroundWorker bgw, string url, Ttdw m)
         {
             Fpph pf = Wda.A(url);
             Pgqqz.A(bgw, url);
@@ -38,7 +38,7 @@ namespace Main
 
             // 命名表每次重建：采集的文件作为临时文件（E.D5 下的相对目录）。
             string tp = Path.GetFullPath(Llpm.Dr()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
-            var pages = new HashSet<string>(rows.Where(Ip).Select(p => p.Url));
+            var pages = new HashSet<string>(rows.Where(IsHtml).Select(p => p.Url));
             using (var db = new LiteDatabase(DuDa.Db))
             {
                 foreach (string n in new[] { nameof(D6), nameof(D13), nameof(D15), nameof(D19), nameof(D20) })
@@ -68,7 +68,7 @@ namespace Main
             Ind.Sd = dir;
             Obe.Msg(bgw, string.Format("站点文件夹：{0}", dir));
 
-            S(m);
+            PrepareSteps(m);
 
             var da = new DuDa();
             var byUrl = rows.ToDictionary(p => p.Url);
@@ -82,8 +82,8 @@ namespace Main
                     continue;
                 }
                 string rel = p.FilePath + p.FileName + p.FileExtensionName;
-                byte[] bs = Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr);
-                string html = B(System.Text.Encoding.UTF8.GetString(bs), p.ObjectUrl, rel, m);
+                byte[] bs = ReadCaptured(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr);
+                string html = RewritePage(System.Text.Encoding.UTF8.GetString(bs), p.ObjectUrl, rel, m);
                 File.WriteAllText(Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath(), html);
                 wr[p.ObjectUrl] = rel;
                 np++;
@@ -100,7 +100,7 @@ namespace Main
                 }
                 else if (new FileInfo(from).Length == 0)
                 {
-                    File.WriteAllBytes(to, Rd(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr));
+                    File.WriteAllBytes(to, ReadCaptured(p.ObjectUrl, p.TempFilePath, p.TempFileName, pf, ref nr));
                 }
                 else if (ContentRules.TextRules != null && byUrl.TryGetValue(p.ObjectUrl, out Eset e) && e.IsTxt)
                 {
@@ -160,7 +160,7 @@ namespace Main
         /// <summary>
         /// 各个改写步骤按设置准备一次。
         /// </summary>
-        internal static void S(Ttdw m)
+        internal static void PrepareSteps(Ttdw m)
         {
             SpecialFiles.Init(m);
             PageFilter.Init(m);
@@ -173,9 +173,9 @@ namespace Main
         }
 
         /// <summary>
-        /// 一个页面经过各个改写步骤（各步骤已由 A 方法按设置准备好）。rel 为页面在站点中的路径。
+        /// 一个页面经过各个改写步骤（各步骤已由 PrepareSteps 按设置准备好）。rel 为页面在站点中的路径。
         /// </summary>
-        internal static string B(string html, string url, string rel, Ttdw m)
+        internal static string RewritePage(string html, string url, string rel, Ttdw m)
         {
             InternalLink.Init(m, url);
             CodeInsertion.Init(m, url);
@@ -202,7 +202,7 @@ namespace Main
                 {
                     v = r;
                 }
-                if (Lk(url, v, out string? nu))
+                if (RewriteKnownLink(url, v, out string? nu))
                 {
                     v = nu!;
                 }
@@ -218,7 +218,7 @@ namespace Main
         /// <summary>
         /// 指向 sitemap.xml、logo.svg、favicon.ico、index.html、index.htm 的链接按 SpecialFiles 的决定改写。
         /// </summary>
-        private static bool Lk(string page, string v, out string? nu)
+        private static bool RewriteKnownLink(string page, string v, out string? nu)
         {
             nu = null;
             if (!Obe.Tpu(Obe.ToUr(page), v, out Uri? u) || u == null)
@@ -237,12 +237,12 @@ namespace Main
             }
         }
 
-        private static bool Ip(Eset p) => p.FileType == (int)FileTypeEnum.Html;
+        private static bool IsHtml(Eset p) => p.FileType == (int)FileTypeEnum.Html;
 
         /// <summary>
         /// 采集的内容；内容为空时用配置（Cookie、UA、请求头）重新获取，经 DownloadRetry 的失败重试。
         /// </summary>
-        private static byte[] Rd(string url, string tp, string tn, Fpph pf, ref int nr)
+        private static byte[] ReadCaptured(string url, string tp, string tn, Fpph pf, ref int nr)
         {
             byte[] bs = File.ReadAllBytes(string.Format(Zivn.Mj, E.D5, tp, tn));
             if (bs.Length > 0)

@@ -5,22 +5,22 @@ using System.Windows.Forms;
 namespace Main
 {
     /// <summary>无边框窗口：顶部 30 像素的标题栏可拖动窗口，右上角关闭；DragSize 为真时可拖右下边缘改变大小。</summary>
-    internal class Ofm : Form
+    internal class BorderlessForm : Form
     {
-        private Point? _m;
-        private Size _s;
-        private bool _z;
-        private readonly Label _x = new() { Text = "×", Size = new Size(30, 28), TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
+        private Point? _dragStart;
+        private Size _startSize;
+        private bool _resizing;
+        private readonly Label _closeLabel = new() { Text = "×", Size = new Size(30, 28), TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
 
         internal bool DragSize { get; set; }
 
-        internal Ofm()
+        internal BorderlessForm()
         {
             FormBorderStyle = FormBorderStyle.None;
             BackColor = Color.FromArgb(236, 240, 246);
             ResizeRedraw = true;
-            _x.Click += (s, e) => Close();
-            Controls.Add(_x);
+            _closeLabel.Click += (s, e) => Close();
+            Controls.Add(_closeLabel);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -33,7 +33,7 @@ namespace Main
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            _x.Location = new Point(ClientSize.Width - 32, 1);
+            _closeLabel.Location = new Point(ClientSize.Width - 32, 1);
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -46,26 +46,26 @@ namespace Main
         {
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left) return;
-            _z = DragSize && Ez(e.Location);
-            _m = _z || e.Y < 30 ? e.Location : null;
-            _s = Size;
+            _resizing = DragSize && IsOnResizeEdge(e.Location);
+            _dragStart = _resizing || e.Y < 30 ? e.Location : null;
+            _startSize = Size;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            Cursor = DragSize && Ez(e.Location) ? Cursors.SizeNWSE : Cursors.Default;
-            if (_m is not Point p) return;
-            if (_z) Size = new Size(_s.Width + e.X - p.X, _s.Height + e.Y - p.Y);
+            Cursor = DragSize && IsOnResizeEdge(e.Location) ? Cursors.SizeNWSE : Cursors.Default;
+            if (_dragStart is not Point p) return;
+            if (_resizing) Size = new Size(_startSize.Width + e.X - p.X, _startSize.Height + e.Y - p.Y);
             else Location = new Point(Left + e.X - p.X, Top + e.Y - p.Y);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            _m = null;
+            _dragStart = null;
         }
 
-        private bool Ez(Point p) => p.X >= ClientSize.Width - 6 || p.Y >= ClientSize.Height - 6;
+        private bool IsOnResizeEdge(Point p) => p.X >= ClientSize.Width - 6 || p.Y >= ClientSize.Height - 6;
     }
 }

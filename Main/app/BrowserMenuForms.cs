@@ -13,11 +13,11 @@ namespace Main
     // 采集浏览器菜单打开的确认和设置窗口。
 
     /// <summary>确定/取消两个按钮和一行说明的小窗口，点“确定”执行 ok 后关闭。</summary>
-    internal class Okf : Form
+    internal class ConfirmForm : Form
     {
         internal Button Ok;
 
-        internal Okf(string title, Control body, Action ok)
+        internal ConfirmForm(string title, Control body, Action ok)
         {
             Text = title;
             ClientSize = new Size(400, 130);
@@ -38,9 +38,9 @@ namespace Main
     }
 
     /// <summary>确认清空下载隔离列表：清空 pm.C，A2 恢复原来的文字。</summary>
-    internal class Cbu : Okf
+    internal class ClearIsolationForm : ConfirmForm
     {
-        internal Cbu(Exwg pm) : base("清空隔离", new Label { Text = string.Format("确定清空下载隔离列表（{0} 个链接）吗？", pm.C.Count), AutoSize = true }, () =>
+        internal ClearIsolationForm(Exwg pm) : base("清空隔离", new Label { Text = string.Format("确定清空下载隔离列表（{0} 个链接）吗？", pm.C.Count), AutoSize = true }, () =>
         {
             pm.C.Clear();
             pm.A2.Text = pm.St;
@@ -53,50 +53,50 @@ namespace Main
     /// 视频链接拦截：按站点开关。打开时视频地址（按扩展名）的响应不记录（Aypi.B）。
     /// 开关存在站点文件夹的 video.txt（“1”为开）。
     /// </summary>
-    internal class Ansx : Okf
+    internal class VideoBlockForm : ConfirmForm
     {
-        private static readonly HashSet<string> Ex = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        private static readonly HashSet<string> VideoExts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { ".mp4", ".webm", ".m3u8", ".ts", ".m4s", ".flv", ".mov", ".avi", ".mkv", ".ogv" };
-        private static string Dr;
-        private static bool On;
+        private static string _loadedDir;
+        private static bool _blocking;
 
-        private static string P() => string.Format("{0}/video.txt", Gv.Dr);
+        private static string SettingFile() => string.Format("{0}/video.txt", Gv.Dr);
 
         /// <summary>当前站点是否拦截（换了站点文件夹时重新读取）。</summary>
-        internal static bool Ld()
+        internal static bool IsBlocking()
         {
-            if (Dr != Gv.Dr)
+            if (_loadedDir != Gv.Dr)
             {
-                On = FileHelper.TxtRead(P(), out string t, true) && t.IsEquals(Uuqj.O);
-                Dr = Gv.Dr;
+                _blocking = FileHelper.TxtRead(SettingFile(), out string t, true) && t.IsEquals(Uuqj.O);
+                _loadedDir = Gv.Dr;
             }
-            return On;
+            return _blocking;
         }
 
         /// <summary>地址的扩展名是视频。</summary>
-        internal static bool Vd(string url) => Ex.Contains(UrlHelper.GetUrlExtension(url) ?? string.Empty);
+        internal static bool IsVideoUrl(string url) => VideoExts.Contains(UrlHelper.GetUrlExtension(url) ?? string.Empty);
 
-        internal Ansx(Exwg pm) : this(new CheckBox { Text = "拦截视频链接（不记录视频文件）", AutoSize = true, Checked = Ld() })
+        internal VideoBlockForm(Exwg pm) : this(new CheckBox { Text = "拦截视频链接（不记录视频文件）", AutoSize = true, Checked = IsBlocking() })
         {
         }
 
-        private Ansx(CheckBox cb) : base("视频链接拦截", cb, () =>
+        private VideoBlockForm(CheckBox cb) : base("视频链接拦截", cb, () =>
         {
-            FileHelper.TxtWrite(P().CreateDirByFilePath(), cb.Checked ? Uuqj.O : Yugne.O, true);
-            Dr = null;
+            FileHelper.TxtWrite(SettingFile().CreateDirByFilePath(), cb.Checked ? Uuqj.O : Yugne.O, true);
+            _loadedDir = null;
         })
         {
         }
     }
 
     /// <summary>清理视频链接：确认后删除已记录的视频（内容类型 video/ 或视频扩展名）记录，没有别的记录再用的文件一并删除。</summary>
-    internal class Vcva : Okf
+    internal class VideoCleanupForm : ConfirmForm
     {
-        internal static List<Eset> Ls(VdDa da) => da.GetList().Where(p => p.ContentType.IsStartsWith("video/") || Ansx.Vd(p.Url)).ToList();
+        internal static List<Eset> FindVideos(VdDa da) => da.GetList().Where(p => p.ContentType.IsStartsWith("video/") || VideoBlockForm.IsVideoUrl(p.Url)).ToList();
 
-        internal Vcva(Exwg pm) : base("清理视频链接", new Label { Text = string.Format("确定删除已记录的 {0} 个视频链接吗？", Ls(pm.Da1).Count), AutoSize = true }, () =>
+        internal VideoCleanupForm(Exwg pm) : base("清理视频链接", new Label { Text = string.Format("确定删除已记录的 {0} 个视频链接吗？", FindVideos(pm.Da1).Count), AutoSize = true }, () =>
         {
-            var vs = Ls(pm.Da1);
+            var vs = FindVideos(pm.Da1);
             foreach (var v in vs) pm.Da1.Delete(v._id);
             var us = pm.Da1.GetList().Select(p => p.FileMd5Len).ToHashSetNew();
             foreach (var f in vs.Select(p => p.FileMd5Len).Distinct().Where(p => !us.Contains(p)))

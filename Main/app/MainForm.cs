@@ -6,19 +6,19 @@ namespace Main
     /// <summary>
     /// 主窗口：菜单、站点向导面板和工具面板。各部分在自己的文件里实现下面的分部方法。
     /// </summary>
-    internal partial class Tnlh : Form
+    internal partial class MainForm : Form
     {
-        internal readonly MenuStrip Mn = new MenuStrip();
-        internal readonly Panel Pn = new Panel { Dock = DockStyle.Fill };
+        internal readonly MenuStrip MenuBar = new MenuStrip();
+        internal readonly Panel PagePanel = new Panel { Dock = DockStyle.Fill };
 
-        internal Tnlh()
+        internal MainForm()
         {
             Text = "网站工具";
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(Pn);
-            Controls.Add(Mn);
-            MainMenuStrip = Mn;
+            Controls.Add(PagePanel);
+            Controls.Add(MenuBar);
+            MainMenuStrip = MenuBar;
             InitWizard();
             InitTools();
             Load += (s, e) => InitHooks();
@@ -32,11 +32,11 @@ namespace Main
         partial void InitHooks();
 
         /// <summary>在面板中显示一个页面（向导页或工具面板）。</summary>
-        internal void Show(Control page)
+        internal void ShowPage(Control page)
         {
-            Pn.Controls.Clear();
+            PagePanel.Controls.Clear();
             page.Dock = DockStyle.Fill;
-            Pn.Controls.Add(page);
+            PagePanel.Controls.Add(page);
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Main
 {
-    internal partial class Tnlh
+    internal partial class MainForm
     {
         // 四个模块的菜单项：默认隐藏，由 Mhe 按模块是否解锁显示。点击后打开什么，首个提交里没有。
         internal readonly ToolStripMenuItem M1 = new ToolStripMenuItem("多模块功能") { Visible = false };
@@ -12,7 +12,7 @@ namespace Main
 
         partial void InitHooks()
         {
-            Mn.Items.AddRange(new ToolStripItem[] { M1, M2, M3, M4 });
+            MenuBar.Items.AddRange(new ToolStripItem[] { M1, M2, M3, M4 });
             Kxe.A(this);
             Mhe.A(this);
             Ehvq.A(this);
@@ -20,12 +20,12 @@ namespace Main
         }
     }
 
-    internal static class Uqts { internal static ToolStripMenuItem L(Tnlh a) => a.M1; }
-    internal static class Kvim { internal static ToolStripMenuItem L(Tnlh a) => a.M2; }
-    internal static class Nuon { internal static ToolStripMenuItem A(Tnlh a) => a.M3; }
-    internal static class Ungw { internal static ToolStripMenuItem S(Tnlh a) => a.M4; }
+    internal static class Uqts { internal static ToolStripMenuItem L(MainForm a) => a.M1; }
+    internal static class Kvim { internal static ToolStripMenuItem L(MainForm a) => a.M2; }
+    internal static class Nuon { internal static ToolStripMenuItem A(MainForm a) => a.M3; }
+    internal static class Ungw { internal static ToolStripMenuItem S(MainForm a) => a.M4; }
 
-    internal static partial class Oet
+    internal static partial class WindowHelper
     {
         /// <summary>显示或隐藏菜单项，返回该项。</summary>
         internal static ToolStripItem Vs(this ToolStripItem m, bool v)

@@ -10,9 +10,9 @@ using static Tool.Common.Tz;
 
 namespace Main
 {
-    static class Ryu
+    static class OrderJobTool
     {
-        internal static void A(Rum m)
+        internal static void Wire(OrderPanelParts m)
         {
             m.C.Click += (s, e) => {
                 var order = m.A.Text.Trim();
@@ -24,7 +24,7 @@ namespace Main
                 // Orders containing Rwuj.J are rejected before the count is read.
                 if (order.Contains(Rwuj.J))
                 {
-                    Oen.Message(m.T, Rzxkj.K5, 3000);
+                    DialogHelper.Message(m.T, Rzxkj.K5, 3000);
                     m.A.Focus();
                     return;
                 }
@@ -37,13 +37,13 @@ namespace Main
                 // A count that is not a whole number clears the box and puts focus back on it.
                 if (!int.TryParse(strTotalBookNum, out var totalBookNum))
                 {
-                    Oen.Message(m.T, Biwa.D);
+                    DialogHelper.Message(m.T, Biwa.D);
                     m.B.Text = "";
                     m.B.Focus();
                     return;
                 }
-                var md = new Zim{A = order,  B = totalBookNum};
-                B(m, md);
+                var md = new OrderJobArgs{Order = order,  Count = totalBookNum};
+                StartJob(m, md);
             };
             _ = Obe.Wt(Axc.A12);
             // When Gv.A19 is false, the count is fixed at Ns.O and made read-only. Otherwise it
@@ -59,29 +59,29 @@ namespace Main
                 m.B.ReadOnly = false;
             }
         }
-        static void B(Rum m, Zim pm)
+        static void StartJob(OrderPanelParts m, OrderJobArgs pm)
         {
             // Disabled before the worker starts, so a second click cannot start another run while
             // one is busy.
             m.C.Enabled = false;
             m.C.Text = Gbzsh.X7;
             var bgw = new BackgroundWorker { WorkerReportsProgress = true };
-            // The handler runs inside Sta.R and its result is discarded. Every progress report
+            // The handler runs inside SafeRunner.Run and its result is discarded. Every progress report
             // uses 50.
-            bgw.DoWork += (s, e) => _ = Sta.R(() =>
+            bgw.DoWork += (s, e) => _ = SafeRunner.Run(() =>
             {
-                var pm2 = (Zim)e.Argument;
-                void ReportProgress(D35 progressMsg) => bgw.ReportProgress(50, progressMsg);
-                var handler = new Qih(pm2, ReportProgress);
-                handler.C(50);
+                var pm2 = (OrderJobArgs)e.Argument;
+                void ReportProgress(OrderJobProgress progressMsg) => bgw.ReportProgress(50, progressMsg);
+                var handler = new OrderJob(pm2, ReportProgress);
+                handler.Run(50);
             });
 
             bgw.ProgressChanged += (s, e) =>
             {
-                var progressMsg = (D35)e.UserState;
-                m.T.e.Title = progressMsg.Title;
-                m.T.e.Text = progressMsg.Message;
-                m.T.e.Msg = progressMsg.Error;
+                var progressMsg = (OrderJobProgress)e.UserState;
+                m.T.Status.Title = progressMsg.Title;
+                m.T.Status.Text = progressMsg.Message;
+                m.T.Status.Msg = progressMsg.Error;
             };
             // Runs whether or not the work threw, so the button is always restored.
             bgw.RunWorkerCompleted += (s, e) =>

@@ -7,9 +7,9 @@ namespace Main
     /// <summary>
     /// 下载步骤的预览：用本机服务（只在 127.0.0.1 上）打开生成的站点，程序关闭时停止
     /// </summary>
-    internal static class Ylpv
+    internal static class SitePreview
     {
-        static Ylpv()
+        static SitePreview()
         {
             Application.ApplicationExit += (s, e) => Stop();
         }

@@ -15,15 +15,15 @@ namespace Main
     /// Wires the field panel: a background scan of the chosen folder, progress lines in TbxMsg, and
     /// the search button's checks.
     /// </summary>
-    static class Eju
+    static class FieldValueTool
     {
-        internal static void A(UserControl self, Ejm m) {
-            Oen.Dir(m.BtnFolder, m.TbxDir);
+        internal static void Wire(UserControl self, FieldPanelParts m) {
+            DialogHelper.BindFolderPicker(m.BtnFolder, m.TbxDir);
 
             var bgw = new BackgroundWorker() { WorkerReportsProgress = true };
             bgw.DoWork += (a, b) => {
-                var md = (Eip)b.Argument;
-                Oet.Rep(bgw, 80, Gz);
+                var md = (FieldScanArgs)b.Argument;
+                WindowHelper.Report(bgw, 80, Gz);
                 var fns = DirectoryHelper.GetFiles(md.Dir, "*", SearchOption.AllDirectories);
 
                 var files = new List<string>();
@@ -35,25 +35,25 @@ namespace Main
                     {
                         files.Add(file);
                     }
-                    else if (ext.HasValue() && md.Otr)
+                    else if (ext.HasValue() && md.OtherExts)
                     {
                         files.Add(file);
                     }
                 }
-                Oet.Rep(bgw, 80, string.Format(Mr, files.Count));
+                WindowHelper.Report(bgw, 80, string.Format(Mr, files.Count));
                 if (files.Count == 0) return;
 
                 var htmls = new List<string>();
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
-                    Oet.Rep(bgw, 80, string.Format(Rt, i + 1, files.Count, file));
-                    var eqAttrValue = Nllk.A(FileHelper.ReadText(file), md.Field, new Ejp{Gr = md.Gr, Du = md.Unc });
+                    WindowHelper.Report(bgw, 80, string.Format(Rt, i + 1, files.Count, file));
+                    var eqAttrValue = FieldValueReader.Read(FileHelper.ReadText(file), md.Field, new FieldMatchOptions{Greedy = md.Greedy, Decode = md.Decode });
                     // Except drops values already found and repeats within this file, so htmls
                     // holds each value once.
                     var list = eqAttrValue.Except(htmls, Co.Sc).ToList();
                     if (list.Count != 0) {
                         htmls.AddRange(list);
-                        Oet.Rep(bgw, 50, list);
+                        WindowHelper.Report(bgw, 50, list);
                     }
                 }
                 var root = string.Format(Vlrk.B, E.D5, Js, Tz.Oo);
@@ -74,15 +74,15 @@ namespace Main
                     // At most 20000 values per file, with files numbered from 1.
                     htmls2.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Pdq.F8, items)));
                 }
-                Oet.Rep(bgw, 80, string.Format(Tz.Zj, htmls2.Count, dir));
+                WindowHelper.Report(bgw, 80, string.Format(Tz.Zj, htmls2.Count, dir));
 
                 // The folder is opened only when something was written.
                 if (htmls2.Count > 0)
                 {
-                    Cds.Ps(dir);
+                    ShellHelper.Open(dir);
                     var file2 = string.Format(Nxrsk.X, dir, Qw);
                     if (File.Exists(file2))
-                        Cds.Ps(file2);
+                        ShellHelper.Open(file2);
                 }
             };
             bgw.ProgressChanged += (a, b) =>
@@ -99,7 +99,7 @@ namespace Main
                 m.BtnSearch.Enabled = true;
                 m.BtnSearch.Text = Kt;
                 // 读文件或写结果出错时，结果不完整
-                if (b.Error != null) Oen.Alert(self, b.Error.Message);
+                if (b.Error != null) DialogHelper.Alert(self, b.Error.Message);
             };
             m.BtnSearch.Click += (a, b) => {
                 // A set keeps each extension at most once, compared with Scof.DictSc. An empty
@@ -117,13 +117,13 @@ namespace Main
                 {
                     exts.Add(Tz.Mu); 
                 }
-                if (m.CbxNo.Checked)
+                if (m.CbxNoExt.Checked)
                 {
                     exts.Add(string.Empty); 
                 }
                 if (exts.Count == 0)
                 {
-                    Oen.Message(self, Gn);
+                    DialogHelper.Message(self, Gn);
                     return;
                 }
                 var dir =m.TbxDir.Text.Trim();
@@ -134,20 +134,20 @@ namespace Main
                 }
                 if (!Directory.Exists(dir))
                 {
-                    Oen.Message(self, Vb);
+                    DialogHelper.Message(self, Vb);
                     m.TbxDir.Select();
                     return;
                 }
                 var field = m.TbxField.Text.Trim();
                 if (field.IsWhiteSpace())
                 {
-                    Oen.Message(self, Tz.Ic);
+                    DialogHelper.Message(self, Tz.Ic);
                     m.TbxField.Select();
                     return;
                 }
-                var md = new Eip
+                var md = new FieldScanArgs
                 {
-                    Exts = exts, Dir = dir, Field = field, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim(), Gr = m.CbxGr.Checked, Unc = m.CbxUnc.Checked, Otr = m.CbxOtr.Checked
+                    Exts = exts, Dir = dir, Field = field, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim(), Greedy = m.CbxGreedy.Checked, Decode = m.CbxDecode.Checked, OtherExts = m.CbxOtherExt.Checked
                 };
                 bgw.RunWorkerAsync(md);
                 // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
@@ -157,21 +157,21 @@ namespace Main
             };
         }
     }
-    class Ejm
+    class FieldPanelParts
     {
         public TextBox TbxDir { get; set; }
         public Button BtnFolder { get; set; }
         public CheckBox CbxHtml { get; set; }
         public CheckBox CbxJson { get; set; }
         public CheckBox CbxJs { get; set; }
-        public CheckBox CbxNo { get; set; }
-        public CheckBox CbxOtr { get; set; }
+        public CheckBox CbxNoExt { get; set; }
+        public CheckBox CbxOtherExt { get; set; }
         public TextBox TbxField { get; set; }
         public Button BtnSearch { get; set; }
         public TextBox TbxMsg { get; set; }
         public TextBox TbxPre { get; set; }
         public TextBox TbxEnd { get; set; }
-        public CheckBox CbxGr { get; set; }
-        public CheckBox CbxUnc { get; set; }
+        public CheckBox CbxGreedy { get; set; }
+        public CheckBox CbxDecode { get; set; }
     }
 }

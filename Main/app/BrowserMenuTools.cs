@@ -17,9 +17,9 @@ namespace Main
     // 采集浏览器菜单里的工具：输出树、页面脚本、页面链接、基域名解析。
 
     /// <summary>输出树：把已记录的资源按主机和路径写成一棵缩进的树（站点文件夹下的 tree.txt）。</summary>
-    internal static partial class Lqb
+    internal static partial class ResourceTree
     {
-        internal static Task A(Exwg pm)
+        internal static Task Write(Exwg pm)
         {
             var ls = (pm.Da1 ?? new VdDa(Gv.Dr)).GetList().Select(p => p.Url.ToUri()).Where(p => p != null)
                 .Select(p => p.Authority + p.AbsolutePath).Distinct().OrderBy(p => p, StringComparer.Ordinal);
@@ -46,7 +46,7 @@ namespace Main
     }
 
     /// <summary>注入页面的脚本。标记属性 data-wxb、data-wxr 由 Ztmk.F、Rwdp.Ak 在保存时去掉。</summary>
-    internal static partial class Resx
+    internal static partial class PageScripts
     {
         /// <summary>blob: 地址的图片画到画布上，换成 data: 地址（已换过的带 data-wxb）。</summary>
         internal static readonly string Blob =
@@ -76,9 +76,9 @@ namespace Main
     }
 
     /// <summary>当前页面的地址和标记。</summary>
-    internal static partial class Wzx
+    internal static partial class CurrentPage
     {
-        internal static async Task<(Uri U, string H)> C(Exwg pm, WebView2 wv)
+        internal static async Task<(Uri U, string H)> Read(Exwg pm, WebView2 wv)
         {
             var js = await wv.CoreWebView2.ExecuteScriptAsync(Lyg.O);
             return (wv.Source ?? pm.B, JsonConvert.DeserializeObject(js)?.ToString() ?? string.Empty);
@@ -86,34 +86,34 @@ namespace Main
     }
 
     /// <summary>一个链接。</summary>
-    internal class Uaye
+    internal class PageLink
     {
-        internal string A { get; set; }
+        internal string Url { get; set; }
     }
 
     /// <summary>页面里的链接：a/area 的 href 按 GET（1），form 的 action 按它的 method（post 为 2，否则 1）；只留方式为 a 或 b 的 http(s) 地址，去掉锚点。</summary>
-    internal static partial class Uay
+    internal static partial class PageLinks
     {
-        internal static IEnumerable<Uaye> B(Exwg pm, (Uri U, string H) ts, int a, int b)
+        internal static IEnumerable<PageLink> Find(Exwg pm, (Uri U, string H) ts, int a, int b)
         {
             var doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(ts.H ?? string.Empty);
             var ns = doc.DocumentNode.SelectNodes("//a[@href]|//area[@href]|//form[@action]");
-            if (ns == null) return Enumerable.Empty<Uaye>();
+            if (ns == null) return Enumerable.Empty<PageLink>();
             return ns.Select(p => new
             {
                 M = p.Name == "form" && p.GetAttributeValue("method", "").IsEquals("post") ? 2 : 1,
                 U = Uri.TryCreate(ts.U, WebUtility.HtmlDecode(p.GetAttributeValue(p.Name == "form" ? "action" : "href", "")).Trim(), out Uri u) ? u : null,
             })
                 .Where(p => (p.M == a || p.M == b) && p.U != null && (p.U.Scheme == Uri.UriSchemeHttp || p.U.Scheme == Uri.UriSchemeHttps))
-                .Select(p => p.U.GetLeftPart(UriPartial.Query)).Distinct().Select(p => new Uaye { A = p }).ToList();
+                .Select(p => p.U.GetLeftPart(UriPartial.Query)).Distinct().Select(p => new PageLink { Url = p }).ToList();
         }
     }
 
-    internal static partial class Oet
+    internal static partial class WindowHelper
     {
         /// <summary>基域名解析：点菜单时查出本站点记录过的每个主机的 IP 地址并列出。</summary>
-        internal static void Smn(List<ToolStripMenuItem> ls)
+        internal static void BindHostLookup(List<ToolStripMenuItem> ls)
         {
             foreach (var m in ls)
             {
@@ -135,24 +135,24 @@ namespace Main
                     }
                     ToolStripItem t = m;
                     while (t.OwnerItem != null) t = t.OwnerItem;
-                    Oen.Of(t.Owner, new Txf(m.Text, sb.Length == 0 ? "还没有记录到主机。" : sb.ToString()));
+                    DialogHelper.ShowModal(t.Owner, new TextViewForm(m.Text, sb.Length == 0 ? "还没有记录到主机。" : sb.ToString()));
                 };
             }
         }
     }
 
     /// <summary>只读的文字窗口。</summary>
-    internal class Txf : Form
+    internal class TextViewForm : Form
     {
-        internal TextBox A;
+        internal TextBox Body;
 
-        internal Txf(string title, string text)
+        internal TextViewForm(string title, string text)
         {
             Text = title;
             ClientSize = new System.Drawing.Size(520, 300);
             StartPosition = FormStartPosition.CenterParent;
-            A = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = text };
-            Controls.Add(A);
+            Body = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = text };
+            Controls.Add(Body);
         }
     }
 }

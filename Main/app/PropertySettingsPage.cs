@@ -10,11 +10,11 @@ namespace Main
     /// 通用设置页：每个字段一行。字段写作 "属性名|说明"，属性名前加 * 表示多行文本。
     /// 支持 bool（复选框）、int、string 和 Dictionary&lt;string,string&gt;（每行“名称: 值”）。
     /// </summary>
-    internal class Kvu<T> : UserControl, IU<T>, Ogg
+    internal class PropertySettingsPage<T> : UserControl, ISettingsPage<T>, IFillPage
     {
-        private readonly List<(PropertyInfo p, string l, Control c)> _f = new();
+        private readonly List<(PropertyInfo p, string l, Control c)> _fields = new();
 
-        internal Kvu(params string[] fs)
+        internal PropertySettingsPage(params string[] fs)
         {
             AutoScroll = true;
             var y = 10;
@@ -45,13 +45,13 @@ namespace Main
                     y += c.Height + 10;
                 }
                 Controls.Add(c);
-                _f.Add((p, l, c));
+                _fields.Add((p, l, c));
             }
         }
 
-        public void A1(IU<T> u, T m, bool first)
+        public void ShowModel(ISettingsPage<T> u, T m, bool first)
         {
-            foreach (var (p, l, c) in _f)
+            foreach (var (p, l, c) in _fields)
             {
                 var v = p.GetValue(m);
                 if (c is CheckBox cb) cb.Checked = (bool)v;
@@ -60,14 +60,14 @@ namespace Main
             }
         }
 
-        public Ucm A2(IU<T> u, T m)
+        public PageCheckResult CollectModel(ISettingsPage<T> u, T m)
         {
-            foreach (var (p, l, c) in _f)
+            foreach (var (p, l, c) in _fields)
             {
                 if (c is CheckBox cb) p.SetValue(m, cb.Checked);
                 else if (p.PropertyType == typeof(int))
                 {
-                    if (!int.TryParse(c.Text.Trim(), out var n)) return new Ucm { Msg = $"“{l}”需要填写整数", C = c };
+                    if (!int.TryParse(c.Text.Trim(), out var n)) return new PageCheckResult { Msg = $"“{l}”需要填写整数", ErrorControl = c };
                     p.SetValue(m, n);
                 }
                 else if (p.PropertyType == typeof(Dictionary<string, string>))
@@ -76,14 +76,14 @@ namespace Main
                     foreach (var s in ((TextBox)c).Lines.Where(s => s.Trim().Length > 0))
                     {
                         var i = s.IndexOf(':');
-                        if (i < 1) return new Ucm { Msg = $"“{l}”每行应为“名称: 值”", C = c };
+                        if (i < 1) return new PageCheckResult { Msg = $"“{l}”每行应为“名称: 值”", ErrorControl = c };
                         d[s.Substring(0, i).Trim()] = s.Substring(i + 1).Trim();
                     }
                     p.SetValue(m, d);
                 }
                 else p.SetValue(m, c.Text);
             }
-            return new Ucm { Ok = true };
+            return new PageCheckResult { Ok = true };
         }
     }
 }

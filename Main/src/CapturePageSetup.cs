@@ -9,20 +9,20 @@ using Tool.Models;
 
 namespace Main
 {
-    internal class Jrj
+    internal class CapturePageSetup
     {
         /// <summary>
-        /// Returns false when pm.U is not a URI. In that case D stays disabled, B stays read-only
+        /// Returns false when pm.SiteUrl is not a URI. In that case NextButton stays disabled, PageList stays read-only
         /// and no handlers are attached. Otherwise it always returns true.
         /// </summary>
-        internal static bool A(Uwcm pm)
+        internal static bool Bind(CapturePage pm)
         {
-            E.G9 = pm.H;
-            pm.D.Enabled = false;
-            pm.B.ReadOnly = true;
-            pm.E.Text = pm.U;
+            E.G9 = pm.SiteType;
+            pm.NextButton.Enabled = false;
+            pm.PageList.ReadOnly = true;
+            pm.SiteLabel.Text = pm.SiteUrl;
 
-            var uri = pm.U.ToUri();
+            var uri = pm.SiteUrl.ToUri();
             if (uri == null)
             {
                 return false;
@@ -36,21 +36,21 @@ namespace Main
             var model = new VcDa(Gv.Dr).GetList().OrderByDescending(p => p._id).FirstOrDefault();
             Xxhd.A(model);
 
-            pm.A.Image = Recs.f;
-            pm.A.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            pm.A.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            pm.A.TextImageRelation = TextImageRelation.ImageBeforeText;
-            pm.A.Click += (s, e) =>
+            pm.OpenBrowserButton.Image = Recs.f;
+            pm.OpenBrowserButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            pm.OpenBrowserButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            pm.OpenBrowserButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            pm.OpenBrowserButton.Click += (s, e) =>
             {
                 if (!DwrUtility.WebView2Helper.IsInstalledRuntime())
                 {
                     var b = false;
                     // The return below relies on b having been set by the time Confirm returns. If
                     // the callback has not run, b stays false and the import form opens anyway.
-                    Oen.Confirm(pm.T, So.Ul, () =>
+                    DialogHelper.Confirm(pm.View, So.Ul, () =>
                     {
                         b = true;
-                        Oen.Of(pm.T, new Pls());
+                        DialogHelper.ShowModal(pm.View, new Pls());
                     });
                     if (b)
                     {
@@ -59,10 +59,10 @@ namespace Main
                 }
 
                 // The checkbox is read at click time, so its current state applies.
-                var nf = pm.G.Checked;
+                var nf = pm.RecordOnOpenCheckBox.Checked;
                 var form = new Uoi(new Atpvo
                 {
-                    U = pm.U,
+                    U = pm.SiteUrl,
                     B = uri,
                     A = rm =>
                     {
@@ -73,69 +73,69 @@ namespace Main
                     C = nf
                 });
 
-                Oen.Of(pm.T, form, f =>
+                DialogHelper.ShowModal(pm.View, form, f =>
                 {
-                    // The form fills the working area of the screen that shows pm.T.
-                    var screen = Screen.GetWorkingArea(pm.T);
+                    // The form fills the working area of the screen that shows pm.View.
+                    var screen = Screen.GetWorkingArea(pm.View);
                     form.Width = screen.Width;
                     form.Height = screen.Height;
                     f.StartPosition = FormStartPosition.CenterScreen;
                 });
             };
 
-            pm.C.Image = Recs.c;
-            pm.C.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            pm.C.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            pm.C.TextImageRelation = TextImageRelation.ImageBeforeText;
-            pm.C.Click += (s, e) =>
+            pm.BackButton.Image = Recs.c;
+            pm.BackButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            pm.BackButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            pm.BackButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            pm.BackButton.Click += (s, e) =>
             {
                 // If the parent is not a Panel, the click does nothing.
-                var panel = pm.T.Parent as Panel;
+                var panel = pm.View.Parent as Panel;
                 if (panel != null)
                 {
                     panel.Controls.Clear();
-                    if (pm.H == De.W)
+                    if (pm.SiteType == De.W)
                     {
-                        panel.Controls.Add(Otrm.Op);
+                        panel.Controls.Add(TypeWAddressPage.Page);
                     }
-                    else if (pm.H == De.Y)
+                    else if (pm.SiteType == De.Y)
                     {
-                        panel.Controls.Add(Edyi.U1);
+                        panel.Controls.Add(TypeYAddressPage.Page);
                     }
                 }
             };
 
-            pm.D.Image = Recs.cd;
-            pm.D.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            pm.D.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            pm.D.TextImageRelation = TextImageRelation.ImageBeforeText;
-            pm.D.Click += (s, e) =>
+            pm.NextButton.Image = Recs.cd;
+            pm.NextButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            pm.NextButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            pm.NextButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            pm.NextButton.Click += (s, e) =>
             {
-                if (pm.B.Text.IsWhiteSpace())
+                if (pm.PageList.Text.IsWhiteSpace())
                 {
-                    // With no text in B, a message shows for 3000 ms and focus moves back to A
+                    // With no text in PageList, a message shows for 3000 ms and focus moves back to OpenBrowserButton
                     // when it closes.
-                    Oen.Message(pm.T, Mast.Y, 3000, new Topx { Close = () => { pm.A.Focus(); } });
+                    DialogHelper.Message(pm.View, Mast.Y, 3000, new ToastOptions { Close = () => { pm.OpenBrowserButton.Focus(); } });
                     return;
                 }
 
-                var panel = pm.T.Parent as Panel;
+                var panel = pm.View.Parent as Panel;
                 if (panel != null)
                 {
                     panel.Controls.Clear();
-                    if (pm.H == De.W)
+                    if (pm.SiteType == De.W)
                     {
-                        panel.Controls.Add(Sbhn.J8(pm.U));
+                        panel.Controls.Add(TypeWDownloadPage.Create(pm.SiteUrl));
                     }
-                    else if (pm.H == De.Y)
+                    else if (pm.SiteType == De.Y)
                     {
-                        panel.Controls.Add(Yim.X(pm.U));
+                        panel.Controls.Add(TypeYDownloadPage.Create(pm.SiteUrl));
                     }
                 }
             };
 
-            var rtb = pm.B.b;
-            Oen.Tip(rtb, Jks.Fq);
+            var rtb = pm.PageList.Box;
+            DialogHelper.SetTip(rtb, Jks.Fq);
             rtb.Cursor = Cursors.Hand;
             rtb.MouseUp += (s, e) =>
             {
@@ -174,25 +174,25 @@ namespace Main
                 }
             };
 
-            pm.F.Click += (s, e) =>
+            pm.ClearCacheButton.Click += (s, e) =>
             {
-                Oen.Confirm(pm.T, Jqk.W0, () =>
+                DialogHelper.Confirm(pm.View, Jqk.W0, () =>
                 {
                     Umhv.A(pm, b => { Zucf.A(pm, b); });
                 });
             };
-            Oen.Tip(pm.F, Wqux.X);
+            DialogHelper.SetTip(pm.ClearCacheButton, Wqux.X);
 
-            if(pm.I != null)
+            if(pm.BrowseSettingsButton != null)
             {
-                pm.I.Click += async (s, e) =>
+                pm.BrowseSettingsButton.Click += async (s, e) =>
                 {
-                    var nf = pm.G.Checked;
-                    var lm = Jrrf.Go(pm.U, nf);
+                    var nf = pm.RecordOnOpenCheckBox.Checked;
+                    var lm = Jrrf.Go(pm.SiteUrl, nf);
 
-                    var ims = await Ybwd.A<Fpph>(Mnsw.A(pm.U, lm, nf, null, new System.Drawing.Point(0, 10)));
-                    var owner = Oen.Gp(pm.T);
-                    ims.A?.Invoke(owner);
+                    var ims = await SettingsDialogFactory.Create<Fpph>(CaptureConfigDialog.Spec(pm.SiteUrl, lm, nf, null, new System.Drawing.Point(0, 10)));
+                    var owner = DialogHelper.OwnerForm(pm.View);
+                    ims.Open?.Invoke(owner);
                 };
             }
             return true;
