@@ -37,20 +37,20 @@ namespace Main
         }
     }
 
-    /// <summary>确认清空下载隔离列表：清空 pm.C，A2 恢复原来的文字。</summary>
+    /// <summary>确认清空下载隔离列表：清空 pm.IsolatedLinks，ClearIsolationItem 恢复原来的文字。</summary>
     internal class ClearIsolationForm : ConfirmForm
     {
-        internal ClearIsolationForm(Exwg pm) : base("清空隔离", new Label { Text = string.Format("确定清空下载隔离列表（{0} 个链接）吗？", pm.C.Count), AutoSize = true }, () =>
+        internal ClearIsolationForm(BrowserModel pm) : base("清空隔离", new Label { Text = string.Format("确定清空下载隔离列表（{0} 个链接）吗？", pm.IsolatedLinks.Count), AutoSize = true }, () =>
         {
-            pm.C.Clear();
-            pm.A2.Text = pm.St;
+            pm.IsolatedLinks.Clear();
+            pm.ClearIsolationItem.Text = pm.ClearIsolationText;
         })
         {
         }
     }
 
     /// <summary>
-    /// 视频链接拦截：按站点开关。打开时视频地址（按扩展名）的响应不记录（Aypi.B）。
+    /// 视频链接拦截：按站点开关。打开时视频地址（按扩展名）的响应不记录（UrlFilter.Allow）。
     /// 开关存在站点文件夹的 video.txt（“1”为开）。
     /// </summary>
     internal class VideoBlockForm : ConfirmForm
@@ -76,7 +76,7 @@ namespace Main
         /// <summary>地址的扩展名是视频。</summary>
         internal static bool IsVideoUrl(string url) => VideoExts.Contains(UrlHelper.GetUrlExtension(url) ?? string.Empty);
 
-        internal VideoBlockForm(Exwg pm) : this(new CheckBox { Text = "拦截视频链接（不记录视频文件）", AutoSize = true, Checked = IsBlocking() })
+        internal VideoBlockForm(BrowserModel pm) : this(new CheckBox { Text = "拦截视频链接（不记录视频文件）", AutoSize = true, Checked = IsBlocking() })
         {
         }
 
@@ -94,16 +94,16 @@ namespace Main
     {
         internal static List<Eset> FindVideos(VdDa da) => da.GetList().Where(p => p.ContentType.IsStartsWith("video/") || VideoBlockForm.IsVideoUrl(p.Url)).ToList();
 
-        internal VideoCleanupForm(Exwg pm) : base("清理视频链接", new Label { Text = string.Format("确定删除已记录的 {0} 个视频链接吗？", FindVideos(pm.Da1).Count), AutoSize = true }, () =>
+        internal VideoCleanupForm(BrowserModel pm) : base("清理视频链接", new Label { Text = string.Format("确定删除已记录的 {0} 个视频链接吗？", FindVideos(pm.ResourceDb).Count), AutoSize = true }, () =>
         {
-            var vs = FindVideos(pm.Da1);
-            foreach (var v in vs) pm.Da1.Delete(v._id);
-            var us = pm.Da1.GetList().Select(p => p.FileMd5Len).ToHashSetNew();
+            var vs = FindVideos(pm.ResourceDb);
+            foreach (var v in vs) pm.ResourceDb.Delete(v._id);
+            var us = pm.ResourceDb.GetList().Select(p => p.FileMd5Len).ToHashSetNew();
             foreach (var f in vs.Select(p => p.FileMd5Len).Distinct().Where(p => !us.Contains(p)))
             {
-                string.Format(Eqku.Aj, Llpm.Dr(), f).DeleteFile(false);
+                string.Format(Eqku.Aj, SiteHelper.FilesFolder(), f).DeleteFile(false);
             }
-            Opza.A(pm);
+            ResourceStore.Load(pm);
             pm.Success(string.Format("已删除 {0} 个视频链接", vs.Count), 2000);
         })
         {

@@ -19,9 +19,9 @@ namespace Main
     /// <summary>输出树：把已记录的资源按主机和路径写成一棵缩进的树（站点文件夹下的 tree.txt）。</summary>
     internal static partial class ResourceTree
     {
-        internal static Task Write(Exwg pm)
+        internal static Task Write(BrowserModel pm)
         {
-            var ls = (pm.Da1 ?? new VdDa(Gv.Dr)).GetList().Select(p => p.Url.ToUri()).Where(p => p != null)
+            var ls = (pm.ResourceDb ?? new VdDa(Gv.Dr)).GetList().Select(p => p.Url.ToUri()).Where(p => p != null)
                 .Select(p => p.Authority + p.AbsolutePath).Distinct().OrderBy(p => p, StringComparer.Ordinal);
             var sb = new StringBuilder();
             var last = new string[0];
@@ -78,10 +78,10 @@ namespace Main
     /// <summary>当前页面的地址和标记。</summary>
     internal static partial class CurrentPage
     {
-        internal static async Task<(Uri U, string H)> Read(Exwg pm, WebView2 wv)
+        internal static async Task<(Uri U, string H)> Read(BrowserModel pm, WebView2 wv)
         {
             var js = await wv.CoreWebView2.ExecuteScriptAsync(Lyg.O);
-            return (wv.Source ?? pm.B, JsonConvert.DeserializeObject(js)?.ToString() ?? string.Empty);
+            return (wv.Source ?? pm.StartUri, JsonConvert.DeserializeObject(js)?.ToString() ?? string.Empty);
         }
     }
 
@@ -94,7 +94,7 @@ namespace Main
     /// <summary>页面里的链接：a/area 的 href 按 GET（1），form 的 action 按它的 method（post 为 2，否则 1）；只留方式为 a 或 b 的 http(s) 地址，去掉锚点。</summary>
     internal static partial class PageLinks
     {
-        internal static IEnumerable<PageLink> Find(Exwg pm, (Uri U, string H) ts, int a, int b)
+        internal static IEnumerable<PageLink> Find(BrowserModel pm, (Uri U, string H) ts, int a, int b)
         {
             var doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(ts.H ?? string.Empty);

@@ -18,7 +18,7 @@ namespace Main
     internal static partial class Rne { internal static void Ju(MainForm a) { } }
 
     /// <summary>升级窗口；a 为 1 时是强制升级。</summary>
-    internal class Crd : Okd
+    internal class Crd : OkDialog
     {
         internal Crd(int a) : base("升级", a == 1 ? "当前版本需要升级，请下载安装最新版本后再使用。" : "有新版本可用，请下载安装最新版本。")
         {

@@ -26,8 +26,8 @@ namespace Main
         /// </summary>
         internal static string Generate(BackgroundWorker bgw, string url, Ttdw m)
         {
-            Fpph pf = Wda.A(url);
-            Pgqqz.A(bgw, url);
+            Fpph pf = ProfileReader.GetLatest(url);
+            DataCompactor.Compact(bgw, url);
 
             // 只取 GET 等非 POST 的成功记录，同一地址留最后一条。
             List<Eset> all = new VnDa(Gv.Dr).GetList();
@@ -37,7 +37,7 @@ namespace Main
             Obe.Msg(bgw, string.Format("整理后共 {0} 个文件，开始命名。", rows.Count));
 
             // 命名表每次重建：采集的文件作为临时文件（E.D5 下的相对目录）。
-            string tp = Path.GetFullPath(Llpm.Dr()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
+            string tp = Path.GetFullPath(SiteHelper.FilesFolder()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
             var pages = new HashSet<string>(rows.Where(IsHtml).Select(p => p.Url));
             using (var db = new LiteDatabase(DuDa.Db))
             {
@@ -115,7 +115,7 @@ namespace Main
             }
             // 带查询串或提交内容的请求（GET 与 POST）：每个路径一个 .map（每种方法一段），rules.json 把路径交给预览的动态应答。
             // 已写出的文件用 File-MD5 指向；POST 的应答按 url 格式以 MD5 命名写出。
-            // 配置 E1 中比较时忽略的参数：写成 Skip-Query/Skip-Body，预览算 MD5 前像 Xxhd 一样去掉它们。
+            // 配置 E1 中比较时忽略的参数：写成 Skip-Query/Skip-Body，预览算 MD5 前像 IgnoredParams 一样去掉它们。
             string[] ig = (pf?.E1 ?? string.Empty).Split(new[] { ',', '，', ';' }, StringSplitOptions.RemoveEmptyEntries);
             string sk = ig.Length == 0 ? null : string.Format(@"(?i)\G(?:{0})(?:=[^&]*)?(?:&|$)|&(?:{0})(?:=[^&]*)?(?=&|$)", string.Join("|", ig.Select(p => Regex.Escape(p.Trim()))));
             var maps = new Dictionary<string, string>();

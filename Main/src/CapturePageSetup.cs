@@ -31,10 +31,10 @@ namespace Main
 
             // Must be assigned before the VcDa lookup and the handlers, which open their stores
             // with Gv.Dr.
-            Gv.Dr = Llpm.C(uri);
-            Zucf.A(pm, default);
+            Gv.Dr = SiteHelper.SiteFolder(uri);
+            CapturedPageList.Load(pm, default);
             var model = new VcDa(Gv.Dr).GetList().OrderByDescending(p => p._id).FirstOrDefault();
-            Xxhd.A(model);
+            IgnoredParams.Load(model);
 
             pm.OpenBrowserButton.Image = Recs.f;
             pm.OpenBrowserButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -50,7 +50,7 @@ namespace Main
                     DialogHelper.Confirm(pm.View, So.Ul, () =>
                     {
                         b = true;
-                        DialogHelper.ShowModal(pm.View, new Pls());
+                        DialogHelper.ShowModal(pm.View, new RuntimeMissingDialog());
                     });
                     if (b)
                     {
@@ -60,17 +60,17 @@ namespace Main
 
                 // The checkbox is read at click time, so its current state applies.
                 var nf = pm.RecordOnOpenCheckBox.Checked;
-                var form = new Uoi(new Atpvo
+                var form = new CaptureBrowser(new BrowserArgs
                 {
-                    U = pm.SiteUrl,
-                    B = uri,
-                    A = rm =>
+                    SiteUrl = pm.SiteUrl,
+                    StartUri = uri,
+                    OnClosed = rm =>
                     {
-                        Zucf.A(pm, default);
+                        CapturedPageList.Load(pm, default);
 
-                        Qbyv.A(rm);
+                        ClosedProfile.Save(rm);
                     },
-                    C = nf
+                    RecordOnOpen = nf
                 });
 
                 DialogHelper.ShowModal(pm.View, form, f =>
@@ -170,7 +170,7 @@ namespace Main
                         dm.Delete(item._id);
                     }
 
-                    Zucf.A(pm, default);
+                    CapturedPageList.Load(pm, default);
                 }
             };
 
@@ -178,7 +178,7 @@ namespace Main
             {
                 DialogHelper.Confirm(pm.View, Jqk.W0, () =>
                 {
-                    Umhv.A(pm, b => { Zucf.A(pm, b); });
+                    SiteCacheCleaner.Clear(pm, b => { CapturedPageList.Load(pm, b); });
                 });
             };
             DialogHelper.SetTip(pm.ClearCacheButton, Wqux.X);
@@ -188,7 +188,7 @@ namespace Main
                 pm.BrowseSettingsButton.Click += async (s, e) =>
                 {
                     var nf = pm.RecordOnOpenCheckBox.Checked;
-                    var lm = Jrrf.Go(pm.SiteUrl, nf);
+                    var lm = ProfileStore.GetOrCreate(pm.SiteUrl, nf);
 
                     var ims = await SettingsDialogFactory.Create<Fpph>(CaptureConfigDialog.Spec(pm.SiteUrl, lm, nf, null, new System.Drawing.Point(0, 10)));
                     var owner = DialogHelper.OwnerForm(pm.View);

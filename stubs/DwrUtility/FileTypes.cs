@@ -100,7 +100,7 @@ namespace DwrUtility.Https
         /// <summary>
         /// Type and extension (with its dot) of a response: from the Content-Type, else from the file name hint or
         /// the URL; with sniff set, an HTML or XML start of content counts too. When nothing tells: Unknown (100)
-        /// with an empty extension, which Bpij treats as it treats null and Mwkm reads without a null check.
+        /// with an empty extension, which FileTypeDetector treats as it treats null and HarImporter reads without a null check.
         /// </summary>
         public static FileTypeModel GetFileType(string url, string contentType, string content, Func<string> fileNameHint, bool sniff)
         {

@@ -16,9 +16,9 @@ namespace Program.Tests
     {
         private readonly string _d = Path.Combine(Path.GetTempPath(), "bt-" + Guid.NewGuid().ToString("N"));
         private Uri _u => _s.U;
-        private Uoi _f;
-        private Exwg pm;
-        private Eedx pv;
+        private CaptureBrowser _f;
+        private BrowserModel pm;
+        private BrowserView pv;
 
         private const string Home = "<!DOCTYPE html><html><head><title>首页</title><link rel=\"stylesheet\" href=\"s.css\"></head><body>" +
                     "<a href=\"a\">A</a><a href=\"/a#x\">A</a><a href=\"sub/b?q=1\">B</a><a href=\"mailto:x@y\">m</a>" +
@@ -37,7 +37,7 @@ namespace Program.Tests
         {
             E.D5 = _d;
             E.G9 = De.W;
-            Gv.Dr = Llpm.C(_u);
+            Gv.Dr = SiteHelper.SiteFolder(_u);
         }
 
         public void Dispose()
@@ -50,12 +50,12 @@ namespace Program.Tests
         /// <summary>打开窗口并等首页加载完。</summary>
         private void Open()
         {
-            _f = new Uoi(new Atpvo { U = _u.AbsoluteUri, B = _u, C = true });
+            _f = new CaptureBrowser(new BrowserArgs { SiteUrl = _u.AbsoluteUri, StartUri = _u, RecordOnOpen = true });
             const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            pm = (Exwg)typeof(Uoi).GetField("pm", bf).GetValue(_f);
-            pv = (Eedx)typeof(Uoi).GetField("pv", bf).GetValue(_f);
+            pm = (BrowserModel)typeof(CaptureBrowser).GetField("pm", bf).GetValue(_f);
+            pv = (BrowserView)typeof(CaptureBrowser).GetField("pv", bf).GetValue(_f);
             _f.Show();
-            Ui.Pump(10000, () => pv.P.Text == "首页" && pm.B3.Text == string.Format(Cpx.L, 3));
+            Ui.Pump(10000, () => pv.Page.Text == "首页" && pm.CountLabel.Text == string.Format(Cpx.L, 3));
         }
 
         private void Close()
@@ -91,29 +91,29 @@ namespace Program.Tests
         public void Device_follows_the_user_agent_sets_width_and_is_restored() => Ui.Run(() =>
         {
             Open();
-            // 规则（Ckthf.B）：平板的 UA 总是平板；不再是平板 UA 的平板回到电脑；手机不变。
-            pm.H.A2 = So.Yo;
-            pm.H.C1 = 0;
-            Ckthf.B(pm, pv);
-            Assert.Equal(1, pm.H.C1);
-            pm.H.A2 = So.Jg;
-            Ckthf.B(pm, pv);
-            Assert.Equal(0, pm.H.C1);
-            Assert.Equal(DockStyle.Fill, pv.V.Dock);
+            // 规则（DeviceEmulation.Restore）：平板的 UA 总是平板；不再是平板 UA 的平板回到电脑；手机不变。
+            pm.Profile.A2 = So.Yo;
+            pm.Profile.C1 = 0;
+            DeviceEmulation.Restore(pm, pv);
+            Assert.Equal(1, pm.Profile.C1);
+            pm.Profile.A2 = So.Jg;
+            DeviceEmulation.Restore(pm, pv);
+            Assert.Equal(0, pm.Profile.C1);
+            Assert.Equal(DockStyle.Fill, pv.WebView.Dock);
             Ui.Pump(300);
 
-            pm.C9.PerformClick();
+            pm.PhoneButton.PerformClick();
             Ui.Pump();
-            Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
-            Assert.Equal((DockStyle.None, 412, 2), (pv.V.Dock, pv.V.Width, pm.H.C1));
+            Assert.Equal(Ss.Po, pv.WebView.CoreWebView2.Settings.UserAgent);
+            Assert.Equal((DockStyle.None, 412, 2), (pv.WebView.Dock, pv.WebView.Width, pm.Profile.C1));
             Close();
 
             Open();
-            Assert.Equal(Ss.Po, pv.V.CoreWebView2.Settings.UserAgent);
-            Assert.Equal((412, 2), (pv.V.Width, pm.H.C1));
-            pm.C7.PerformClick();
+            Assert.Equal(Ss.Po, pv.WebView.CoreWebView2.Settings.UserAgent);
+            Assert.Equal((412, 2), (pv.WebView.Width, pm.Profile.C1));
+            pm.DesktopButton.PerformClick();
             Ui.Pump();
-            Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.V.CoreWebView2.Settings.UserAgent, pv.V.Dock, pm.H.C1));
+            Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.WebView.CoreWebView2.Settings.UserAgent, pv.WebView.Dock, pm.Profile.C1));
         });
 
         [Fact]
@@ -121,12 +121,12 @@ namespace Program.Tests
         {
             Open();
             // 只取正好一个“=”的项，去掉空白；读回时按设置的先后以“; ”连接。
-            Zslvr.A(pv.V, "b = 2;bad; a=1 ;c=x=y");
-            Assert.True(Ihcc.C(pm, pv).IsCompleted);
-            Assert.Equal("b=2; a=1", pm.H.A1);
-            Zslvr.A(pv.V, " ");
-            Assert.True(Ihcc.C(pm, pv).IsCompleted);
-            Assert.Equal("", pm.H.A1);
+            CookieUaHelper.SetCookies(pv.WebView, "b = 2;bad; a=1 ;c=x=y");
+            Assert.True(CookieUaSync.UpdateFromViewAsync(pm, pv).IsCompleted);
+            Assert.Equal("b=2; a=1", pm.Profile.A1);
+            CookieUaHelper.SetCookies(pv.WebView, " ");
+            Assert.True(CookieUaSync.UpdateFromViewAsync(pm, pv).IsCompleted);
+            Assert.Equal("", pm.Profile.A1);
         });
 
         [Fact]
@@ -143,10 +143,10 @@ namespace Program.Tests
             Ui.Pump();
             Assert.Equal(one.B, Assert.Single(new VvDa(Gv.Dr).GetList()).B);
             Assert.Equal(Mcxlp.Y + Home.Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
-            Assert.Equal("首页", pv.P.Text);
+            Assert.Equal("首页", pv.Page.Text);
 
-            pm.C5.Text = _u + "a";
-            pm.C6.PerformClick();
+            pm.AddressBox.Text = _u + "a";
+            pm.GoButton.PerformClick();
             Ui.Pump();
             Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
             Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
@@ -156,23 +156,23 @@ namespace Program.Tests
         public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts() => Ui.Run(() =>
         {
             Open();
-            var fl = string.Format(Eqku.Aj, Llpm.Dr(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
+            var fl = string.Format(Eqku.Aj, SiteHelper.FilesFolder(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
             File.WriteAllText(fl, "old");
-            pm.A10.PerformClick();
+            pm.OverwriteItem.PerformClick();
             Ui.Pump(300);
             Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.Dr, new VvDa(Gv.Dr).GetList().Single().B)), File.ReadAllText(fl));
 
-            var ot = pm.A3.Text;
-            pm.A3.PerformClick();
+            var ot = pm.ClickBorderItem.Text;
+            pm.ClickBorderItem.PerformClick();
             Ui.Pump(300);
-            Assert.Equal(Wfs.T, pm.A3.Text);
-            pm.A3.PerformClick();
+            Assert.Equal(Wfs.T, pm.ClickBorderItem.Text);
+            pm.ClickBorderItem.PerformClick();
             Ui.Pump(300);
-            Assert.Equal(ot, pm.A3.Text);
+            Assert.Equal(ot, pm.ClickBorderItem.Text);
 
             string txt = null;
             Confirm(f => txt = Assert.IsType<TextViewForm>(f).Body.Text);
-            _f.v.PerformClick();
+            _f.BaseDomainItem.PerformClick();
             Ui.Pump(300, () => txt != null);
             Assert.Equal("127.0.0.1 → 127.0.0.1", txt.Trim());
         });
@@ -182,9 +182,9 @@ namespace Program.Tests
         {
             Open();
             Confirm(f => All(f).OfType<TextBox>().First().Text = So.Yo, "保存设置");
-            pm.A6.PerformClick();
-            Assert.Equal(So.Yo, pv.V.CoreWebView2.Settings.UserAgent);
-            Assert.Equal(So.Yo, pm.H.A2);
+            pm.ProfileItem.PerformClick();
+            Assert.Equal(So.Yo, pv.WebView.CoreWebView2.Settings.UserAgent);
+            Assert.Equal(So.Yo, pm.Profile.A2);
             Assert.Equal(So.Yo, new VcDa(Gv.Dr).GetList().Single().A2);
         });
 
@@ -192,24 +192,24 @@ namespace Program.Tests
         public void Anti_block_state_is_kept_per_host() => Ui.Run(() =>
         {
             var other = new Uri("http://other.test/");
-            Assert.False(Dqld.A(_u, out _));
-            Assert.True(Dqld.B(_u, true));
-            Assert.True(Dqld.A(_u, out bool b) && b);
-            Assert.False(Dqld.A(other, out _));
-            Assert.True(Dqld.B(other, false));
-            Assert.True(Dqld.A(other, out b) && !b);
+            Assert.False(AntiBlockSetting.TryLoad(_u, out _));
+            Assert.True(AntiBlockSetting.Save(_u, true));
+            Assert.True(AntiBlockSetting.TryLoad(_u, out bool b) && b);
+            Assert.False(AntiBlockSetting.TryLoad(other, out _));
+            Assert.True(AntiBlockSetting.Save(other, false));
+            Assert.True(AntiBlockSetting.TryLoad(other, out b) && !b);
 
             Open();
-            Assert.True(pm.G.Checked);
+            Assert.True(pm.AntiBlockBox.Checked);
             // 防拦截时，加载失败的请求不让离开页面的导航一直等着。
-            pv.V.CoreWebView2.Navigate(_u + "f");
-            Ui.Pump(10000, () => pv.P.Text == "F");
+            pv.WebView.CoreWebView2.Navigate(_u + "f");
+            Ui.Pump(10000, () => pv.Page.Text == "F");
             Ui.Pump(500);
-            pv.V.CoreWebView2.Navigate(_u + "a");
-            Ui.Pump(10000, () => pv.P.Text == "A");
-            Assert.Equal("A", pv.P.Text);
-            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm.G, new object[] { EventArgs.Empty });
-            Assert.True(Dqld.A(_u, out b) && !b);
+            pv.WebView.CoreWebView2.Navigate(_u + "a");
+            Ui.Pump(10000, () => pv.Page.Text == "A");
+            Assert.Equal("A", pv.Page.Text);
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm.AntiBlockBox, new object[] { EventArgs.Empty });
+            Assert.True(AntiBlockSetting.TryLoad(_u, out b) && !b);
         });
 
         [Fact]
@@ -218,31 +218,31 @@ namespace Program.Tests
             Open();
             Key(Keys.F1);
             Ui.Pump(300);
-            Assert.Equal(new[] { _u + "a", _u + "p", _u + "sub/b?q=1" }, pm.C.OrderBy(p => p));
-            Assert.Equal(pm.St + "(3)", pm.A2.Text);
+            Assert.Equal(new[] { _u + "a", _u + "p", _u + "sub/b?q=1" }, pm.IsolatedLinks.OrderBy(p => p));
+            Assert.Equal(pm.ClearIsolationText + "(3)", pm.ClearIsolationItem.Text);
             Confirm(f => Assert.IsType<ClearIsolationForm>(f));
             Key(Keys.F2);
-            Assert.Empty(pm.C);
-            Assert.Equal(pm.St, pm.A2.Text);
+            Assert.Empty(pm.IsolatedLinks);
+            Assert.Equal(pm.ClearIsolationText, pm.ClearIsolationItem.Text);
 
-            pm.C5.Text = _u + "a";
-            pm.C6.PerformClick();
+            pm.AddressBox.Text = _u + "a";
+            pm.GoButton.PerformClick();
             Ui.Pump();
             Key(Keys.F3);
             Ui.Pump();
-            Assert.Equal(_u, pv.V.Source);
+            Assert.Equal(_u, pv.WebView.Source);
             Key(Keys.F4);
             Ui.Pump();
-            Assert.Equal(_u + "a", pv.V.Source.ToString());
+            Assert.Equal(_u + "a", pv.WebView.Source.ToString());
             Key(Keys.F6);
             Ui.Pump();
-            Assert.Equal(_u, pv.V.Source);
+            Assert.Equal(_u, pv.WebView.Source);
 
             // 子控件上的按键窗体先处理（KeyPreview），只执行一次。
             int n = 0;
-            pm.C1.Click += (s, e) => n++;
+            pm.BackButton.Click += (s, e) => n++;
             typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(pm.Tc, new object[] { Message.Create(pm.Tc.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero) });
+                .Invoke(pm.Tabs, new object[] { Message.Create(pm.Tabs.Handle, 0x100, (IntPtr)Keys.F3, IntPtr.Zero) });
             Ui.Pump();
             Assert.Equal(1, n);
         });
@@ -254,12 +254,12 @@ namespace Program.Tests
             bool Has() => new VdDa(Gv.Dr).GetList().Any(p => p.Url.EndsWith(".mp4"));
             Assert.True(Has());
             Confirm();
-            pm.A8.PerformClick();
+            pm.VideoCleanItem.PerformClick();
             Assert.False(Has());
-            Assert.Equal(string.Format(Cpx.L, 2), pm.B3.Text);
+            Assert.Equal(string.Format(Cpx.L, 2), pm.CountLabel.Text);
 
             Confirm(f => f.Controls.OfType<CheckBox>().Single().Checked = true);
-            pm.A7.PerformClick();
+            pm.VideoBlockItem.PerformClick();
             Key(Keys.F5);
             Ui.Pump();
             Assert.False(Has());
@@ -269,13 +269,13 @@ namespace Program.Tests
         public void Clearing_removes_the_site_files_and_records() => Ui.Run(() =>
         {
             Open();
-            Assert.NotEmpty(Directory.GetFiles(Llpm.Dr()));
+            Assert.NotEmpty(Directory.GetFiles(SiteHelper.FilesFolder()));
             Confirm();
-            pm.B5.PerformClick();
-            Ui.Pump(10000, () => pm.B4.Text == Osil.F);
-            Assert.False(Directory.Exists(Llpm.Dr()));
+            pm.ClearButton.PerformClick();
+            Ui.Pump(10000, () => pm.RecordStateLabel.Text == Osil.F);
+            Assert.False(Directory.Exists(SiteHelper.FilesFolder()));
             Assert.Empty(new VdDa(Gv.Dr).GetList());
-            Assert.Equal(string.Format(Cpx.L, 0), pm.B3.Text);
+            Assert.Equal(string.Format(Cpx.L, 0), pm.CountLabel.Text);
         });
     }
 }

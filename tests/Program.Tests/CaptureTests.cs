@@ -29,7 +29,7 @@ namespace Program.Tests
         public CaptureTests()
         {
             E.D5 = _d;
-            Gv.Dr = Llpm.C(_u);
+            Gv.Dr = SiteHelper.SiteFolder(_u);
         }
 
         public void Dispose()
@@ -38,11 +38,11 @@ namespace Program.Tests
             try { Directory.Delete(_d, true); } catch (IOException) { }
         }
 
-        private Exwg Pm(Action<int> count = null, Action<string> last = null) => new Exwg
+        private BrowserModel Pm(Action<int> count = null, Action<string> last = null) => new BrowserModel
         {
-            A = _u.AbsoluteUri, B = _u, C = new HashSet<string>(), Ts = new CancellationTokenSource(),
-            H = new Fpph { C2 = true },
-            K = new Sjjw { A = true, B = count ?? (_ => { }), C = last ?? (_ => { }) },
+            SiteUrl = _u.AbsoluteUri, StartUri = _u, IsolatedLinks = new HashSet<string>(), TokenSource = new CancellationTokenSource(),
+            Profile = new Fpph { C2 = true },
+            Recorder = new Sjjw { A = true, B = count ?? (_ => { }), C = last ?? (_ => { }) },
         };
 
         [Fact]
@@ -65,92 +65,92 @@ namespace Program.Tests
         });
 
         [Fact]
-        public void Recording_stores_the_page_and_its_resources_through_Ettor() => Ui.Run(async () =>
+        public void Recording_stores_the_page_and_its_resources_through_ResourceHooks() => Ui.Run(async () =>
         {
             int n = 0;
             string s = null;
             var pm = Pm(i => n = i, p => s = p);
-            var pv = new Eedx { V = new WebView2(), F = true };
-            await pv.V.EnsureCoreWebView2Async();
-            pv.V.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
-            Ettor.A(pm, pv);
-            pv.V.Source = _u;
+            var pv = new BrowserView { WebView = new WebView2(), IsMain = true };
+            await pv.WebView.EnsureCoreWebView2Async();
+            pv.WebView.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
+            ResourceHooks.Attach(pm, pv);
+            pv.WebView.Source = _u;
             for (int i = 0; i < 100 && n < 3; i++) await Task.Delay(100);
 
             var rows = new VdDa(Gv.Dr).GetList();
             Assert.Equal(3, n);
             Assert.Equal(new[] { "", "i.png", "s.css" }, rows.Select(p => p.Url.Substring(_u.AbsoluteUri.Length)).OrderBy(p => p));
-            Assert.All(rows, p => Assert.True(File.Exists(string.Format(Eqku.Aj, Llpm.Dr(), p.FileMd5Len))));
+            Assert.All(rows, p => Assert.True(File.Exists(string.Format(Eqku.Aj, SiteHelper.FilesFolder(), p.FileMd5Len))));
             Assert.All(rows, p => Assert.Equal(_u.AbsoluteUri, p.FromUrl));
             Assert.Equal(1, rows.Single(p => p.Url == _u.AbsoluteUri).FileType);
             Assert.StartsWith(_u.AbsoluteUri, s);
             Assert.Contains("127.0.0.1", new VhDa(Gv.Dr).GetList().Select(p => p.B));
-            Assert.All(pv.Uls.Values, p => Assert.True(p.A));
+            Assert.All(pv.GetRequests.Values, p => Assert.True(p.A));
 
             // A second visit stores nothing new: every response is a duplicate.
-            pv.V.Reload();
+            pv.WebView.Reload();
             await Task.Delay(1500);
             Assert.Equal(3, new VdDa(Gv.Dr).GetList().Count);
         });
 
         [Fact]
-        public void Qbzp_finds_a_duplicate_only_for_the_same_url_query_payload_and_file()
+        public void DuplicateCheck_finds_a_duplicate_only_for_the_same_url_query_payload_and_file()
         {
             var pm = Pm();
-            Opza.A(pm);
+            ResourceStore.Load(pm);
             var md = new Eset { Url = _u + "a.js", Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 };
-            Assert.False(Qbzp.A(pm, md));
-            Assert.True(Opza.B(pm, md));
-            Assert.True(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
-            Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "y_2", MethodUrlQueryPayloadMd5 = 7 }));
-            Assert.False(Qbzp.A(pm, new Eset { Url = md.Url, Query = "q=1", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
+            Assert.False(DuplicateCheck.IsDuplicate(pm, md));
+            Assert.True(ResourceStore.Add(pm, md));
+            Assert.True(DuplicateCheck.IsDuplicate(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
+            Assert.False(DuplicateCheck.IsDuplicate(pm, new Eset { Url = md.Url, Query = "", Payload = "", FileMd5Len = "y_2", MethodUrlQueryPayloadMd5 = 7 }));
+            Assert.False(DuplicateCheck.IsDuplicate(pm, new Eset { Url = md.Url, Query = "q=1", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 7 }));
             // 带转义字符的网址（记录有 UrlDc）同样算重复。
             var e = new Eset { Url = _u + "%E7%94%B2.js", UrlDc = _u + "甲.js", Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 8 };
-            Assert.True(Opza.B(pm, e));
-            Assert.True(Qbzp.A(pm, new Eset { Url = e.Url, UrlDc = e.UrlDc, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 8 }));
+            Assert.True(ResourceStore.Add(pm, e));
+            Assert.True(DuplicateCheck.IsDuplicate(pm, new Eset { Url = e.Url, UrlDc = e.UrlDc, Query = "", Payload = "", FileMd5Len = "x_1", MethodUrlQueryPayloadMd5 = 8 }));
         }
 
         [Fact]
-        public void Kpe_rejects_empty_unchanged_and_error_statuses_but_not_redirects()
+        public void StatusFilter_rejects_empty_unchanged_and_error_statuses_but_not_redirects()
         {
-            Assert.False(Kpe.B(200));
-            Assert.False(Kpe.B(302));
-            Assert.True(Kpe.B(0));
-            Assert.True(Kpe.B(204));
-            Assert.True(Kpe.B(304));
-            Assert.True(Kpe.B(404));
+            Assert.False(StatusFilter.Skip(200));
+            Assert.False(StatusFilter.Skip(302));
+            Assert.True(StatusFilter.Skip(0));
+            Assert.True(StatusFilter.Skip(204));
+            Assert.True(StatusFilter.Skip(304));
+            Assert.True(StatusFilter.Skip(404));
         }
 
         [Fact]
-        public void Llpm_A_keeps_the_site_and_its_subdomains_in_scope()
+        public void SiteHelper_InScope_keeps_the_site_and_its_subdomains_in_scope()
         {
             var pm = Pm();
-            pm.B = new Uri("http://www.example.test/");
-            Assert.True(Llpm.A(pm, "http://www.example.test/a", out _, out _, true));
-            Assert.True(Llpm.A(pm, "https://img.example.test/b.png", out _, out _, false));
-            Assert.True(Llpm.A(pm, "about:blank", out _, out _, true));
-            Assert.False(Llpm.A(pm, "http://other.test/", out _, out int c2, true));
+            pm.StartUri = new Uri("http://www.example.test/");
+            Assert.True(SiteHelper.InScope(pm, "http://www.example.test/a", out _, out _, true));
+            Assert.True(SiteHelper.InScope(pm, "https://img.example.test/b.png", out _, out _, false));
+            Assert.True(SiteHelper.InScope(pm, "about:blank", out _, out _, true));
+            Assert.False(SiteHelper.InScope(pm, "http://other.test/", out _, out int c2, true));
             Assert.Equal(2, c2);
-            Assert.False(Llpm.A(pm, "ftp://www.example.test/", out _, out int c1, true));
+            Assert.False(SiteHelper.InScope(pm, "ftp://www.example.test/", out _, out int c1, true));
             Assert.Equal(1, c1);
         }
 
         [Fact]
-        public void Hxtpv_takes_the_response_type_then_the_request_type_then_Sec_Fetch_Dest()
+        public void ResourceParts_takes_the_response_type_then_the_request_type_then_Sec_Fetch_Dest()
         {
             var res = new RestResponse(new RestRequest()) { Headers = new[] { new HeaderParameter("Content-Type", "text/css") } };
-            Hxtpv.Ch(res, out var ct, out var cd);
+            ResourceParts.ReadContentHeaders(res, out var ct, out var cd);
             Assert.Equal("text/css", ct);
             Assert.Equal("", cd);
 
             var req = new CoreWebView2WebResourceRequest { Uri = _u.AbsoluteUri, Method = "GET" };
             req.Headers.SetHeader("Sec-Fetch-Dest", "script");
-            Hxtpv.Ch(req, null, out ct, out _);
+            ResourceParts.ReadContentHeaders(req, null, out ct, out _);
             Assert.Equal("application/javascript", ct);
             req.Headers.SetHeader("Content-Type", "text/plain");
-            Assert.False(Hxtpv.P(req));
+            Assert.False(ResourceParts.IsRangeRequest(req));
             req.Headers.SetHeader("Range", "bytes=0-");
-            Assert.True(Hxtpv.P(req));
+            Assert.True(ResourceParts.IsRangeRequest(req));
         }
     }
 }

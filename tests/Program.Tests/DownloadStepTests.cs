@@ -30,14 +30,14 @@ namespace Program.Tests
             E.D5 = Path.Combine(root, "data");
             E.D4 = Path.Combine(root, "sites");
             E.G9 = De.W;
-            Gv.Dr = Llpm.C(new Uri(Rows[0].u));
+            Gv.Dr = SiteHelper.SiteFolder(new Uri(Rows[0].u));
             try
             {
                 var db = new VdDa(Gv.Dr);
                 for (int i = 0; i < Rows.Length; i++)
                 {
                     byte[] b = Encoding.UTF8.GetBytes(Rows[i].b);
-                    string n = Vdaj.A(b);
+                    string n = EsetBuilder.GetFileMd5Len(b);
                     File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, n).CreateDirByFilePath(), b);
                     // The last row is a POST: it has no place in a static site.
                     db.Add(new Eset { FromUrl = Rows[0].u, Url = Rows[i].u, FileMd5Len = n, ContentType = Rows[i].ct, Method = i == 4 ? 2 : 1, StatusCode = 200, FileType = (int)Rows[i].ft, Ext = Obe.Gue(Rows[i].u), IsTxt = i < 3 });
@@ -68,11 +68,11 @@ namespace Program.Tests
             E.D5 = Path.Combine(root, "data");
             E.D4 = Path.Combine(root, "sites");
             var hu = new Uri("http://127.0.0.1:8124/");
-            Gv.Dr = Llpm.C(hu);
+            Gv.Dr = SiteHelper.SiteFolder(hu);
             // The profile ignores _t when requests are compared (比较时忽略的参数名).
             var pf = new Fpph { E1 = "_t" };
-            Jrrf.B(pf);
-            Xxhd.A(pf);
+            ProfileStore.Save(pf);
+            IgnoredParams.Load(pf);
             try
             {
                 var db = new VdDa(Gv.Dr);
@@ -80,7 +80,7 @@ namespace Program.Tests
                 foreach (var (u, m, pd, b) in new[] { ("api/item?id=1&_t=5", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?id=1&_t=6", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?_t=6&id=2", Mth.Get, "", "{\"id\": \"2\"}"), ("api/save", Mth.Post, "a=1&_t=3&b=2", "{\"ok\": 1}") })
                 {
                     byte[] bs = Encoding.UTF8.GetBytes(b);
-                    Eset e = Vdaj.B(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
+                    Eset e = EsetBuilder.Build(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
                     File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, e.FileMd5Len).CreateDirByFilePath(), bs);
                     db.Add(e);
                 }
@@ -102,7 +102,7 @@ namespace Program.Tests
             finally
             {
                 SitePreview.Stop();
-                Xxhd.A(null);
+                IgnoredParams.Load(null);
                 Directory.Delete(root, true);
             }
         }

@@ -26,17 +26,17 @@ namespace Program.Tests
         {
             var dr = Site();
             int n = -1;
-            var pm = new Exwg { A = "http://localhost/", B = new Uri("http://localhost/"), K = new Sjjw { B = i => n = i, C = s => { } } };
-            // What Ettor.B sets up before the window can record.
-            Skv.A(pm); Qzcom.I(); Opza.A(pm);
+            var pm = new BrowserModel { SiteUrl = "http://localhost/", StartUri = new Uri("http://localhost/"), Recorder = new Sjjw { B = i => n = i, C = s => { } } };
+            // What ResourceHooks.B sets up before the window can record.
+            HostStore.Load(pm); ContentCleaner.Init(); ResourceStore.Load(pm);
             var img = En("http://localhost/a.gif", "image/gif", Convert.ToBase64String(Encoding.ASCII.GetBytes("GIF89a")), 6, "base64");
             var har = "{\"log\":{\"pages\":[{\"id\":\"p1\",\"title\":\"http://localhost/index.html\"}],\"entries\":["
                 + string.Join(",", En("http://localhost/index.html", "text/html", "<html><body>hi</body></html>", 28), img,
                     En("http://localhost/b.png", "image/png", null, 120), En("http://127.0.0.1/x.js", "application/javascript", "var x;", 6), img)
                 + "]}}";
 
-            var r = Mwkm.A(pm, har).Result;
-            Opza.Sv(pm, null);
+            var r = HarImporter.ImportAsync(pm, har).Result;
+            ResourceStore.UpdateStatus(pm, null);
 
             Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.gif" }, r.B);
             Assert.Equal(2, Directory.GetFiles(Path.Combine(dr, "files")).Length);
@@ -51,8 +51,8 @@ namespace Program.Tests
             Assert.Contains(Ymds.H + "\r\nhttp://localhost/b.png", r.A);
             Assert.Contains(string.Format(Smvq.Lw, Lfje.Z1, 1, "http://127.0.0.1/x.js"), r.A);
 
-            Assert.Equal(Fhgl.X0, Mwkm.A(pm, " ").Result.A);
-            Assert.Equal(Fbvjf.S, Mwkm.A(pm, "{\"log\":{\"entries\":[]}}").Result.A);
+            Assert.Equal(Fhgl.X0, HarImporter.ImportAsync(pm, " ").Result.A);
+            Assert.Equal(Fbvjf.S, HarImporter.ImportAsync(pm, "{\"log\":{\"entries\":[]}}").Result.A);
         }
 
         [Fact]
@@ -63,9 +63,9 @@ namespace Program.Tests
                 PostData = pd == null ? null : new Hpd { mimeType = "text/plain", text = pd } };
             // Same hash, other post data: both kept; the exact copy is dropped.
             var ls = new List<Kppf> { K(null), K("a=1"), K("a=1") };
-            Assert.Equal(2, Klzq.A(ls).Count);
+            Assert.Equal(2, NoContentEntryStore.AddNew(ls).Count);
             // Already stored: nothing new on the next import.
-            Assert.Empty(Klzq.A(new List<Kppf> { K("a=1"), K(null) }));
+            Assert.Empty(NoContentEntryStore.AddNew(new List<Kppf> { K("a=1"), K(null) }));
             Assert.Equal(2, new VfDa(Gv.Dr).GetList().Count);
         }
     }

@@ -1,0 +1,34 @@
+using DwrUtility;
+using Microsoft.Web.WebView2.Core;
+using Tool.Common;
+using Tool.Handler;
+
+namespace Main
+{
+    internal class RedirectHelper
+    {
+        /// <summary>
+        /// Returns the Vydde.Hx header only for status codes in RedirectCodes.All(), otherwise empty. With
+        /// several such headers, the last wins.
+        /// </summary>
+        internal static string GetLocation(CoreWebView2WebResourceResponseView res)
+        {
+            string cd = string.Empty;
+
+            if (!RedirectCodes.All().Contains(res.StatusCode)) return cd;
+
+            if (!res.Headers.HasRow()) return cd;
+
+            foreach (var header in res.Headers)
+            {
+                if (header.Key.IsEquals(Vydde.Hx))
+                {
+                    cd = header.Value;
+                }
+            }
+
+            return cd;
+        }
+
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tool.Common;
+using Tool.Models;
+using static DwrUtility.ObjectExt;
+using static Tool.Common.Obe;
+using static Tool.Models.Mth;
+using static Tool.Models.Nvkk;
+
+namespace Main
+{
+    /// <summary>
+    /// 初始化数据库指纹字典
+    /// </summary>
+    internal class StaticFileCheck
+    {
+        static HashSet<string> DynamicExtensions { get; set; }
+        /// <summary>
+        /// Built once and cached in Hs, so later calls return the same set.
+        /// </summary>
+        internal static HashSet<string> GetDynamicExtensions()
+        {
+            if (DynamicExtensions != null)
+            {
+                return DynamicExtensions;
+            }
+            DynamicExtensions = new HashSet<string>(Co.Sc)
+            {
+                Cxcd.A, Whzi.Ls, Fmdo.T, Hpltn.C, Cqql.J,
+            };
+            return DynamicExtensions;
+        }
+        /// <summary>
+        /// Returns true only for Mth.S when Gue gives a non-blank value that is not in the set. Any
+        /// other method returns false.
+        /// </summary>
+        internal static bool IsStaticFile(string url, Mth mth)
+        {
+            if (mth != Mth.S)
+            {
+                return false;
+            }
+            string sf = Gue(url);
+            if (sf.IsWhiteSpace())
+            {
+                return false;
+            }
+            // Hs ?? A() builds the set here if A has not run yet.
+            return !(DynamicExtensions ?? GetDynamicExtensions()).Contains(sf);
+        }
+    }
+}
