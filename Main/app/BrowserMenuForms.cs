@@ -60,15 +60,15 @@ namespace Main
         private static string _loadedDir;
         private static bool _blocking;
 
-        private static string SettingFile() => string.Format("{0}/video.txt", Gv.Dr);
+        private static string SettingFile() => string.Format("{0}/video.txt", Gv.SiteDataDir);
 
         /// <summary>当前站点是否拦截（换了站点文件夹时重新读取）。</summary>
         internal static bool IsBlocking()
         {
-            if (_loadedDir != Gv.Dr)
+            if (_loadedDir != Gv.SiteDataDir)
             {
                 _blocking = FileHelper.TxtRead(SettingFile(), out string t, true) && t.IsEquals(Uuqj.O);
-                _loadedDir = Gv.Dr;
+                _loadedDir = Gv.SiteDataDir;
             }
             return _blocking;
         }

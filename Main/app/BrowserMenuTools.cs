@@ -21,7 +21,7 @@ namespace Main
     {
         internal static Task Write(BrowserModel pm)
         {
-            var ls = (pm.ResourceDb ?? new VdDa(Gv.Dr)).GetList().Select(p => p.Url.ToUri()).Where(p => p != null)
+            var ls = (pm.ResourceDb ?? new VdDa(Gv.SiteDataDir)).GetList().Select(p => p.Url.ToUri()).Where(p => p != null)
                 .Select(p => p.Authority + p.AbsolutePath).Distinct().OrderBy(p => p, StringComparer.Ordinal);
             var sb = new StringBuilder();
             var last = new string[0];
@@ -35,7 +35,7 @@ namespace Main
             }
             try
             {
-                File.WriteAllText(string.Format("{0}/tree.txt", Gv.Dr), sb.ToString(), Encoding.UTF8);
+                File.WriteAllText(string.Format("{0}/tree.txt", Gv.SiteDataDir), sb.ToString(), Encoding.UTF8);
             }
             catch (IOException)
             {
@@ -120,7 +120,7 @@ namespace Main
                 m.Click += async (s, e) =>
                 {
                     var sb = new StringBuilder();
-                    foreach (var h in new VhDa(Gv.Dr).GetList().Select(p => p.B).Distinct())
+                    foreach (var h in new VhDa(Gv.SiteDataDir).GetList().Select(p => p.B).Distinct())
                     {
                         string ip;
                         try

@@ -9,7 +9,7 @@ namespace Main
     internal static partial class CaptureExt
     {
         /// <summary>JSON 文本转对象，出错时为默认值。</summary>
-        internal static T Tod<T>(this string json) => Thhk.Tod<T>(json);
+        internal static T Tod<T>(this string json) => JsonHelper.FromJson<T>(json);
 
         /// <summary>a 中键不在 b 的键里的项。</summary>
         internal static IEnumerable<T> ExceptByKey<T, K>(this IEnumerable<T> a, IEnumerable<T> b, Func<T, K> ka, Func<T, K> kb)

@@ -13,10 +13,10 @@ namespace Main
     {
         /// <summary>站点的数据文件夹：数据根目录下以主机名（和端口）命名。</summary>
         internal static string SiteFolder(Uri u)
-            => string.Format("{0}/{1}", E.D5, u.IsDefaultPort ? u.Host : u.Host + Cvmrg.Bo + u.Port);
+            => string.Format("{0}/{1}", AppState.DataDir, u.IsDefaultPort ? u.Host : u.Host + Cvmrg.Bo + u.Port);
 
         /// <summary>采集文件所在的文件夹。</summary>
-        internal static string FilesFolder() => string.Format(Woud.La, Gv.Dr);
+        internal static string FilesFolder() => string.Format(Woud.La, Gv.SiteDataDir);
 
         /// <summary>
         /// 地址是否在站点范围内：同一主机或站点主域名的子域名。空白页（还没有页面）也算在内。
@@ -81,7 +81,7 @@ namespace Main
     /// <summary>解码后的地址（没有变化时原样返回）。</summary>
     internal static partial class UrlDecoder
     {
-        internal static string Decode(string url) => url == null ? null : Pyw.Ud(url);
+        internal static string Decode(string url) => url == null ? null : UrlPath.Decode(url);
     }
 
     /// <summary>比较请求时忽略的参数（来自站点配置 Fpph.E1）。</summary>
@@ -144,13 +144,13 @@ namespace Main
     /// <summary>站点文件夹已设定时才挂上记录处理。</summary>
     internal static partial class Bgyi
     {
-        internal static bool A() => Gv.Dr.HasValue();
+        internal static bool A() => Gv.SiteDataDir.HasValue();
     }
 
     /// <summary>本地相对路径：空时为空串，其余解码。</summary>
     internal static partial class PathDecoder
     {
-        internal static string Decode(string path) => Pyw.Ud(path);
+        internal static string Decode(string path) => UrlPath.Decode(path);
     }
 
     /// <summary>Sec-Fetch-Dest 是否有意义（非空且不是 empty）。</summary>

@@ -85,7 +85,7 @@ namespace Main
         internal string F { get; set; }
         internal string G { get; set; }
         internal string H { get; set; }
-        internal Tool.Models.Mth I { get; set; }
+        internal Tool.Models.RequestMethod I { get; set; }
         internal int J { get; set; }
     }
 
@@ -137,46 +137,46 @@ namespace Main
     }
 
     /// <summary>导入 HAR 的结果：提示文字、保存的地址。</summary>
-    internal class Cvwh
+    internal class HarImportResult
     {
-        internal string A { get; set; }
-        internal List<string> B { get; set; }
+        internal string Message { get; set; }
+        internal List<string> SavedUrls { get; set; }
     }
 
     /// <summary>解析 HAR 得到的资源和无内容请求。</summary>
-    internal class Lftc
+    internal class HarParseResult
     {
-        internal List<Dkfzi> A { get; set; }
-        internal List<Kppf> B { get; set; }
+        internal List<HarResource> Resources { get; set; }
+        internal List<Kppf> EmptyEntries { get; set; }
     }
 
     /// <summary>HAR 中的一个资源：内容、记录、开头的文字。</summary>
-    internal class Dkfzi
+    internal class HarResource
     {
-        internal byte[] A { get; set; }
-        internal Eset B { get; set; }
-        internal string C { get; set; }
+        internal byte[] Body { get; set; }
+        internal Eset Record { get; set; }
+        internal string HeadText { get; set; }
     }
 
     /// <summary>HAR 文件（字段名与 HAR 格式一致）。</summary>
-    internal class Ukph { public Hlog log { get; set; } }
-    internal class Hlog
+    internal class HarFile { public HarLog log { get; set; } }
+    internal class HarLog
     {
-        public List<Hent> entries { get; set; }
-        public List<Hpg> pages { get; set; }
+        public List<HarEntry> entries { get; set; }
+        public List<HarPage> pages { get; set; }
     }
-    internal class Hpg
+    internal class HarPage
     {
         public string id { get; set; }
         public string title { get; set; }
     }
-    internal class Hent
+    internal class HarEntry
     {
         public string pageref { get; set; }
-        public Hreq request { get; set; }
-        public Hres response { get; set; }
+        public HarRequest request { get; set; }
+        public HarResponse response { get; set; }
     }
-    internal class Hreq
+    internal class HarRequest
     {
         public string method { get; set; }
         public string url { get; set; }
@@ -188,13 +188,13 @@ namespace Main
         public string mimeType { get; set; }
         public string text { get; set; }
     }
-    internal class Hres
+    internal class HarResponse
     {
         public int status { get; set; }
         public string redirectURL { get; set; }
-        public Rcqro content { get; set; }
+        public HarContent content { get; set; }
     }
-    internal class Rcqro
+    internal class HarContent
     {
         public string text { get; set; }
         public string encoding { get; set; }

@@ -20,7 +20,7 @@ namespace Main
                 using var d = new OpenFileDialog { Filter = "HAR 文件|*.har|所有文件|*.*" };
                 if (d.ShowDialog(this) != DialogResult.OK) return;
                 it.Enabled = false;
-                Cvwh r;
+                HarImportResult r;
                 try
                 {
                     r = await HarImporter.ImportAsync(pm, File.ReadAllText(d.FileName));
@@ -35,7 +35,7 @@ namespace Main
                     it.Enabled = true;
                 }
                 ResourceStore.UpdateStatus(pm, null);
-                using var f = new TextViewForm("导入 HAR 文件", r.A);
+                using var f = new TextViewForm("导入 HAR 文件", r.Message);
                 f.Body.WordWrap = false;
                 DialogHelper.ShowModal(this, f);
             };

@@ -19,19 +19,19 @@ namespace Main
         /// </summary>
         internal static SettingsDialogSpec<Fpph> Spec(string url, Fpph h, bool c2, Func<Fpph, bool> ok = null, Point? at = null)
         {
-            Fpph Ld() => new VcDa(Gv.Dr).GetList().OrderByDescending(p => p._id).FirstOrDefault() ?? Clone(h) ?? CreateDefault(url, c2);
+            Fpph Ld() => new VcDa(Gv.SiteDataDir).GetList().OrderByDescending(p => p._id).FirstOrDefault() ?? Clone(h) ?? CreateDefault(url, c2);
             return new SettingsDialogSpec<Fpph>
             {
                 Title = "采集配置",
                 Load = Ld,
-                Save = g => new VcDa(Gv.Dr).Upsert(g) && (ok?.Invoke(g) ?? true),
+                Save = g => new VcDa(Gv.SiteDataDir).Upsert(g) && (ok?.Invoke(g) ?? true),
                 Defaults = () =>
                 {
                     var d = CreateDefault(url, c2);
                     d._id = Ld()._id;
                     return d;
                 },
-                LastPageFile = Path.Combine(E.D5, "set", "fpph.pg"),
+                LastPageFile = Path.Combine(AppState.DataDir, "set", "fpph.pg"),
                 Offset = at,
                 Pages =
                 [

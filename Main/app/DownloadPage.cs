@@ -10,12 +10,12 @@ namespace Main
 
     internal static partial class TypeWDownloadPage
     {
-        internal static UserControl Create(string url) => new DownloadPage(url, De.W);
+        internal static UserControl Create(string url) => new DownloadPage(url, SiteType.W);
     }
 
     internal static partial class TypeYDownloadPage
     {
-        internal static UserControl Create(string url) => new DownloadPage(url, De.Y);
+        internal static UserControl Create(string url) => new DownloadPage(url, SiteType.Y);
     }
 
     /// <summary>下载步骤：开始生成站点、设置、预览，消息框显示进度。</summary>
@@ -29,7 +29,7 @@ namespace Main
         /// <summary>生成的站点文件夹。</summary>
         internal string SiteDir { get; private set; }
 
-        internal DownloadPage(string url, De h)
+        internal DownloadPage(string url, SiteType h)
         {
             Dock = DockStyle.Fill;
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(8) };

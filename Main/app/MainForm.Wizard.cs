@@ -21,13 +21,13 @@ namespace Main
     /// <summary>向导第一页（类型 W）。</summary>
     internal static partial class TypeWAddressPage
     {
-        internal static UserControl Page => SiteAddressPage.ForType(De.W);
+        internal static UserControl Page => SiteAddressPage.ForType(SiteType.W);
     }
 
     /// <summary>向导第一页（类型 Y）。</summary>
     internal static partial class TypeYAddressPage
     {
-        internal static UserControl Page => SiteAddressPage.ForType(De.Y);
+        internal static UserControl Page => SiteAddressPage.ForType(SiteType.Y);
     }
 
     /// <summary>向导第一页：输入站点地址、选择类型，下一步进入采集页。</summary>
@@ -39,10 +39,10 @@ namespace Main
         private readonly RadioButton TypeYOption = new RadioButton { Text = "类型 Y", AutoSize = true };
 
         /// <summary>同一个第一页，选好类型后返回。</summary>
-        internal static SiteAddressPage ForType(De h)
+        internal static SiteAddressPage ForType(SiteType h)
         {
             if (Instance == null || Instance.IsDisposed) Instance = new SiteAddressPage();
-            (h == De.Y ? Instance.TypeYOption : Instance.TypeWOption).Checked = true;
+            (h == SiteType.Y ? Instance.TypeYOption : Instance.TypeWOption).Checked = true;
             return Instance;
         }
 
@@ -61,7 +61,7 @@ namespace Main
             nx.Click += (s, e) =>
             {
                 var u = UrlBox.Text.Trim();
-                if (!Obe.Ihu(u))
+                if (!Obe.IsHttpUrl(u))
                 {
                     DialogHelper.Message(this, "请输入完整的站点地址（以 http:// 或 https:// 开头）。", 3000);
                     UrlBox.Focus();
@@ -70,7 +70,7 @@ namespace Main
                 if (Parent is Panel pn)
                 {
                     pn.Controls.Clear();
-                    pn.Controls.Add(new CapturePage(u, TypeYOption.Checked ? De.Y : De.W));
+                    pn.Controls.Add(new CapturePage(u, TypeYOption.Checked ? SiteType.Y : SiteType.W));
                 }
             };
             UrlBox.KeyPress += (s, e) => { if (e.KeyChar == '\r') nx.PerformClick(); };
@@ -97,7 +97,7 @@ namespace Main
     /// <summary>向导第二页（采集页）：打开采集浏览器、列出已采集的页面、清除缓存，上一步、下一步。</summary>
     internal class CapturePage : WizardPage
     {
-        internal De SiteType { get; }
+        internal SiteType SiteType { get; }
         internal string SiteUrl { get; }
         internal Control View => this;
         internal readonly Button OpenBrowserButton = new Button { Text = "打开浏览器采集", AutoSize = true, Height = 32 };
@@ -109,7 +109,7 @@ namespace Main
         internal readonly CheckBox RecordOnOpenCheckBox = new CheckBox { Text = "打开时就记录请求", AutoSize = true, Checked = true, Padding = new Padding(0, 6, 0, 0) };
         internal readonly Button BrowseSettingsButton = new Button { Text = "浏览设置", AutoSize = true };
 
-        internal CapturePage(string u, De h)
+        internal CapturePage(string u, SiteType h)
         {
             SiteUrl = u;
             SiteType = h;

@@ -24,22 +24,22 @@ namespace Main
         /// <summary>
         /// 配置、整理数据、填命名表、命名，再把站点写进 DownloadPathHelper 给出的文件夹；返回这个文件夹。
         /// </summary>
-        internal static string Generate(BackgroundWorker bgw, string url, Ttdw m)
+        internal static string Generate(BackgroundWorker bgw, string url, SiteSettings m)
         {
             Fpph pf = ProfileReader.GetLatest(url);
             DataCompactor.Compact(bgw, url);
 
             // 只取 GET 等非 POST 的成功记录，同一地址留最后一条。
-            List<Eset> all = new VnDa(Gv.Dr).GetList();
+            List<Eset> all = new VnDa(Gv.SiteDataDir).GetList();
             List<Eset> rows = all
                 .Where(p => p.Method != 2 && p.StatusCode < 300 && p.Url.HasValue())
                 .GroupBy(p => p.Url).Select(g => g.Last()).ToList();
-            Obe.Msg(bgw, string.Format("整理后共 {0} 个文件，开始命名。", rows.Count));
+            Obe.Report(bgw, string.Format("整理后共 {0} 个文件，开始命名。", rows.Count));
 
-            // 命名表每次重建：采集的文件作为临时文件（E.D5 下的相对目录）。
-            string tp = Path.GetFullPath(SiteHelper.FilesFolder()).Substring(Path.GetFullPath(E.D5).Length).Trim('/', '\\').Replace('\\', '/');
+            // 命名表每次重建：采集的文件作为临时文件（AppState.DataDir 下的相对目录）。
+            string tp = Path.GetFullPath(SiteHelper.FilesFolder()).Substring(Path.GetFullPath(AppState.DataDir).Length).Trim('/', '\\').Replace('\\', '/');
             var pages = new HashSet<string>(rows.Where(IsHtml).Select(p => p.Url));
-            using (var db = new LiteDatabase(DuDa.Db))
+            using (var db = new LiteDatabase(DuDa.DbPath))
             {
                 foreach (string n in new[] { nameof(D6), nameof(D13), nameof(D15), nameof(D19), nameof(D20) })
                 {
@@ -51,22 +51,22 @@ namespace Main
                     Qy = p.Url.Contains("?"),
                     TempFilePath = tp,
                     TempFileName = p.FileMd5Len,
-                    FileExtensionName = pages.Contains(p.Url) ? E.C5 : (p.Ext.HasValue() ? p.Ext : Obe.Gue(p.Url)),
+                    FileExtensionName = pages.Contains(p.Url) ? AppState.PageExtension : (p.Ext.HasValue() ? p.Ext : Obe.UrlExtension(p.Url)),
                 }));
                 db.GetCollection<D6>().InsertBulk(pages.Select(p => new D6 { ObjectUrl = p, Qy = p.Contains("?") }));
             }
-            Ind.C = m;
-            var pm = new Avfy { Rpt = new Rpt { A = s => Obe.Msg(bgw, s) } };
-            var cts = new Cts();
+            CurrentSite.Settings = m;
+            var pm = new NamingContext { Progress = new ProgressSink { Write = s => Obe.Report(bgw, s) } };
+            var cts = new CancelSource();
             PageNaming.Run(pm, cts);
             FileNaming.Run(pm, cts);
             StyleNaming.Run(pm, cts);
             ImageNaming.Run(pm, cts);
             OtherFileNaming.Run(pm, cts);
 
-            string dir = Path.Combine(E.D4, DownloadPathHelper.GetSaveDirName(DownloadPathHelper.GetDomainUrl(url.ToUri()?.Host ?? url)));
-            Ind.Sd = dir;
-            Obe.Msg(bgw, string.Format("站点文件夹：{0}", dir));
+            string dir = Path.Combine(AppState.SitesDir, DownloadPathHelper.GetSaveDirName(DownloadPathHelper.GetDomainUrl(url.ToUri()?.Host ?? url)));
+            CurrentSite.SaveDir = dir;
+            Obe.Report(bgw, string.Format("站点文件夹：{0}", dir));
 
             PrepareSteps(m);
 
@@ -92,7 +92,7 @@ namespace Main
             {
                 string rel = p.FilePath + p.FileName + p.FileExtensionName;
                 string to = Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath();
-                string from = string.Format(Zivn.Mj, E.D5, p.TempFilePath, p.TempFileName);
+                string from = string.Format(Zivn.Mj, AppState.DataDir, p.TempFilePath, p.TempFileName);
                 // robots.txt 的内容由 SpecialFiles 决定。
                 if (rel.IsEquals("/robots.txt") && (SpecialFiles.Robots(p.ObjectUrl, "/sitemap.xml", out string? nu, null) || SpecialFiles.RobotsEmpty(out nu)))
                 {
@@ -104,7 +104,7 @@ namespace Main
                 }
                 else if (ContentRules.TextRules != null && byUrl.TryGetValue(p.ObjectUrl, out Eset e) && e.IsTxt)
                 {
-                    File.WriteAllText(to, ContentRules.TextRules.Aggregate(File.ReadAllText(from), (s, r) => r.Reg.Replace(s, r.Res)));
+                    File.WriteAllText(to, ContentRules.TextRules.Aggregate(File.ReadAllText(from), (s, r) => r.Pattern.Replace(s, r.Replacement)));
                 }
                 else if (!ForcedTimestamp.ApplyToFile(from, to))
                 {
@@ -120,7 +120,7 @@ namespace Main
             string sk = ig.Length == 0 ? null : string.Format(@"(?i)\G(?:{0})(?:=[^&]*)?(?:&|$)|&(?:{0})(?:=[^&]*)?(?=&|$)", string.Join("|", ig.Select(p => Regex.Escape(p.Trim()))));
             var maps = new Dictionary<string, string>();
             foreach (var g in all.Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
-                .GroupBy(p => Pyw.Ud(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
+                .GroupBy(p => UrlPath.Decode(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
             {
                 string txt = "// " + Cttji.U + "\n", fm = "/" + g.Key + "_{0}";
                 foreach (var h in g.GroupBy(p => p.Method == 2 ? Gfm.N : Soboo.Gj))
@@ -141,7 +141,7 @@ namespace Main
                         }
                         else if (e.Method == 2)
                         {
-                            File.Copy(string.Format(Zivn.Mj, E.D5, tp, e.FileMd5Len), Path.Combine(dir, string.Format(fm, md).TrimStart('/')).CreateDirByFilePath(), true);
+                            File.Copy(string.Format(Zivn.Mj, AppState.DataDir, tp, e.FileMd5Len), Path.Combine(dir, string.Format(fm, md).TrimStart('/')).CreateDirByFilePath(), true);
                         }
                     }
                     txt += "}\n";
@@ -151,16 +151,16 @@ namespace Main
             }
             if (maps.Count > 0)
             {
-                File.WriteAllText(string.Format(Dkqp.S, dir), new Pxza { A = maps }.ToJsonString());
+                File.WriteAllText(string.Format(Dkqp.S, dir), new SiteRules { A = maps }.ToJsonString());
             }
-            Obe.Msg(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
+            Obe.Report(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
             return dir;
         }
 
         /// <summary>
         /// 各个改写步骤按设置准备一次。
         /// </summary>
-        internal static void PrepareSteps(Ttdw m)
+        internal static void PrepareSteps(SiteSettings m)
         {
             SpecialFiles.Init(m);
             PageFilter.Init(m);
@@ -175,7 +175,7 @@ namespace Main
         /// <summary>
         /// 一个页面经过各个改写步骤（各步骤已由 PrepareSteps 按设置准备好）。rel 为页面在站点中的路径。
         /// </summary>
-        internal static string RewritePage(string html, string url, string rel, Ttdw m)
+        internal static string RewritePage(string html, string url, string rel, SiteSettings m)
         {
             InternalLink.Init(m, url);
             CodeInsertion.Init(m, url);
@@ -185,7 +185,7 @@ namespace Main
             html = RandomSubdirs.Apply(html);
             if (ContentRules.PageRules != null)
             {
-                html = ContentRules.PageRules.Aggregate(html, (s, r) => r.Reg.Replace(s, r.Res));
+                html = ContentRules.PageRules.Aggregate(html, (s, r) => r.Pattern.Replace(s, r.Replacement));
             }
             var doc = new HtmlDocument();
             doc.LoadHtml(html);
@@ -221,12 +221,12 @@ namespace Main
         private static bool RewriteKnownLink(string page, string v, out string? nu)
         {
             nu = null;
-            if (!Obe.Tpu(Obe.ToUr(page), v, out Uri? u) || u == null)
+            if (!Obe.TryResolve(Obe.ToUriOrNull(page), v, out Uri? u) || u == null)
             {
                 return false;
             }
             string ab = u.ToString();
-            switch (Obe.Gfn(u.AbsolutePath).ToLowerInvariant())
+            switch (Obe.GetFileName(u.AbsolutePath).ToLowerInvariant())
             {
                 case "sitemap.xml": return SpecialFiles.Sitemap(ab, out nu);
                 case "logo.svg": return SpecialFiles.Logo(ab, out nu);
@@ -244,7 +244,7 @@ namespace Main
         /// </summary>
         private static byte[] ReadCaptured(string url, string tp, string tn, Fpph pf, ref int nr)
         {
-            byte[] bs = File.ReadAllBytes(string.Format(Zivn.Mj, E.D5, tp, tn));
+            byte[] bs = File.ReadAllBytes(string.Format(Zivn.Mj, AppState.DataDir, tp, tn));
             if (bs.Length > 0)
             {
                 return bs;

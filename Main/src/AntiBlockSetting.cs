@@ -2,7 +2,7 @@ using System;
 using Tool.Common;
 using static DwrUtility.FileHelper;
 using static DwrUtility.ObjectExt;
-using static Tool.Common.E;
+using static Tool.Common.AppState;
 
 namespace Main
 {
@@ -37,10 +37,10 @@ namespace Main
         private static string GetFilePath(Uri u)
         {
             string host = u?.Host;
-            // One file per host: an MD5 of the host and G9. A null Uri gives a null host, which
+            // One file per host: an MD5 of the host and CurrentSiteType. A null Uri gives a null host, which
             // string.Format writes as empty.
-            string md5 = string.Format(Qzugr.Hp, host, (int)G9).ToMd5();
-            return string.Format(Mszz.Mt, D5, md5);
+            string md5 = string.Format(Qzugr.Hp, host, (int)CurrentSiteType).ToMd5();
+            return string.Format(Mszz.Mt, DataDir, md5);
         }
     }
 }

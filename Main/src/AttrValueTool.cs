@@ -11,7 +11,7 @@ namespace Main
     using System.Windows.Forms;
     using Tool.Common;
     using static Tool.Common.So;
-    using static Tool.Common.E;
+    using static Tool.Common.AppState;
     using static Tool.Common.Co;
     using Tool.Models;
 
@@ -56,7 +56,7 @@ namespace Main
                         }
                     }
                 }
-                var root = string.Format(Rv, D5);
+                var root = string.Format(Rv, DataDir);
                 var dir = root;
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier

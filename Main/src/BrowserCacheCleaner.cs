@@ -31,9 +31,9 @@ namespace Main
             //清除指纹文件
             pm.RecordStateLabel.Text = Megs.J;
             await Task.Delay(100);
-            // Removes one named folder and the files matching Gdas.K at the top level of Gv.Dr.
-            DirectoryHelper.DeleteDirectory(string.Format(Zdx.Oc, Gv.Dr), false);
-            DirectoryHelper.DeleteFiles(Directory.GetFiles(Gv.Dr, Gdas.K, SearchOption.TopDirectoryOnly).ToArray());
+            // Removes one named folder and the files matching Gdas.K at the top level of Gv.SiteDataDir.
+            DirectoryHelper.DeleteDirectory(string.Format(Zdx.Oc, Gv.SiteDataDir), false);
+            DirectoryHelper.DeleteFiles(Directory.GetFiles(Gv.SiteDataDir, Gdas.K, SearchOption.TopDirectoryOnly).ToArray());
             //恢复按钮状态
             HostStore.Load(pm);
             ResourceStore.Load(pm);

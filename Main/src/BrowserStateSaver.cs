@@ -26,9 +26,9 @@ namespace Main
             var js2 = await pm.MainView.CoreWebView2.ExecuteScriptAsync(js);
             // The script yields code points. A null result becomes an empty array, which writes an
             // empty file.
-            var rs = Thhk.Tod<int[]>(js2) ?? Array.Empty<int>();
+            var rs = JsonHelper.FromJson<int[]>(js2) ?? Array.Empty<int>();
             var ye = rs.Select(p => char.ConvertFromUtf32(p)).ToStr("");
-            System.IO.File.WriteAllText(String.Format(Lhpfd.U, Gv.Dr), ye, System.Text.Encoding.UTF8);
+            System.IO.File.WriteAllText(String.Format(Lhpfd.U, Gv.SiteDataDir), ye, System.Text.Encoding.UTF8);
         }
     }
 }

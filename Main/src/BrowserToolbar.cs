@@ -118,7 +118,7 @@ namespace Main
                 return;
             }
             //选了关键词
-            if (!Obe.Ihu(txt))
+            if (!Obe.IsHttpUrl(txt))
             {
                 txt = string.Format(Grvt.K, Ro.Qx, txt);
                 pm.AddressBox.Text = txt;

@@ -17,7 +17,7 @@ namespace Main
         /// </summary>
         internal static bool Bind(CapturePage pm)
         {
-            E.G9 = pm.SiteType;
+            AppState.CurrentSiteType = pm.SiteType;
             pm.NextButton.Enabled = false;
             pm.PageList.ReadOnly = true;
             pm.SiteLabel.Text = pm.SiteUrl;
@@ -30,10 +30,10 @@ namespace Main
 
 
             // Must be assigned before the VcDa lookup and the handlers, which open their stores
-            // with Gv.Dr.
-            Gv.Dr = SiteHelper.SiteFolder(uri);
+            // with Gv.SiteDataDir.
+            Gv.SiteDataDir = SiteHelper.SiteFolder(uri);
             CapturedPageList.Load(pm, default);
-            var model = new VcDa(Gv.Dr).GetList().OrderByDescending(p => p._id).FirstOrDefault();
+            var model = new VcDa(Gv.SiteDataDir).GetList().OrderByDescending(p => p._id).FirstOrDefault();
             IgnoredParams.Load(model);
 
             pm.OpenBrowserButton.Image = Recs.f;
@@ -94,11 +94,11 @@ namespace Main
                 if (panel != null)
                 {
                     panel.Controls.Clear();
-                    if (pm.SiteType == De.W)
+                    if (pm.SiteType == SiteType.W)
                     {
                         panel.Controls.Add(TypeWAddressPage.Page);
                     }
-                    else if (pm.SiteType == De.Y)
+                    else if (pm.SiteType == SiteType.Y)
                     {
                         panel.Controls.Add(TypeYAddressPage.Page);
                     }
@@ -123,11 +123,11 @@ namespace Main
                 if (panel != null)
                 {
                     panel.Controls.Clear();
-                    if (pm.SiteType == De.W)
+                    if (pm.SiteType == SiteType.W)
                     {
                         panel.Controls.Add(TypeWDownloadPage.Create(pm.SiteUrl));
                     }
-                    else if (pm.SiteType == De.Y)
+                    else if (pm.SiteType == SiteType.Y)
                     {
                         panel.Controls.Add(TypeYDownloadPage.Create(pm.SiteUrl));
                     }
@@ -159,7 +159,7 @@ namespace Main
                     return;
                 }
 
-                var dm = new VdDa(Gv.Dr);
+                var dm = new VdDa(Gv.SiteDataDir);
                 // The match is exact on the clicked line. Every record with that FromUrl is
                 // deleted, and the view refreshes only if something was removed.
                 var ls = dm.GetList().Where(p => p.FromUrl == txt).ToList();

@@ -30,13 +30,13 @@ namespace Main
             {
                 // With no database file, an empty list and a zero count are still reported, so the
                 // UI resets the same way.
-                if (File.Exists(string.Format(Wzqp.Xw, Gv.Dr)))
+                if (File.Exists(string.Format(Wzqp.Xw, Gv.SiteDataDir)))
                 {
-                    var db = new VdDa(Gv.Dr);
+                    var db = new VdDa(Gv.SiteDataDir);
                     var data = db.GetList();
-                    // Pages are de-duplicated with the Scof.DictSc comparer, and any that fail
-                    // Obe.Ihu are dropped.
-                    var urls = data.Select(p => p.FromUrl).Distinct(Scof.DictSc).Where(p => Obe.Ihu(p)).ToList();
+                    // Pages are de-duplicated with the Comparers.IgnoreCase comparer, and any that fail
+                    // Obe.IsHttpUrl are dropped.
+                    var urls = data.Select(p => p.FromUrl).Distinct(Comparers.IgnoreCase).Where(p => Obe.IsHttpUrl(p)).ToList();
                     // The list is reported before the count, so the count handler runs second and
                     // can disable pm.D again.
                     bw.ReportProgress(10, urls);
@@ -86,7 +86,7 @@ namespace Main
             };
             // These run on the UI thread before the worker starts; pm.D stays disabled until
             // results arrive.
-            pm.ClearCacheButton.Enabled = Directory.Exists(Gv.Dr);
+            pm.ClearCacheButton.Enabled = Directory.Exists(Gv.SiteDataDir);
             pm.PageList.Text = string.Empty;
             pm.PageList.StatusText = Xll.Za;
             pm.NextButton.Enabled = false;
@@ -111,11 +111,11 @@ namespace Main
             BackgroundWorker bw = new BackgroundWorker() { WorkerReportsProgress = true };
             bw.DoWork += delegate
             {
-                var backDir = Gv.Dr;
+                var backDir = Gv.SiteDataDir;
                 bw.ReportProgress(10, Pdrwd.R);
                 Thread.Sleep(100);
                 //先删除临时文件夹
-                string tmpDir = string.Format(Yxwq.W, Gv.Dr);
+                string tmpDir = string.Format(Yxwq.W, Gv.SiteDataDir);
                 if (Directory.Exists(tmpDir))
                 {
                     var flag = false;
@@ -195,7 +195,7 @@ namespace Main
             {
                 return null;
             }
-            var db = new VcDa(Gv.Dr);
+            var db = new VcDa(Gv.SiteDataDir);
             var rows = db.GetList().OrderByDescending(p => p._id).ToList();
             return rows.FirstOrDefault();
         }
@@ -212,9 +212,9 @@ namespace Main
         /// </summary>
         internal static void Compact(BackgroundWorker bgw, string url)
         {
-            var db = new VdDa(Gv.Dr);
+            var db = new VdDa(Gv.SiteDataDir);
 
-            Obe.Msg(bgw, Lsu.P);
+            Obe.Report(bgw, Lsu.P);
 
             var esets = db.GetList();
             var deletes = new List<Eset>();
@@ -223,9 +223,9 @@ namespace Main
                 // Progress is reported every 1000 rows; for 2500 rows that is at 0, 1000 and 2000.
                 if (i % 1000 == 0)
                 {
-                    Obe.Msg(bgw, string.Format(Opnrg.W, i, esets.Count));
+                    Obe.Report(bgw, string.Format(Opnrg.W, i, esets.Count));
                 }
-                var f = string.Format(Rvbu.J, Gv.Dr, esets[i].FileMd5Len);
+                var f = string.Format(Rvbu.J, Gv.SiteDataDir, esets[i].FileMd5Len);
                 // Rows whose file still exists go into deletes and are kept; the others are
                 // removed from the database.
                 if (File.Exists(f))
@@ -237,15 +237,15 @@ namespace Main
                 // this loop.
                 db.Delete(esets[i]._id);
             }
-            Obe.Msg(bgw, Fwix.O);
+            Obe.Report(bgw, Fwix.O);
             // This file is removed before the rebuilt data is added to VnDa.
-            string.Format(Hjoyq.Df, Gv.Dr).DeleteFile(false);
+            string.Format(Hjoyq.Df, Gv.SiteDataDir).DeleteFile(false);
             var clend = RowSort.Sort(RowDedup.KeepNewest(deletes));
             RowIds.Renumber(ref clend);
-            var vsetDb = new VnDa(Gv.Dr);
+            var vsetDb = new VnDa(Gv.SiteDataDir);
             vsetDb.Add(clend);
 
-            Obe.Msg(bgw, Juvu.Uu);
+            Obe.Report(bgw, Juvu.Uu);
         }
     }
 

@@ -56,7 +56,7 @@ namespace Main
                         WindowHelper.Report(bgw, 50, list);
                     }
                 }
-                var root = string.Format(Vlrk.B, E.D5, Js, Tz.Oo);
+                var root = string.Format(Vlrk.B, AppState.DataDir, Js, Tz.Oo);
                 var dir = root;
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
@@ -102,9 +102,9 @@ namespace Main
                 if (b.Error != null) DialogHelper.Alert(self, b.Error.Message);
             };
             m.BtnSearch.Click += (a, b) => {
-                // A set keeps each extension at most once, compared with Scof.DictSc. An empty
+                // A set keeps each extension at most once, compared with Comparers.IgnoreCase. An empty
                 // entry selects files without an extension.
-                var exts = new HashSet<string>(Scof.DictSc);
+                var exts = new HashSet<string>(Comparers.IgnoreCase);
                 if (m.CbxHtml.Checked)
                 {
                     exts.Add(Ku.Uk); 

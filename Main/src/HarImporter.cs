@@ -18,11 +18,11 @@ namespace Main
         /// Blank text returns a result carrying only a message, with no URL list. Parsing and
         /// saving run on a thread-pool thread so the caller's thread stays free.
         /// </summary>
-        internal static async Task<Cvwh> ImportAsync(BrowserModel pm, string txt)
+        internal static async Task<HarImportResult> ImportAsync(BrowserModel pm, string txt)
         {
             if (txt.IsWhiteSpace())
             {
-                return new Cvwh { A = Fhgl.X0 };
+                return new HarImportResult { Message = Fhgl.X0 };
             }
 
             return await Task.Run(() =>
@@ -31,22 +31,22 @@ namespace Main
                 // Null means the text did not parse or held no log entries.
                 if (a == null)
                 {
-                    return new Cvwh { A = Fbvjf.S };
+                    return new HarImportResult { Message = Fbvjf.S };
                 }
                 // Entries in a.B have no usable body. NoContentEntryStore.AddNew stores those not already recorded and
                 // returns only those, so repeats from earlier imports are not reported again.
-                var es = NoContentEntryStore.AddNew(a.B);
+                var es = NoContentEntryStore.AddNew(a.EmptyEntries);
 
-                return SaveEntries(a.A, pm, es);
+                return SaveEntries(a.Resources, pm, es);
             });
         }
 
         /// <summary>
-        /// Only entries whose Url passes Efd are tried. An entry counts as saved only when both
+        /// Only entries whose Url passes IsRecordableUrl are tried. An entry counts as saved only when both
         /// SiteHelper.InScope and ResourceSaver.TrySave succeed. Only a false SiteHelper.InScope records a failure, so a false ResourceSaver.TrySave is
         /// neither counted nor reported.
         /// </summary>
-        private static Cvwh SaveEntries(List<Dkfzi> list, BrowserModel pm, List<Kppf> es)
+        private static HarImportResult SaveEntries(List<HarResource> list, BrowserModel pm, List<Kppf> es)
         {
             if (!list.HasRow())
             {
@@ -54,20 +54,20 @@ namespace Main
                 return BuildResult(0, null, null, es);
             }
 
-            var dir = string.Format(Woud.La, Gv.Dr).CreateDir();
+            var dir = string.Format(Woud.La, Gv.SiteDataDir).CreateDir();
             var failures = new List<KeyValue<string, int>>();
             var urls = new List<string>();
             var nb = 0;
             foreach (var item in list)
             {
-                var ns = item.B;
-                if (ns.Url.Efd())
+                var ns = item.Record;
+                if (ns.Url.IsRecordableUrl())
                 {
                     HostStore.AddHost(pm, ns.Url.ToUri());
-                    var dl = item.B.ContentType.IsContains(Jvwgx.C);
+                    var dl = item.Record.ContentType.IsContains(Jvwgx.C);
                     if (SiteHelper.InScope(pm, ns.Url, out var cs, out var ft, dl))
                     {
-                        if (ResourceSaver.TrySave(pm, dir, item.C, item.A, ns, true))
+                        if (ResourceSaver.TrySave(pm, dir, item.HeadText, item.Body, ns, true))
                         {
                             urls.Add(ns.Url);
                             nb++;
@@ -83,7 +83,7 @@ namespace Main
             return BuildResult(nb, msg, urls, es);
         }
 
-        private static Cvwh BuildResult(int nb, string msg, List<string> us, List<Kppf> es)
+        private static HarImportResult BuildResult(int nb, string msg, List<string> us, List<Kppf> es)
         {
             // The total adds saved files and entries without content, e.g. 3 saved and 2 without
             // content report 5.
@@ -95,7 +95,7 @@ namespace Main
                 li.AddRange(es.Select(p => p.Url));
             }
             li.Add(msg);
-            return new Cvwh { A = li.ToStr(Rlppn.Bj), B = us };
+            return new HarImportResult { Message = li.ToStr(Rlppn.Bj), SavedUrls = us };
         }
 
         /// <summary>
@@ -130,9 +130,9 @@ namespace Main
         /// Returns null when the log or its entries are missing. A method matching neither constant
         /// maps to 0.
         /// </summary>
-        internal static Lftc Parse(string txt, Uri hu)
+        internal static HarParseResult Parse(string txt, Uri hu)
         {
-            var tj = txt.Tod<Ukph>();
+            var tj = txt.Tod<HarFile>();
             if (tj?.log == null)
             {
                 return null;
@@ -146,7 +146,7 @@ namespace Main
 
             var dict = tj.log.pages.ToDict(p => p.id, p => p.title);
 
-            var da = new List<Dkfzi>();
+            var da = new List<HarResource>();
             var ck = new List<Kppf>();
             foreach (var item in li)
             {
@@ -206,7 +206,7 @@ namespace Main
                     D = item.response.status,
                     G = nm,
                     H = item.request.url,
-                    I = (Mth)md,
+                    I = (RequestMethod)md,
                     F = item.request.postData?.text ?? string.Empty
                 };
 
@@ -214,16 +214,16 @@ namespace Main
                 // A missing or unknown page reference yields an empty title.
                 var fl = item.pageref.HasValue() && dict.TryGetValue(item.pageref, out var bi) ? bi : string.Empty;
                 var et = EsetBuilder.Build(hs, fl, tr, out var path, gt, hu);
-                var dsv = new Dkfzi
+                var dsv = new HarResource
                 {
-                    A = bs,
-                    B = et,
-                    C = path,
+                    Body = bs,
+                    Record = et,
+                    HeadText = path,
                 };
                 da.Add(dsv);
             }
 
-            return new Lftc { A = da, B = ck };
+            return new HarParseResult { Resources = da, EmptyEntries = ck };
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace Main
         /// Returns null only when there is no text. Malformed base64 throws FormatException, which
         /// propagates out of A.
         /// </summary>
-        private static byte[] DecodeContent(Rcqro a)
+        private static byte[] DecodeContent(HarContent a)
         {
             if (a?.text == null)
             {

@@ -16,7 +16,7 @@ namespace Main
         /// </summary>
         internal static void Load(BrowserModel pm)
         {
-            pm.HostDb = new VhDa(Gv.Dr);
+            pm.HostDb = new VhDa(Gv.SiteDataDir);
             pm.Hosts = ReadHosts(pm);
         }
 

@@ -22,7 +22,7 @@ namespace Main
             }
 
             var lis = RemoveDuplicates(list);
-            var dm = new VfDa(Gv.Dr);
+            var dm = new VfDa(Gv.SiteDataDir);
             // Stored rows are grouped by Hc, so each lookup compares only rows sharing a hash.
             var dict = dm.GetList().GroupBy(p => p.Hc, (m, rs) => new { m, Rs = rs.ToList() }).ToDict(p => p.m, p => p.Rs);
             var ss = new List<Kppf>();

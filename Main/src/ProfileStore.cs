@@ -39,7 +39,7 @@ namespace Main
         /// </summary>
         internal static Fpph GetOrCreate(string u, bool b)
         {
-            var vcDa = new VcDa(Gv.Dr);
+            var vcDa = new VcDa(Gv.SiteDataDir);
             var mo = vcDa.GetList()
                             .OrderByDescending(p => p._id)
                             .FirstOrDefault();
@@ -64,7 +64,7 @@ namespace Main
         }
         internal static bool Save(Fpph h)
         {
-            return new VcDa(Gv.Dr).Upsert(h);
+            return new VcDa(Gv.SiteDataDir).Upsert(h);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Main
         private static void B(BrowserModel pm, BrowserView pv)
         {
             HostStore.Load(pm);
-            StatusFilter.Load(Ind.C);
+            StatusFilter.Load(CurrentSite.Settings);
             ContentCleaner.Init();
             ResourceStore.Load(pm);
 
@@ -33,10 +33,10 @@ namespace Main
             // Returning here means no handler is attached, so no request of this page is seen or
             // recorded.
             if (!Bgyi.A()) return;
-            UrlFilter.Load(Ind.C);
-            // Copy Scof.DictSc into a new dictionary so entries added here do not change it. A
+            UrlFilter.Load(CurrentSite.Settings);
+            // Copy Comparers.IgnoreCase into a new dictionary so entries added here do not change it. A
             // null source gives an empty map.
-            pv.GetRequests = Scof.DictSc == null ? new ConcurrentDictionary<string, Ptp>() : new ConcurrentDictionary<string, Ptp>(Scof.DictSc);
+            pv.GetRequests = Comparers.IgnoreCase == null ? new ConcurrentDictionary<string, Ptp>() : new ConcurrentDictionary<string, Ptp>(Comparers.IgnoreCase);
 
             pv.WebView.CoreWebView2.WebResourceRequested += (s, e) =>
             {
@@ -138,7 +138,7 @@ namespace Main
             rmf = false;
             if (!pm.Recorder.A) return false;
             if (req == null) return false;
-            if (!Obe.Efd(req.Uri)) return false;
+            if (!Obe.IsRecordableUrl(req.Uri)) return false;
             if (!UrlFilter.Allow(req.Uri)) return false;
 
             if (!SiteHelper.InScope(pm, pv.WebView.Source.ToString(), out _, out _, ih))

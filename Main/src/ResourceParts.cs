@@ -98,14 +98,14 @@ namespace Main
         }
 
         /// <summary>
-        /// The query always comes from pr.H. For Mth.Bbn2, both query and payload go through CleanPostQuery and
+        /// The query always comes from pr.H. For RequestMethod.Bbn2, both query and payload go through CleanPostQuery and
         /// CleanPostBody. Otherwise only the query goes through CleanGetQuery and pl stays empty.
         /// </summary>
         internal static void GetQueryPayload(Quzai pr, string plo, out string pl, out string qy)
         {
             pl = string.Empty;
-            qy = Ocsa.B(pr.H);
-            if (pr.I == Mth.Bbn2)
+            qy = UrlQuery.Get(pr.H);
+            if (pr.I == RequestMethod.Bbn2)
             {
                 qy = IgnoredParams.CleanPostQuery(qy);
                 pl = IgnoredParams.CleanPostBody(plo);

@@ -9,7 +9,7 @@ namespace Main
     {
         internal static void Load(BrowserModel pm)
         {
-            pm.ResourceDb = new VdDa(Gv.Dr);
+            pm.ResourceDb = new VdDa(Gv.SiteDataDir);
 
             var list = pm.ResourceDb.GetList();
             // ResourceHashes holds the hash of every stored record. Add keeps it in step with later inserts.

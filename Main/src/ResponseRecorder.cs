@@ -37,7 +37,7 @@ namespace Main
 
             ip = req.Method.IsEquals(Ljet.Y);
             bool b = req.Method.IsEquals(Vksg.A);
-            // Only Ljet.Y and Vksg.A requests are recorded. ip marks Ljet.Y and selects Mth.Bbn2.
+            // Only Ljet.Y and Vksg.A requests are recorded. ip marks Ljet.Y and selects RequestMethod.Bbn2.
             if (!ip && !b) return false;
 
             plo = RequestForwarder.ReadPostBody(req, ip);
@@ -48,7 +48,7 @@ namespace Main
                 F = plo,
 
                 H = req.Uri,
-                I = ip ? Mth.Bbn2 : Mth.Bbn1,
+                I = ip ? RequestMethod.Bbn2 : RequestMethod.Bbn1,
             };
 
             return true;

@@ -15,11 +15,11 @@ namespace Main
         internal static string GetContentType(string sfd)
         {
             // Built once on the first call and reused after that. The initializer uses Add, so a
-            // key that repeats, including one already taken from Scof.DictSc, throws
+            // key that repeats, including one already taken from Comparers.IgnoreCase, throws
             // ArgumentException.
             if (Map == null)
             {
-                Dictionary<string, string> d = new Dictionary<string, string>(Scof.DictSc)
+                Dictionary<string, string> d = new Dictionary<string, string>(Comparers.IgnoreCase)
                 {
                     { Hdqab.N7, Dyvb.J },
                     { Qnz.R, Dyvb.J },

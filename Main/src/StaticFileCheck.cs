@@ -5,7 +5,7 @@ using Tool.Common;
 using Tool.Models;
 using static DwrUtility.ObjectExt;
 using static Tool.Common.Obe;
-using static Tool.Models.Mth;
+using static Tool.Models.RequestMethod;
 using static Tool.Models.Nvkk;
 
 namespace Main
@@ -32,16 +32,16 @@ namespace Main
             return DynamicExtensions;
         }
         /// <summary>
-        /// Returns true only for Mth.S when Gue gives a non-blank value that is not in the set. Any
+        /// Returns true only for RequestMethod.S when UrlExtension gives a non-blank value that is not in the set. Any
         /// other method returns false.
         /// </summary>
-        internal static bool IsStaticFile(string url, Mth mth)
+        internal static bool IsStaticFile(string url, RequestMethod mth)
         {
-            if (mth != Mth.S)
+            if (mth != RequestMethod.S)
             {
                 return false;
             }
-            string sf = Gue(url);
+            string sf = UrlExtension(url);
             if (sf.IsWhiteSpace())
             {
                 return false;

@@ -52,7 +52,7 @@ namespace Main
                 }).ToList();
                 if (dc.Count > 0)
                 {
-                    var nh = new VnfDa(Gv.Dr);
+                    var nh = new VnfDa(Gv.SiteDataDir);
                     var xs = nh.GetList();
                     // Only entries whose key B is not already stored are added, so closing
                     // repeatedly does not duplicate records.
@@ -129,7 +129,7 @@ namespace Main
             pm.OverwriteItem.Click += async (s, e) =>
             {
                 var uri = UrlStrip.WithoutQuery(pv.WebView.Source.ToString());
-                var vh = new VdDa(Gv.Dr);
+                var vh = new VdDa(Gv.SiteDataDir);
                 // Only records with FileType 1 for the current normalized URL are rewritten. With
                 // no match, a message is shown and nothing is written.
                 var rs = vh.GetList().Where(p => p.FileType == 1 && p.Url == uri).ToList();
@@ -264,14 +264,14 @@ namespace Main
                 md.Ad = na;
             }
 
-            var sl = new VvDa(Gv.Dr);
+            var sl = new VvDa(Gv.SiteDataDir);
             // For a URL already stored, its _id and B are reused, so the same file is overwritten
             // instead of a new record being added.
             var us = sl.GetList().FirstOrDefault(p => p.A.IsEquals(md.A));
             var op = string.Empty;
             if(us != null)
             {
-                op = String.Format(Rexp.W0, Gv.Dr, md.B);
+                op = String.Format(Rexp.W0, Gv.SiteDataDir, md.B);
                 md._id = us._id;
                 md.B = us.B;
             }
@@ -279,7 +279,7 @@ namespace Main
             var r = await ReadHtml(pv);
             // Without script text, no record is added and no file is written.
             if (r == null) return false;
-            var fl = String.Format(Rexp.W0, Gv.Dr, md.B).CreateDirByFilePath();
+            var fl = String.Format(Rexp.W0, Gv.SiteDataDir, md.B).CreateDirByFilePath();
             // A record is added only for a new URL, and before the file is written. If adding
             // fails, nothing is written.
             if (us == null && !sl.Add(md)) return false;

@@ -21,7 +21,7 @@ namespace Tool.Common
         /// <summary>
         /// 初始化源
         /// </summary>
-        internal static void Init(Ttdw m, string url)
+        internal static void Init(SiteSettings m, string url)
         {
             // State is reset on every call, so an early return leaves Apply returning text unchanged.
             Rules = null;
@@ -30,9 +30,9 @@ namespace Tool.Common
             {
                 return;
             }
-            // Per-URL settings from Cmst.Gtm take precedence over the global E30 to E37 values,
+            // Per-URL settings from Cmst.FindUrlRule take precedence over the global E30 to E37 values,
             // but only when w_b is true and Hd or Bd has a value.
-            Tdm? tdm = Cmst.Gtm(m, url, out bool w_b);
+            UrlRule? tdm = Cmst.FindUrlRule(m, url, out bool w_b);
             bool w_b2 = false;
             if (w_b && tdm != null)
             {
@@ -44,11 +44,11 @@ namespace Tool.Common
                 // after splitting. Missing positions become null through At.
                 List<string> list1 = tdm!.Hd.HasValue() ? tdm.Hd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
                 List<string> list2 = tdm!.Bd.HasValue() ? tdm.Bd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
-                SetRules(new Ccm { A = At(list1, 0), B = At(list1, 1), C = At(list1, 2), D = At(list1, 3), E = At(list2, 0), F = At(list2, 1), G = At(list2, 2) });
+                SetRules(new InsertionCodes { BeforeHead = At(list1, 0), AfterHead = At(list1, 1), BeforeHeadEnd = At(list1, 2), AfterHeadEnd = At(list1, 3), AfterBody = At(list2, 0), BeforeBodyEnd = At(list2, 1), AfterBodyEnd = At(list2, 2) });
             }
             else if (m.E30)
             {
-                SetRules(new Ccm { A = m.E31, B = m.E32, C = m.E33, D = m.E34, E = m.E35, F = m.E36, G = m.E37 });
+                SetRules(new InsertionCodes { BeforeHead = m.E31, AfterHead = m.E32, BeforeHeadEnd = m.E33, AfterHeadEnd = m.E34, AfterBody = m.E35, BeforeBodyEnd = m.E36, AfterBodyEnd = m.E37 });
             }
             // Mode is set whether or not any rules were loaded.
             Mode = m.E44;
@@ -56,26 +56,26 @@ namespace Tool.Common
         /// <summary>
         /// 转换
         /// </summary>
-        private static void SetRules(Ccm m)
+        private static void SetRules(InsertionCodes m)
         {
             List<KeyValue> list = [];
             // A pair adds a rule when either value is non-blank. A null partner is formatted as an
             // empty string.
-            if (!m.A.IsWhiteSpace() || !m.B.IsWhiteSpace())
+            if (!m.BeforeHead.IsWhiteSpace() || !m.AfterHead.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Lw, string.Format(Fs.Jd, m.A, m.B)));
+                list.Add(new KeyValue(Fs.Lw, string.Format(Fs.Jd, m.BeforeHead, m.AfterHead)));
             }
-            if (!m.C.IsWhiteSpace() || !m.D.IsWhiteSpace())
+            if (!m.BeforeHeadEnd.IsWhiteSpace() || !m.AfterHeadEnd.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Xq, string.Format(Fs.Kg, m.C, m.D)));
+                list.Add(new KeyValue(Fs.Xq, string.Format(Fs.Kg, m.BeforeHeadEnd, m.AfterHeadEnd)));
             }
-            if (!m.E.IsWhiteSpace())
+            if (!m.AfterBody.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Fq, string.Format(Fs.Os, m.E)));
+                list.Add(new KeyValue(Fs.Fq, string.Format(Fs.Os, m.AfterBody)));
             }
-            if (!m.F.IsWhiteSpace() || !m.G.IsWhiteSpace())
+            if (!m.BeforeBodyEnd.IsWhiteSpace() || !m.AfterBodyEnd.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Yi, string.Format(Fs.Jo, m.F, m.G)));
+                list.Add(new KeyValue(Fs.Yi, string.Format(Fs.Jo, m.BeforeBodyEnd, m.AfterBodyEnd)));
             }
             // Rules stays null when no pair qualifies.
             if (list.Count > 0)

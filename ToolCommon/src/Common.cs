@@ -15,28 +15,28 @@ namespace Tool.Common
     /// <summary>
     /// 程序的全局状态：站点类型、数据目录、页面扩展名
     /// </summary>
-    internal static class E
+    internal static class AppState
     {
         /// <summary>
         /// 当前站点类型（向导第一页选定）
         /// </summary>
-        internal static De G9 { get; set; }
+        internal static SiteType CurrentSiteType { get; set; }
         /// <summary>
         /// 数据目录：程序旁的 data 文件夹（测试里可改）
         /// </summary>
-        internal static string D5 { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+        internal static string DataDir { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
         /// <summary>
         /// 生成的站点存放的根目录
         /// </summary>
-        internal static string D4 { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites");
+        internal static string SitesDir { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites");
         /// <summary>
         /// 网页文件的扩展名
         /// </summary>
-        internal static string C5 { get; set; } = ".html";
+        internal static string PageExtension { get; set; } = ".html";
         /// <summary>
         /// 0 未定，1 页面多，2 页面少（只设一次）
         /// </summary>
-        internal static int D2B { get; set; }
+        internal static int SiteSize { get; set; }
     }
 
     /// <summary>
@@ -53,32 +53,32 @@ namespace Tool.Common
     /// <summary>
     /// 字符串比较器
     /// </summary>
-    internal static class Scof
+    internal static class Comparers
     {
-        internal static readonly StringComparer DictSc = StringComparer.OrdinalIgnoreCase;
+        internal static readonly StringComparer IgnoreCase = StringComparer.OrdinalIgnoreCase;
     }
 
     /// <summary>
     /// 记录文件名、保存根目录、当前设置
     /// </summary>
-    internal static class Ind
+    internal static class CurrentSite
     {
         /// <summary>
-        /// 记住上次保存目录名的文件（在各站点的数据目录 Gv.Dr 下）
+        /// 记住上次保存目录名的文件（在各站点的数据目录 Gv.SiteDataDir 下）
         /// </summary>
-        internal const string B = "savedir.txt";
+        internal const string SaveDirFile = "savedir.txt";
         /// <summary>
         /// robots 模式 6 认可的主机后缀
         /// </summary>
-        internal static IEnumerable<string> Hs { get; set; } = new List<string>();
+        internal static IEnumerable<string> RobotsHosts { get; set; } = new List<string>();
         /// <summary>
         /// 保存根目录，其长度计入路径长度
         /// </summary>
-        internal static string Sd { get; set; } = "";
+        internal static string SaveDir { get; set; } = "";
         /// <summary>
         /// 当前设置
         /// </summary>
-        internal static Ttdw C { get; set; } = new();
+        internal static SiteSettings Settings { get; set; } = new();
     }
 
     /// <summary>
@@ -163,12 +163,12 @@ namespace Tool.Common
     /// <summary>
     /// JSON 转换
     /// </summary>
-    internal static class Thhk
+    internal static class JsonHelper
     {
         /// <summary>
         /// 反序列化，输入为空或无效时返回默认值
         /// </summary>
-        internal static T? Tod<T>(string? json)
+        internal static T? FromJson<T>(string? json)
         {
             return string.IsNullOrWhiteSpace(json) ? default : json!.ToJsonModel<T>();
         }
@@ -182,15 +182,15 @@ namespace Tool.Common
         /// <summary>
         /// 报告进度
         /// </summary>
-        internal static void Msg(Rpt? rpt, string msg)
+        internal static void Report(ProgressSink? rpt, string msg)
         {
-            rpt?.A?.Invoke(msg);
+            rpt?.Write?.Invoke(msg);
         }
 
         /// <summary>
         /// 通过后台任务报告进度
         /// </summary>
-        internal static void Msg(BackgroundWorker? bgw, string msg)
+        internal static void Report(BackgroundWorker? bgw, string msg)
         {
             if (bgw != null && bgw.WorkerReportsProgress)
             {
@@ -210,7 +210,7 @@ namespace Tool.Common
         /// <summary>
         /// 类型的显示名：有 Description 用它，否则用名字
         /// </summary>
-        internal static string Ttn(Enum te)
+        internal static string DisplayName(Enum te)
         {
             string n = te.ToString();
             var d = te.GetType().GetField(n)?.GetCustomAttributes(typeof(DescriptionAttribute), false).OfType<DescriptionAttribute>().FirstOrDefault();
@@ -220,7 +220,7 @@ namespace Tool.Common
         /// <summary>
         /// 网址路径的扩展名，带点、小写；没有时为空
         /// </summary>
-        internal static string Gue(string? url)
+        internal static string UrlExtension(string? url)
         {
             if (string.IsNullOrWhiteSpace(url))
             {
@@ -243,20 +243,20 @@ namespace Tool.Common
             return d >= 0 && d < p.Length - 1 ? p.Substring(d).ToLowerInvariant() : "";
         }
 
-        private static readonly HashSet<string> Imgs = new(StringComparer.OrdinalIgnoreCase) { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp", ".svg", ".ico", ".avif" };
+        private static readonly HashSet<string> ImageExtensions = new(StringComparer.OrdinalIgnoreCase) { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp", ".svg", ".ico", ".avif" };
 
         /// <summary>
         /// 是图片扩展名
         /// </summary>
-        internal static bool Ipe(string? ext)
+        internal static bool IsImageExtension(string? ext)
         {
-            return ext != null && Imgs.Contains(ext);
+            return ext != null && ImageExtensions.Contains(ext);
         }
 
         /// <summary>
         /// 文本是一个 http/https 网址（不是关键词）
         /// </summary>
-        internal static bool Ihu(string? txt)
+        internal static bool IsHttpUrl(string? txt)
         {
             return txt != null && Uri.TryCreate(txt.Trim(), UriKind.Absolute, out Uri? u) && (u.Scheme == Uri.UriSchemeHttp || u.Scheme == Uri.UriSchemeHttps);
         }
@@ -264,15 +264,15 @@ namespace Tool.Common
         /// <summary>
         /// 可以记录的 http/https 网址
         /// </summary>
-        internal static bool Efd(this string? url)
+        internal static bool IsRecordableUrl(this string? url)
         {
-            return Ihu(url);
+            return IsHttpUrl(url);
         }
 
         /// <summary>
         /// 域名转成可做文件夹名的文字
         /// </summary>
-        internal static string Teic(string domain)
+        internal static string DomainToFolderName(string domain)
         {
             return Regex.Replace((domain ?? "").ToLowerInvariant(), Ro.Se, "");
         }
@@ -280,7 +280,7 @@ namespace Tool.Common
         /// <summary>
         /// 去掉目录末尾的分隔符
         /// </summary>
-        internal static string Tes(string dir)
+        internal static string TrimDirSlash(string dir)
         {
             return (dir ?? "").TrimEndSlash();
         }
@@ -288,7 +288,7 @@ namespace Tool.Common
         /// <summary>
         /// 相对路径的文件名
         /// </summary>
-        internal static string Gfn(string path)
+        internal static string GetFileName(string path)
         {
             string p = (path ?? "").Replace('\\', '/');
             return p.Substring(p.LastIndexOf('/') + 1);
@@ -297,7 +297,7 @@ namespace Tool.Common
         /// <summary>
         /// 文字转绝对地址，不成功为 null
         /// </summary>
-        internal static Uri? ToUr(string? url)
+        internal static Uri? ToUriOrNull(string? url)
         {
             return url.ToUri();
         }
@@ -305,7 +305,7 @@ namespace Tool.Common
         /// <summary>
         /// 以 b 为基准解析相对地址
         /// </summary>
-        internal static bool Tpu(Uri? b, string? rel, out Uri? result)
+        internal static bool TryResolve(Uri? b, string? rel, out Uri? result)
         {
             result = null;
             if (rel == null)

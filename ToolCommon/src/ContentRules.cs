@@ -11,10 +11,10 @@ namespace Tool.Common
     /// </summary>
     internal class ContentRules
     {
-        private static List<D4R>? PageRuleList { get; set; } = null;
-        private static List<D4R>? TextRuleList { get; set; } = null;
+        private static List<CompiledReplaceRule>? PageRuleList { get; set; } = null;
+        private static List<CompiledReplaceRule>? TextRuleList { get; set; } = null;
 
-        internal static void Init(Ttdw m)
+        internal static void Init(SiteSettings m)
         {
             // Reset first, so an early return leaves both PageRules and TextRules null.
             TextRuleList = null; PageRuleList = null;
@@ -27,8 +27,8 @@ namespace Tool.Common
             {
                 return;
             }
-            // C13 is JSON for a list of Rlm. A is the pattern, B the kind and C the replacement.
-            var list = Thhk.Tod<List<Rlm>>(s!);
+            // C13 is JSON for a list of ReplaceRule. A is the pattern, B the kind and C the replacement.
+            var list = JsonHelper.FromJson<List<ReplaceRule>>(s!);
             if (!list.HasRow())
             {
                 return;
@@ -37,11 +37,11 @@ namespace Tool.Common
             TextRuleList = OfKind(list!, 4);
         }
 
-        private static List<D4R>? OfKind(List<Rlm> list, int n)
+        private static List<CompiledReplaceRule>? OfKind(List<ReplaceRule> list, int n)
         {
             // Kind 1 feeds PageRules and kind 4 feeds TextRules; other kinds are ignored. A kind with no rules
             // yields null, not an empty list.
-            List<D4R> w_list = list.Where(p => { return p.B == n; }).Select(p => { return new D4R { Reg = new Regex(p.A), Res = p.C }; }).ToList();
+            List<CompiledReplaceRule> w_list = list.Where(p => { return p.B == n; }).Select(p => { return new CompiledReplaceRule { Pattern = new Regex(p.A), Replacement = p.C }; }).ToList();
             if (w_list.Count > 0)
             {
                 return w_list;
@@ -49,8 +49,8 @@ namespace Tool.Common
             return null;
         }
 
-        internal static List<D4R>? PageRules { get { return PageRuleList; } }
+        internal static List<CompiledReplaceRule>? PageRules { get { return PageRuleList; } }
 
-        internal static List<D4R>? TextRules { get { return TextRuleList; } }
+        internal static List<CompiledReplaceRule>? TextRules { get { return TextRuleList; } }
     }
 }

@@ -25,48 +25,48 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The prefix depends only on the site type in E.G9, never on the domain; any unlisted type
+        /// The prefix depends only on the site type in AppState.CurrentSiteType, never on the domain; any unlisted type
         /// falls back to Qk.Bi.
         /// </summary>
         internal static string GetDomainUrl(string domain)
         {
             string prefix;
-            switch (E.G9)
+            switch (AppState.CurrentSiteType)
             {
-                case Tool.Models.De.Wjk:
+                case Tool.Models.SiteType.Wjk:
                     prefix = Qk.Ee;
                     break;
-                case Tool.Models.De.Wjj:
+                case Tool.Models.SiteType.Wjj:
                     prefix = Qk.Py;
                     break;
-                case Tool.Models.De.Wjg:
+                case Tool.Models.SiteType.Wjg:
                     prefix = Wa.Dn;
                     break;
-                case Tool.Models.De.Wjh:
+                case Tool.Models.SiteType.Wjh:
                     prefix = Wa.Df;
                     break;
-                case Tool.Models.De.Wjd:
+                case Tool.Models.SiteType.Wjd:
                     prefix = Nz.Eh;
                     break;
-                case Tool.Models.De.WjhWp:
+                case Tool.Models.SiteType.WjhWp:
                     prefix = Pmcm.W;
                     break;
-                case Tool.Models.De.Wjn:
+                case Tool.Models.SiteType.Wjn:
                     prefix = Nz.Gd;
                     break;
-                case Tool.Models.De.Wjl:
+                case Tool.Models.SiteType.Wjl:
                     prefix = Nz.Ok;
                     break;
-                case Tool.Models.De.Wjs:
+                case Tool.Models.SiteType.Wjs:
                     prefix = Tw.Pe;
                     break;
-                case Tool.Models.De.Wjt:
+                case Tool.Models.SiteType.Wjt:
                     prefix = So.Sf;
                     break;
-                case Tool.Models.De.WjAj:
+                case Tool.Models.SiteType.WjAj:
                     prefix = Ejbv.Cb;
                     break;
-                case Tool.Models.De.WjBg:
+                case Tool.Models.SiteType.WjBg:
                     prefix = Kgsn.Ag;
                     break;
                 default:
@@ -74,7 +74,7 @@ namespace Tool.Common
                     break;
             }
 
-            return string.Format(Tijr.R, prefix, Obe.Teic(domain));
+            return string.Format(Tijr.R, prefix, Obe.DomainToFolderName(domain));
         }
 
         /// <summary>
@@ -85,25 +85,25 @@ namespace Tool.Common
         internal static string GetSaveDirName(string dir)
         {
             string result;
-            string recordFile = string.Format(Tz.Py, Gv.Dr, Ind.B);
+            string recordFile = string.Format(Tz.Py, Gv.SiteDataDir, CurrentSite.SaveDirFile);
             // The record file's folder is created first so the write at the end cannot fail on a
             // missing directory.
             recordFile.CreateDirByFilePath();
             if (Wzjh.G() && System.IO.File.Exists(recordFile))
             {
                 result = System.IO.File.ReadAllText(recordFile, System.Text.Encoding.UTF8);
-                if (System.IO.Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), result)))
+                if (System.IO.Directory.Exists(string.Format(Kuk.Z, Obe.TrimDirSlash(AppState.SitesDir), result)))
                 {
                     return result;
                 }
             }
 
             int index = 1;
-            string path = string.Format(Kuk.Z, Obe.Tes(E.D4), dir);
+            string path = string.Format(Kuk.Z, Obe.TrimDirSlash(AppState.SitesDir), dir);
             while (System.IO.Directory.Exists(path))
             {
                 index++;
-                path = string.Format(Bwe.Y, Obe.Tes(E.D4), dir, index);
+                path = string.Format(Bwe.Y, Obe.TrimDirSlash(AppState.SitesDir), dir, index);
             }
 
             // A free unnumbered folder keeps dir unchanged.
@@ -134,29 +134,29 @@ namespace Tool.Common
         {
             string result;
             string baseDir = string.Format(Cotq.U5, Wa.Bx, Eb.Fp, dir);
-            Tool.Models.De siteType = E.G9;
+            Tool.Models.SiteType siteType = AppState.CurrentSiteType;
             switch (siteType)
             {
-                case Tool.Models.De.Wjh:
-                case Tool.Models.De.WjAj:
-                case Tool.Models.De.Wjl:
-                case Tool.Models.De.Wjs:
-                case Tool.Models.De.Wjt:
-                case Tool.Models.De.Wjg:
-                case Tool.Models.De.Wjd:
-                case Tool.Models.De.Wjk:
-                case Tool.Models.De.Wjn:
-                case Tool.Models.De.WjhWp:
-                case Tool.Models.De.WjBg:
+                case Tool.Models.SiteType.Wjh:
+                case Tool.Models.SiteType.WjAj:
+                case Tool.Models.SiteType.Wjl:
+                case Tool.Models.SiteType.Wjs:
+                case Tool.Models.SiteType.Wjt:
+                case Tool.Models.SiteType.Wjg:
+                case Tool.Models.SiteType.Wjd:
+                case Tool.Models.SiteType.Wjk:
+                case Tool.Models.SiteType.Wjn:
+                case Tool.Models.SiteType.WjhWp:
+                case Tool.Models.SiteType.WjBg:
                     result = baseDir;
                     break;
-                case Tool.Models.De.Wjj:
+                case Tool.Models.SiteType.Wjj:
                     int index = 1;
-                    string path = string.Format(Pwuh.Xn, E.D5, baseDir, index);
+                    string path = string.Format(Pwuh.Xn, AppState.DataDir, baseDir, index);
                     while (System.IO.Directory.Exists(path))
                     {
                         index++;
-                        path = string.Format(Pwuh.Xn, E.D5, baseDir, index);
+                        path = string.Format(Pwuh.Xn, AppState.DataDir, baseDir, index);
                     }
 
                     result = string.Format(Tijr.R, baseDir, index);

@@ -17,7 +17,7 @@ namespace Tool.Common
         private static string? Marker { get; set; } = null;
         private static int WaitMs { get; set; } = 0;
         private static int Times { get; set; } = 0;
-        internal static void Init(Ttdw m)
+        internal static void Init(SiteSettings m)
         {
             On = false; Marker = null; WaitMs = Times = 0;
             // Retry stays off unless Lmur.D8 contains Dgx.Yc and N4 is non-blank. Even then, N3

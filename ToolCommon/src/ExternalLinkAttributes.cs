@@ -18,7 +18,7 @@ namespace Tool.Common
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void Init(Ttdw m)
+        internal static void Init(SiteSettings m)
         {
             Attributes = null;
             if (!Gv.A19)

@@ -9,7 +9,7 @@ namespace Tool.Common
     {
         private static bool On { get; set; }
 
-        internal static void Init(Models.Ttdw m)
+        internal static void Init(Models.SiteSettings m)
         {
             // The option stays off unless m is non-null, A19 is set and U1 is true.
             On = false;

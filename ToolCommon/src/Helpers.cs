@@ -16,14 +16,14 @@ namespace Tool.Common
     /// </summary>
     internal static class Cmst
     {
-        private const string R = "{0}：{1} 个重名文件已改名";
+        private const string RenamedFormat = "{0}：{1} 个重名文件已改名";
 
         /// <summary>
         /// 第一条 K 出现在 url 中的规则（不分大小写）
         /// </summary>
-        internal static Tdm? Gtm(Ttdw m, string url, out bool found)
+        internal static UrlRule? FindUrlRule(SiteSettings m, string url, out bool found)
         {
-            Tdm? r = m?.Tds?.FirstOrDefault(p => p != null && p.K.HasValue() && url.IsContains(p.K!));
+            UrlRule? r = m?.Tds?.FirstOrDefault(p => p != null && p.K.HasValue() && url.IsContains(p.K!));
             found = r != null;
             return r;
         }
@@ -32,7 +32,7 @@ namespace Tool.Common
         /// d：目录 → 文件名 → 重名的记录。每组第一条不动，其余加序号，直到 set 里没有这个名字
         /// （set 存 目录+文件名+扩展名）
         /// </summary>
-        internal static void Rn<T>(Dictionary<string, Dictionary<string, List<T>>> d, HashSet<string> set, Rpt rpt, string typeName) where T : IOb
+        internal static void RenameDuplicates<T>(Dictionary<string, Dictionary<string, List<T>>> d, HashSet<string> set, ProgressSink rpt, string typeName) where T : INamingRecord
         {
             int c = 0;
             foreach (var folder in d.Values)
@@ -54,64 +54,64 @@ namespace Tool.Common
                     }
                 }
             }
-            Obe.Msg(rpt, string.Format(R, typeName, c));
+            Obe.Report(rpt, string.Format(RenamedFormat, typeName, c));
         }
     }
 
     /// <summary>
     /// 动态请求文件的解析
     /// </summary>
-    internal static class Ifgfq
+    internal static class RequestFileParser
     {
-        private const string Q = "Skip-Query";
-        private const string B = "Skip-Body";
-        private const string F = "File-";
+        private const string SkipQueryKey = "Skip-Query";
+        private const string SkipBodyKey = "Skip-Body";
+        private const string FilePrefix = "File-";
 
         /// <summary>
         /// 文本里每个 {…} 是一个请求：method、url（应答文件格式）、data（默认应答文件）、
         /// Content-Type、Skip-Query/Skip-Body（算 MD5 前去掉的正则）、File-MD5（指定应答文件）、
         /// MD5: 状态码 [转向地址]。每种方法取第一个；一个也解析不出时返回 false
         /// </summary>
-        internal static bool A(string txt, out Dictionary<Mth, Ipxfq> ds)
+        internal static bool TryParse(string txt, out Dictionary<RequestMethod, RecordedRequest> ds)
         {
-            ds = new Dictionary<Mth, Ipxfq>();
+            ds = new Dictionary<RequestMethod, RecordedRequest>();
             foreach (string b in RequestBlockParser.Blocks(txt ?? ""))
             {
-                if (!RequestBlockParser.TryGetMethod(b, out Mth mth) || ds.ContainsKey(mth) || !RequestBlockParser.TryGetUrl(b, out string path))
+                if (!RequestBlockParser.TryGetMethod(b, out RequestMethod mth) || ds.ContainsKey(mth) || !RequestBlockParser.TryGetUrl(b, out string path))
                 {
                     continue;
                 }
-                var m = new Ipxfq { A = path };
+                var m = new RecordedRequest { FileFormat = path };
                 if (RequestBlockParser.TryGetData(b, out string dv))
                 {
-                    m.B = dv;
+                    m.DefaultFile = dv;
                 }
                 if (HeaderFieldParser.CountContentType(b) > 0 && HeaderFieldParser.TryGetContentType(b, out string ct))
                 {
-                    m.C = ct;
+                    m.ContentType = ct;
                 }
                 if (StatusLineParser.TryGetStatuses(b, out Dictionary<string, int> sc))
                 {
-                    m.D = sc;
+                    m.StatusCodes = sc;
                 }
                 if (StatusLineParser.TryGetMd5Lines(b, out Dictionary<string, string> hh))
                 {
-                    m.E = hh.Where(p => p.Key != "" && StatusLineParser.TryGetStatus(p.Value, out _) && p.Value.Trim().Contains(' '))
+                    m.Redirects = hh.Where(p => p.Key != "" && StatusLineParser.TryGetStatus(p.Value, out _) && p.Value.Trim().Contains(' '))
                         .ToDictionary(p => p.Key, p => p.Value.Trim().Substring(p.Value.Trim().IndexOf(' ') + 1).Trim());
                 }
                 if (HeaderFieldParser.TryGetFields(b, out Dictionary<string, string> hs))
                 {
-                    m.H = Rx(hs, Q);
-                    m.I = Rx(hs, B);
-                    m.F = hs.Where(p => p.Key.StartsWith(F, StringComparison.OrdinalIgnoreCase))
-                        .ToDictionary(p => p.Key.Substring(F.Length).ToLowerInvariant(), p => p.Value.Trim('"', '\''));
+                    m.SkipQuery = ReadRegex(hs, SkipQueryKey);
+                    m.SkipBody = ReadRegex(hs, SkipBodyKey);
+                    m.Files = hs.Where(p => p.Key.StartsWith(FilePrefix, StringComparison.OrdinalIgnoreCase))
+                        .ToDictionary(p => p.Key.Substring(FilePrefix.Length).ToLowerInvariant(), p => p.Value.Trim('"', '\''));
                 }
                 ds.Add(mth, m);
             }
             return ds.Count > 0;
         }
 
-        private static Regex? Rx(Dictionary<string, string> hs, string k)
+        private static Regex? ReadRegex(Dictionary<string, string> hs, string k)
         {
             string? v = hs.FirstOrDefault(p => p.Key.Equals(k, StringComparison.OrdinalIgnoreCase)).Value?.Trim('"', '\'');
             return v.HasValue() ? new Regex(v!) : null;
@@ -121,27 +121,27 @@ namespace Tool.Common
     /// <summary>
     /// 按记录设置应答头
     /// </summary>
-    internal static class Yuy
+    internal static class ResponseHeaders
     {
-        internal static void Ct(ref HttpListenerResponse r, Ipxfq m, string md5)
+        internal static void SetContentType(ref HttpListenerResponse r, RecordedRequest m, string md5)
         {
-            if (m.C.HasValue())
+            if (m.ContentType.HasValue())
             {
-                r.ContentType = m.C;
+                r.ContentType = m.ContentType;
             }
         }
 
-        internal static void Sc(ref HttpListenerResponse r, Ipxfq m, string md5)
+        internal static void SetStatusCode(ref HttpListenerResponse r, RecordedRequest m, string md5)
         {
-            if (m.D != null && (m.D.TryGetValue(md5, out int s) || m.D.TryGetValue("", out s)))
+            if (m.StatusCodes != null && (m.StatusCodes.TryGetValue(md5, out int s) || m.StatusCodes.TryGetValue("", out s)))
             {
                 r.StatusCode = s;
             }
         }
 
-        internal static void Rd(ref HttpListenerResponse r, Ipxfq m, string md5)
+        internal static void SetRedirect(ref HttpListenerResponse r, RecordedRequest m, string md5)
         {
-            if (m.E != null && m.E.TryGetValue(md5, out string? u))
+            if (m.Redirects != null && m.Redirects.TryGetValue(md5, out string? u))
             {
                 r.RedirectLocation = u;
             }
@@ -151,16 +151,16 @@ namespace Tool.Common
     /// <summary>
     /// 读站点规则文件
     /// </summary>
-    internal static class Qew
+    internal static class RulesFileReader
     {
         /// <summary>
         /// 文件不存在、读不了或内容不对时返回 null，不抛异常
         /// </summary>
-        internal static Pxza? Pv(string file)
+        internal static SiteRules? Read(string file)
         {
             try
             {
-                return File.Exists(file) ? Thhk.Tod<Pxza>(File.ReadAllText(file, Encoding.UTF8)) : null;
+                return File.Exists(file) ? JsonHelper.FromJson<SiteRules>(File.ReadAllText(file, Encoding.UTF8)) : null;
             }
             catch (Exception)
             {
@@ -172,12 +172,12 @@ namespace Tool.Common
     /// <summary>
     /// 网址的查询串
     /// </summary>
-    internal static class Ocsa
+    internal static class UrlQuery
     {
         /// <summary>
         /// 完整网址或 RawUrl 中 ? 之后（# 之前）的部分，没有时为空
         /// </summary>
-        internal static string B(string url)
+        internal static string Get(string url)
         {
             if (url == null)
             {
@@ -193,12 +193,12 @@ namespace Tool.Common
         }
     }
 
-    internal static class Pyw
+    internal static class UrlPath
     {
         /// <summary>
         /// 路径解码（+ 保持不变）
         /// </summary>
-        internal static string Ud(string path)
+        internal static string Decode(string path)
         {
             return Uri.UnescapeDataString(path ?? "");
         }
@@ -207,29 +207,29 @@ namespace Tool.Common
     /// <summary>
     /// 规则查找：A 改写（ps），B 文件不存在时的转向（ls）
     /// </summary>
-    internal static class Wilv
+    internal static class RuleLookup
     {
-        internal static bool A(Dictionary<string, string> d, string key, out string val)
+        internal static bool TryRewrite(Dictionary<string, string> d, string key, out string val)
         {
             val = null!;
             return d != null && key != null && d.TryGetValue(key, out val!);
         }
 
-        internal static bool B(Dictionary<string, string> d, string key, out string val)
+        internal static bool TryFallback(Dictionary<string, string> d, string key, out string val)
         {
-            return A(d, key, out val);
+            return TryRewrite(d, key, out val);
         }
     }
 
     /// <summary>
     /// 文字与列表的小扩展
     /// </summary>
-    internal static class Tzx
+    internal static class TextExt
     {
         /// <summary>
         /// 把粘贴来的 HTML 实体（如 &amp;#26631;）还原成文字，写入页面时再统一编码
         /// </summary>
-        internal static string Tu(this string s)
+        internal static string DecodeEntities(this string s)
         {
             return WebUtility.HtmlDecode(s);
         }
@@ -237,7 +237,7 @@ namespace Tool.Common
         /// <summary>
         /// 文件中去掉首尾空白后不为空的行
         /// </summary>
-        internal static List<string> Rtl(this string filePath)
+        internal static List<string> ReadNonBlankLines(this string filePath)
         {
             return File.ReadAllLines(filePath, Encoding.UTF8).Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
         }
@@ -245,7 +245,7 @@ namespace Tool.Common
         /// <summary>
         /// 随机取 n 个（可重复）
         /// </summary>
-        internal static IEnumerable<string> G(this List<string> l, int n)
+        internal static IEnumerable<string> TakeRandom(this List<string> l, int n)
         {
             return Enumerable.Range(0, n).Select(_ => l[RandomHelper.New(0, l.Count)]).ToList();
         }
@@ -253,7 +253,7 @@ namespace Tool.Common
         /// <summary>
         /// 随机数 + 1，即 1..v
         /// </summary>
-        internal static int Num(this int v)
+        internal static int RandomUpTo(this int v)
         {
             return RandomHelper.New(1, v + 1);
         }

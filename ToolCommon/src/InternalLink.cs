@@ -10,34 +10,34 @@ namespace Tool.Common
     internal class InternalLink
     {
         private static bool On { get; set; } = false;
-        private static Lcx Mode { get; set; } = Lcx.A;
+        private static InternalLinkMode Mode { get; set; } = InternalLinkMode.A;
         private static string? BaseUrl { get; set; } = null;
 
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void Init(Ttdw m, string url)
+        internal static void Init(SiteSettings m, string url)
         {
             // Reset first, so an early return leaves Apply returning html unchanged.
-            On = false; Mode = Lcx.A; BaseUrl = null;
+            On = false; Mode = InternalLinkMode.A; BaseUrl = null;
             if (!Gv.A19)
             {
                 return;
             }
-            Tdm? tdm = Cmst.Gtm(m, url, out bool w_b);
+            UrlRule? tdm = Cmst.FindUrlRule(m, url, out bool w_b);
             // A per-URL link U takes precedence over global E42, but the mode still comes from
             // global E41.
             if (w_b && tdm != null && tdm.U.HasValue())
             {
                 On = true;
-                Mode = (Lcx)m.E41;
+                Mode = (InternalLinkMode)m.E41;
                 BaseUrl = tdm.U;
                 return;
             }
             if (m.E40)
             {
                 On = true;
-                Mode = (Lcx)m.E41;
+                Mode = (InternalLinkMode)m.E41;
                 BaseUrl = m.E42;
             }
         }
@@ -52,10 +52,10 @@ namespace Tool.Common
             {
                 return html;
             }
-            // Under Lcx.A, a page whose file name equals Qk.So is left unchanged.
-            if (Mode == Lcx.A)
+            // Under InternalLinkMode.A, a page whose file name equals Qk.So is left unchanged.
+            if (Mode == InternalLinkMode.A)
             {
-                if (Obe.Gfn(path).IsEquals(Qk.So))
+                if (Obe.GetFileName(path).IsEquals(Qk.So))
                 {
                     return html;
                 }

@@ -19,13 +19,13 @@ namespace Tool.Models
         /// <summary>
         /// 当前站点的数据目录
         /// </summary>
-        internal static string Dr { get; set; } = "";
+        internal static string SiteDataDir { get; set; } = "";
     }
 
     /// <summary>
     /// 站点类型
     /// </summary>
-    internal enum De
+    internal enum SiteType
     {
         One = 0,
         W = 1,
@@ -54,7 +54,7 @@ namespace Tool.Models
     /// <summary>
     /// 请求方法：0 其它，1 GET，2 POST
     /// </summary>
-    internal enum Mth
+    internal enum RequestMethod
     {
         Get = 1,
         Post = 2,
@@ -77,8 +77,8 @@ namespace Tool.Models
         {
             lock (L)
             {
-                Directory.CreateDirectory(E.D5);
-                File.AppendAllText(Path.Combine(E.D5, "log.txt"), $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} {msg}{(ex == null ? "" : Environment.NewLine + ex)}{Environment.NewLine}");
+                Directory.CreateDirectory(AppState.DataDir);
+                File.AppendAllText(Path.Combine(AppState.DataDir, "log.txt"), $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} {msg}{(ex == null ? "" : Environment.NewLine + ex)}{Environment.NewLine}");
             }
         }
     }
@@ -86,9 +86,9 @@ namespace Tool.Models
     /// <summary>
     /// 进度输出
     /// </summary>
-    internal class Rpt
+    internal class ProgressSink
     {
-        internal Action<string>? A { get; set; }
+        internal Action<string>? Write { get; set; }
     }
 }
 
@@ -97,16 +97,16 @@ namespace Tool.Models
     /// <summary>
     /// 生成站点的设置
     /// </summary>
-    internal class Ttdw
+    internal class SiteSettings
     {
-        public Ttdw()
+        public SiteSettings()
         {
         }
 
         /// <summary>
         /// 只用默认值（b 为完整性检查的结果，默认值与它无关）
         /// </summary>
-        internal Ttdw(bool b)
+        internal SiteSettings(bool b)
         {
         }
 
@@ -155,7 +155,7 @@ namespace Tool.Models
         public string? E37 { get; set; }
         /// <summary>内链追加开启</summary>
         public bool E40 { get; set; }
-        /// <summary>内链方式（Lcx）</summary>
+        /// <summary>内链方式（InternalLinkMode）</summary>
         public int E41 { get; set; }
         /// <summary>内链的基础地址</summary>
         public string? E42 { get; set; }
@@ -183,7 +183,7 @@ namespace Tool.Models
         /// <summary>强制时间戳</summary>
         public bool U1 { get; set; }
         /// <summary>按网址的规则</summary>
-        public List<Tdm>? Tds { get; set; }
+        public List<UrlRule>? Tds { get; set; }
     }
 
     internal static class Osn
@@ -207,7 +207,7 @@ namespace Tool.Models
     /// <summary>
     /// 内链方式：A 跳过首页
     /// </summary>
-    internal enum Lcx
+    internal enum InternalLinkMode
     {
         A = 0,
         B = 1,
@@ -216,31 +216,31 @@ namespace Tool.Models
     /// <summary>
     /// 一组标题、关键词、描述
     /// </summary>
-    internal class Mkn
+    internal class MetaGroup
     {
-        internal string A { get; set; } = "";
-        internal string B { get; set; } = "";
-        internal string C { get; set; } = "";
+        internal string Title { get; set; } = "";
+        internal string Keywords { get; set; } = "";
+        internal string Description { get; set; } = "";
     }
 
     /// <summary>
     /// 插入代码的七个位置 A–G
     /// </summary>
-    internal class Ccm
+    internal class InsertionCodes
     {
-        internal string? A { get; set; }
-        internal string? B { get; set; }
-        internal string? C { get; set; }
-        internal string? D { get; set; }
-        internal string? E { get; set; }
-        internal string? F { get; set; }
-        internal string? G { get; set; }
+        internal string? BeforeHead { get; set; }
+        internal string? AfterHead { get; set; }
+        internal string? BeforeHeadEnd { get; set; }
+        internal string? AfterHeadEnd { get; set; }
+        internal string? AfterBody { get; set; }
+        internal string? BeforeBodyEnd { get; set; }
+        internal string? AfterBodyEnd { get; set; }
     }
 
     /// <summary>
     /// 按网址的规则：K 网址中含有的文字；U 内链基础地址；Hd/Bd 头部、正文插入代码
     /// </summary>
-    internal class Tdm
+    internal class UrlRule
     {
         public string? K { get; set; }
         public string? U { get; set; }
@@ -251,27 +251,27 @@ namespace Tool.Models
     /// <summary>
     /// 随机子目录的运行数据
     /// </summary>
-    internal class Rim
+    internal class RandomSubdirRule
     {
-        internal bool A { get; set; }
-        internal List<KeyValue>? B { get; set; }
-        internal List<string>? C { get; set; }
-        internal int D { get; set; }
+        internal bool Enabled { get; set; }
+        internal List<KeyValue>? KeyPlaceholders { get; set; }
+        internal List<string>? Pieces { get; set; }
+        internal int MaxPieces { get; set; }
     }
 
     /// <summary>
     /// 编译好的替换规则
     /// </summary>
-    internal class D4R
+    internal class CompiledReplaceRule
     {
-        internal Regex Reg { get; set; } = null!;
-        internal string Res { get; set; } = "";
+        internal Regex Pattern { get; set; } = null!;
+        internal string Replacement { get; set; } = "";
     }
 
     /// <summary>
     /// 替换规则（JSON）：A 正则，B 类别，C 替换文字
     /// </summary>
-    internal class Rlm
+    internal class ReplaceRule
     {
         public string A { get; set; } = "";
         public int B { get; set; }
@@ -281,27 +281,27 @@ namespace Tool.Models
     /// <summary>
     /// 已绑定的预览站点：D 目录，U 地址，Dm 方式
     /// </summary>
-    internal class Wsm
+    internal class BoundSite
     {
-        internal string D { get; set; } = "";
-        internal string U { get; set; } = "";
-        internal int Dm { get; set; }
+        internal string Dir { get; set; } = "";
+        internal string Url { get; set; } = "";
+        internal int Mode { get; set; }
     }
 
     /// <summary>
     /// 共用监听里的一个站点
     /// </summary>
-    internal class Wsb
+    internal class HostedSite
     {
         internal string Dir { get; set; } = "";
-        internal Dictionary<string, string> Ps { get; set; } = new();
-        internal Dictionary<string, string> Ls { get; set; } = new();
+        internal Dictionary<string, string> Rewrites { get; set; } = new();
+        internal Dictionary<string, string> Fallbacks { get; set; } = new();
     }
 
     /// <summary>
     /// 站点规则文件：A 改写与目录首页，B 文件不存在时的转向
     /// </summary>
-    internal class Pxza
+    internal class SiteRules
     {
         public Dictionary<string, string>? A { get; set; }
         public Dictionary<string, string>? B { get; set; }
@@ -310,30 +310,30 @@ namespace Tool.Models
     /// <summary>
     /// 一个记录下来的动态请求
     /// </summary>
-    internal class Ipxfq
+    internal class RecordedRequest
     {
         /// <summary>应答文件的格式，{0} 为请求的 MD5，以 / 开头</summary>
-        internal string A { get; set; } = "";
+        internal string FileFormat { get; set; } = "";
         /// <summary>默认应答文件</summary>
-        internal string B { get; set; } = "";
+        internal string DefaultFile { get; set; } = "";
         /// <summary>内容类型</summary>
-        internal string? C { get; set; }
+        internal string? ContentType { get; set; }
         /// <summary>MD5 → 状态码（键 "" 为所有请求共用）</summary>
-        internal Dictionary<string, int>? D { get; set; }
+        internal Dictionary<string, int>? StatusCodes { get; set; }
         /// <summary>MD5 → 转向地址</summary>
-        internal Dictionary<string, string>? E { get; set; }
+        internal Dictionary<string, string>? Redirects { get; set; }
         /// <summary>MD5 → 应答文件</summary>
-        internal Dictionary<string, string>? F { get; set; }
+        internal Dictionary<string, string>? Files { get; set; }
         /// <summary>算 MD5 前从查询串去掉的部分</summary>
-        internal Regex? H { get; set; }
+        internal Regex? SkipQuery { get; set; }
         /// <summary>算 MD5 前从请求体去掉的部分</summary>
-        internal Regex? I { get; set; }
+        internal Regex? SkipBody { get; set; }
     }
 
     /// <summary>
     /// 下载得到的一个对象（页面、图片、样式等）
     /// </summary>
-    internal interface IOb
+    internal interface INamingRecord
     {
         string ObjectUrl { get; }
         string Md5Value { get; set; }

@@ -9,7 +9,7 @@ namespace Tool.Models
     /// <summary>
     /// 命名表记录的公共字段
     /// </summary>
-    internal abstract class Ob : IOb
+    internal abstract class NamingRecord : INamingRecord
     {
         [BsonId] public int _id { get; set; }
         public string ObjectUrl { get; set; }
@@ -26,14 +26,14 @@ namespace Tool.Models
     /// <summary>
     /// 网页
     /// </summary>
-    internal class D6 : Ob
+    internal class D6 : NamingRecord
     {
     }
 
     /// <summary>
     /// 自定义类型 2 的文件（图片）
     /// </summary>
-    internal class D13 : Ob
+    internal class D13 : NamingRecord
     {
         public int FileCustomType { get; set; }
     }
@@ -41,14 +41,14 @@ namespace Tool.Models
     /// <summary>
     /// 样式表
     /// </summary>
-    internal class D15 : Ob
+    internal class D15 : NamingRecord
     {
     }
 
     /// <summary>
     /// 自定义类型 8 的文件
     /// </summary>
-    internal class D19 : Ob
+    internal class D19 : NamingRecord
     {
         public int FileCustomType { get; set; }
     }
@@ -56,7 +56,7 @@ namespace Tool.Models
     /// <summary>
     /// 下载到的全部文件（网页也在内）
     /// </summary>
-    internal class D20 : Ob
+    internal class D20 : NamingRecord
     {
     }
 
@@ -66,7 +66,7 @@ namespace Tool.Models
     internal class D33
     {
         [BsonId] public int _id { get; set; }
-        public Tem TypeEnum { get; set; }
+        public FileKind TypeEnum { get; set; }
         public string Url { get; set; }
         public string TempPathName { get; set; }
         public string TempFileName { get; set; }
@@ -75,7 +75,7 @@ namespace Tool.Models
     /// <summary>
     /// 记录的类型
     /// </summary>
-    internal enum Tem
+    internal enum FileKind
     {
         [Description("网页")]
         Atqn = 1,
@@ -92,26 +92,26 @@ namespace Tool.Models
     /// <summary>
     /// 命名过程的上下文：进度输出和已用的目录名
     /// </summary>
-    internal class Avfy
+    internal class NamingContext
     {
-        internal Rpt Rpt { get; set; }
-        internal HashSet<string> Ds { get; } = new HashSet<string>(Scof.DictSc);
+        internal ProgressSink Progress { get; set; }
+        internal HashSet<string> UsedDirs { get; } = new HashSet<string>(Comparers.IgnoreCase);
     }
 
     /// <summary>
     /// 取消
     /// </summary>
-    internal class Cts : CancellationTokenSource
+    internal class CancelSource : CancellationTokenSource
     {
     }
 
     /// <summary>
     /// 记录和它网址的查询串
     /// </summary>
-    internal class Wrbo<T>
+    internal class QueryRecord<T>
     {
-        internal string A { get; set; }
-        internal T M { get; set; }
+        internal string Query { get; set; }
+        internal T Record { get; set; }
     }
 
     /// <summary>
@@ -120,25 +120,25 @@ namespace Tool.Models
     internal class DuDa
     {
         /// <summary>
-        /// 库文件：当前站点目录（Gv.Dr）下的 du.db
+        /// 库文件：当前站点目录（Gv.SiteDataDir）下的 du.db
         /// </summary>
-        internal static string Db => System.IO.Path.Combine(Gv.Dr, "du.db");
+        internal static string DbPath => System.IO.Path.Combine(Gv.SiteDataDir, "du.db");
 
         internal List<T> GetList<T>()
         {
-            using var db = new LiteDatabase(Db);
+            using var db = new LiteDatabase(DbPath);
             return new List<T>(db.GetCollection<T>().FindAll());
         }
 
         internal int Updates<T>(List<T> ls)
         {
-            using var db = new LiteDatabase(Db);
+            using var db = new LiteDatabase(DbPath);
             return db.GetCollection<T>().Update(ls);
         }
 
         internal int Upserts<T>(List<T> ls)
         {
-            using var db = new LiteDatabase(Db);
+            using var db = new LiteDatabase(DbPath);
             return db.GetCollection<T>().Upsert(ls);
         }
     }
@@ -148,9 +148,9 @@ namespace Tool.Models
     /// </summary>
     internal class DmDa
     {
-        internal List<D33> GetListByTypeEnum(Tem te)
+        internal List<D33> GetListByTypeEnum(FileKind te)
         {
-            using var db = new LiteDatabase(DuDa.Db);
+            using var db = new LiteDatabase(DuDa.DbPath);
             return new List<D33>(db.GetCollection<D33>().Find(x => x.TypeEnum == te));
         }
     }

@@ -20,7 +20,7 @@ namespace Tool.Common
         /// <summary>
         /// 初始化环境设置
         /// </summary>
-        internal static void Init(Ttdw m)
+        internal static void Init(SiteSettings m)
         {
             Patterns = null;
             if (!Gv.A19)

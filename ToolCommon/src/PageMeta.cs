@@ -31,7 +31,7 @@ namespace Tool.Common
         /// <summary>
         /// 分组源
         /// </summary>
-        private static Func<Mkn>? NextGroup { get; set; } = null;
+        private static Func<MetaGroup>? NextGroup { get; set; } = null;
         /// <summary>
         /// 自动分组索引
         /// </summary>
@@ -47,7 +47,7 @@ namespace Tool.Common
         /// <summary>
         /// 初始化源
         /// </summary>
-        internal static void Init(Ttdw? m)
+        internal static void Init(SiteSettings? m)
         {
             // Every call clears all sources first, so any early return below leaves the feature
             // off (Mode = 0) and Apply returns pages unchanged.
@@ -74,17 +74,17 @@ namespace Tool.Common
             {
                 if (!m.E21.IsWhiteSpace())
                 {
-                    string sw = m.E24 ? m.E21.Tu() : m.E21;
+                    string sw = m.E24 ? m.E21.DecodeEntities() : m.E21;
                     Title = () => { return sw; };
                 }
                 if (!m.E22.IsWhiteSpace())
                 {
-                    string sc = m.E24 ? m.E22.Tu() : m.E22;
+                    string sc = m.E24 ? m.E22.DecodeEntities() : m.E22;
                     Keywords = () => { return sc; };
                 }
                 if (!m.E23.IsWhiteSpace())
                 {
-                    string sh = m.E24 ? m.E23.Tu() : m.E23;
+                    string sh = m.E24 ? m.E23.DecodeEntities() : m.E23;
                     Description = () => { return sh; };
                 }
                 // Mode becomes 1 even when every text is blank. Title, Keywords and Description then stay null and Apply
@@ -125,13 +125,13 @@ namespace Tool.Common
                     // Apply leaves pages unchanged.
                     if (sq.Count == se.Count && se.Count == sr.Count && sr.Count > 0)
                     {
-                        List<Mkn> ro = []; for (int i = 0; i < sq.Count; i++) { ro.Add(new() { A = sq[i], B = se[i], C = sr[i] }); }
+                        List<MetaGroup> ro = []; for (int i = 0; i < sq.Count; i++) { ro.Add(new() { Title = sq[i], Keywords = se[i], Description = sr[i] }); }
                         object lo = new();
                         /*自动分组*/
                         int rr = 0;
-                        // When G9 is De.One, the cursor resumes from the GroupIndex saved by earlier
+                        // When CurrentSiteType is SiteType.One, the cursor resumes from the GroupIndex saved by earlier
                         // calls. It wraps to 0 if the new list is shorter.
-                        if (Tool.Common.E.G9 == De.One)
+                        if (Tool.Common.AppState.CurrentSiteType == SiteType.One)
                         {
                             rr = GroupIndex;
                             if (rr >= ro.Count)
@@ -147,7 +147,7 @@ namespace Tool.Common
                         {
                             lock (lo)
                             {
-                                Mkn rx = ro[rr];
+                                MetaGroup rx = ro[rr];
                                 rr += 1;
                                 if (rr >= ro.Count)
                                 {
@@ -175,7 +175,7 @@ namespace Tool.Common
         private static List<string> SplitLines(string s, bool b)
         {
             // Empty pieces are dropped, so consecutive separators never produce blank entries.
-            return s.Split([Pwdo.Bn, Smvi.W5], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return b ? p.Tu() : p; }).ToList();
+            return s.Split([Pwdo.Bn, Smvi.W5], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return b ? p.DecodeEntities() : p; }).ToList();
         }
         /// <summary>
         /// 替换源
@@ -220,11 +220,11 @@ namespace Tool.Common
             }
             else if (Mode == 2 && NextGroup != null)
             {
-                Mkn m = NextGroup();
-                sw = m.B;
-                s = s.SetHtmlTitle(m.A);
+                MetaGroup m = NextGroup();
+                sw = m.Keywords;
+                s = s.SetHtmlTitle(m.Title);
                 s = s.SetHtmlKeywords(sw);
-                s = s.SetHtmlDescription(m.C);
+                s = s.SetHtmlDescription(m.Description);
             }
             // At most one replacement is made per page. The first ReplaceTerms entry found at or after the
             // Zvti.X position is replaced by the first non-blank term of sw.

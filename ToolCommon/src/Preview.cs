@@ -43,7 +43,7 @@ namespace Tool.Common
             {
                 if (Sites == null)
                 {
-                    Sites = new List<Wsm>();
+                    Sites = new List<BoundSite>();
                 }
 
                 // The site is added to Sites before ok runs, so GetSites already lists it inside the
@@ -54,7 +54,7 @@ namespace Tool.Common
             }, null, out u);
         }
 
-        internal static bool Bind(string dir, int dm, string qh, Action<string> at, Action<Wsm> du, int? ep, out string u)
+        internal static bool Bind(string dir, int dm, string qh, Action<string> at, Action<BoundSite> du, int? ep, out string u)
         {
             string qhReal = qh ?? string.Empty;
 

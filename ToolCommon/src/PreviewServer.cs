@@ -37,12 +37,12 @@ namespace Tool.Common
         /// <summary>
         /// static for domian dict
         /// </summary>
-        protected static Dictionary<string, Wsb> Hosts { get; set; }
+        protected static Dictionary<string, HostedSite> Hosts { get; set; }
 
         /// <summary>
         /// Sites bound through Preview.StartTracked. Null until the first success and again after Stop.
         /// </summary>
-        protected static List<Wsm> Sites { get; set; }
+        protected static List<BoundSite> Sites { get; set; }
 
         protected static List<HttpListener> SiteListeners { get; set; }
 
@@ -54,7 +54,7 @@ namespace Tool.Common
         /// <summary>
         /// May return null.
         /// </summary>
-        internal static List<Wsm> GetSites()
+        internal static List<BoundSite> GetSites()
         {
             return Sites;
         }
@@ -105,7 +105,7 @@ namespace Tool.Common
 
             // The path is decoded before joining, so the containment check sees encoded segments
             // in their decoded form.
-            string abs = Pyw.Ud(request.Url.AbsolutePath);
+            string abs = UrlPath.Decode(request.Url.AbsolutePath);
 
             //默认的
             string fullPath = string.Format(Ovus.X, dir, abs);
@@ -138,7 +138,7 @@ namespace Tool.Common
             string abs2 = abs.TrimStartSlash();
 
             // 自定义 转到 指定地址
-            if (Wilv.A(ps, abs2, out string a2))
+            if (RuleLookup.TryRewrite(ps, abs2, out string a2))
             {
                 path = string.Format(Yti.B, dir, a2);
             }
@@ -177,7 +177,7 @@ namespace Tool.Common
             if (!File.Exists(path))
             {
                 // 自定义 转到 指定地址 即便是 文件夹 访问 ，防止 401等错误
-                if (Wilv.B(ls, abs2, out string a))
+                if (RuleLookup.TryFallback(ls, abs2, out string a))
                 {
                     path = string.Format(Yti.B, dir, a);
                 }
@@ -240,23 +240,23 @@ namespace Tool.Common
         {
             HttpListenerResponse response = context.Response;
 
-            string p = Ocsa.B(context.Request.RawUrl);
+            string p = UrlQuery.Get(context.Request.RawUrl);
 
             string p2 = string.Empty;
 
-            Mth mth = default;
+            RequestMethod mth = default;
 
             // Any other method leaves mth at its default, and that value is used for the lookup.
             if (ObjectExt.IsEquals(context.Request.HttpMethod, Gfm.N))
             {
-                mth = Mth.Post;
+                mth = RequestMethod.Post;
             }
             else if (ObjectExt.IsEquals(context.Request.HttpMethod, Soboo.Gj))
             {
-                mth = Mth.Get;
+                mth = RequestMethod.Get;
             }
 
-            if (mth == Mth.Post)
+            if (mth == RequestMethod.Post)
             {
                 // Only POST bodies are read. The whole body is buffered and decoded as UTF-8.
                 if (context.Request.HasEntityBody)
@@ -273,7 +273,7 @@ namespace Tool.Common
             }
 
             //  得到方法
-            if (!Ifgfq.A(txt, out Dictionary<Mth, Ipxfq> ds) || !ds.TryGetValue(mth, out Ipxfq hamRequest))
+            if (!RequestFileParser.TryParse(txt, out Dictionary<RequestMethod, RecordedRequest> ds) || !ds.TryGetValue(mth, out RecordedRequest hamRequest))
             {
                 // Returns 404 when the file has no parsable requests or none for this method.
                 response.Headers.Add(Mnr.P, Hpl.G);
@@ -284,8 +284,8 @@ namespace Tool.Common
 
             // StripMatches removes the configured parts from query and body before hashing, so requests
             // differing only there share one capture.
-            p = StripMatches(hamRequest.H, p);
-            p2 = StripMatches(hamRequest.I, p2);
+            p = StripMatches(hamRequest.SkipQuery, p);
+            p2 = StripMatches(hamRequest.SkipBody, p2);
 
             // The hash of path and body together chooses the capture file.
             string md = ObjectExt.ToMd5(string.Format(Ovus.X, p, p2));
@@ -295,30 +295,30 @@ namespace Tool.Common
             string img;
 
             //避免传 存在 是有的文件夹的
-            if (hamRequest.F != null && hamRequest.F.TryGetValue(md, out string v))
+            if (hamRequest.Files != null && hamRequest.Files.TryGetValue(md, out string v))
             {
                 img = dir + v;
             }
             else
             {
                 //截图
-                img = dir + string.Format(hamRequest.A, md);
+                img = dir + string.Format(hamRequest.FileFormat, md);
             }
 
             //如果没得截图 就用默认
             if (!File.Exists(img))
             {
-                img = dir + hamRequest.B; //default
+                img = dir + hamRequest.DefaultFile; //default
             }
 
             if (File.Exists(img))
             {
                 //设置head
-                Yuy.Ct(ref response, hamRequest, md);
+                ResponseHeaders.SetContentType(ref response, hamRequest, md);
                 response.StatusCode = 200;
 
-                Yuy.Sc(ref response, hamRequest, md);
-                Yuy.Rd(ref response, hamRequest, md);
+                ResponseHeaders.SetStatusCode(ref response, hamRequest, md);
+                ResponseHeaders.SetRedirect(ref response, hamRequest, md);
 
                 byte[] s = File.ReadAllBytes(img);
 
@@ -433,7 +433,7 @@ namespace Tool.Common
         {
             string file = string.Format(Dkqp.S, dir);
 
-            AddRules(Qew.Pv(file), ref ps, ref ls);
+            AddRules(RulesFileReader.Read(file), ref ps, ref ls);
 
             // ref parameters cannot be captured by a lambda, so the same dictionary instances are
             // copied to locals. The handlers keep those instances, so reloads reach them.
@@ -450,7 +450,7 @@ namespace Tool.Common
 
             fsw.Changed += (s, e) =>
             {
-                Pxza shm = Qew.Pv(file);
+                SiteRules shm = RulesFileReader.Read(file);
 
                 // The dictionaries are cleared and refilled in place, not replaced, because the
                 // handlers hold references to them; Serve copies them under the same lock.
@@ -471,7 +471,7 @@ namespace Tool.Common
         /// A null model leaves both dictionaries unchanged. For a duplicate key the first value
         /// wins and is never overwritten.
         /// </summary>
-        private static void AddRules(Pxza m, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
+        private static void AddRules(SiteRules m, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
         {
             if (m == null)
             {

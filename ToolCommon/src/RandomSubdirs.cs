@@ -18,13 +18,13 @@ namespace Tool.Common
         /// <summary>
         /// 随机子目录
         /// </summary>
-        private static Rim? Rule { get; set; }
+        private static RandomSubdirRule? Rule { get; set; }
 
 
         /// <summary>
         /// 初始化对象
         /// </summary>
-        internal static void Init(Ttdw md)
+        internal static void Init(SiteSettings md)
         {
             Rule = null;
             if (!Gv.A19)
@@ -41,8 +41,8 @@ namespace Tool.Common
             {
                 return;
             }
-            List<string> l1 = md.D1.Rtl();
-            List<string> l2 = md.D2.Rtl();
+            List<string> l1 = md.D1.ReadNonBlankLines();
+            List<string> l2 = md.D2.ReadNonBlankLines();
             if (l1.Count == 0 || l2.Count == 0)
             {
                 return;
@@ -61,7 +61,7 @@ namespace Tool.Common
             }
             // Each line of the first file is paired with its own placeholder, built from Du.Xd, a
             // fresh GUID and Du.Se.
-            Rule = new Rim { A = true, B = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(Ymlo.A, Du.Xd, Guid.NewGuid(), Du.Se) }; }).ToList(), C = l2, D = md.D3 };
+            Rule = new RandomSubdirRule { Enabled = true, KeyPlaceholders = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(Ymlo.A, Du.Xd, Guid.NewGuid(), Du.Se) }; }).ToList(), Pieces = l2, MaxPieces = md.D3 };
         }
         /// <summary>
         /// 替换地址
@@ -72,11 +72,11 @@ namespace Tool.Common
             {
                 return s;
             }
-            if (!Rule.A)
+            if (!Rule.Enabled)
             {
                 return s;
             }
-            return Insert(s, Rule.B!, Rule.C!, Rule.D);
+            return Insert(s, Rule.KeyPlaceholders!, Rule.Pieces!, Rule.MaxPieces);
         }
         /// <summary>
         /// 随机数+1
@@ -106,7 +106,7 @@ namespace Tool.Common
                 sb.Append(ls[i]);
                 if (mr.Count > i)
                 {
-                    string u = string.Join("", t2.G(v.Num()));
+                    string u = string.Join("", t2.TakeRandom(v.RandomUpTo()));
                     sb.Append(string.Format(Ovus.X, u, mr[i].Value));
                 }
             }

@@ -30,7 +30,7 @@ namespace Tool.Common
             return list;
         }
 
-        internal static bool TryGetMethod(string txt, out Mth mth)
+        internal static bool TryGetMethod(string txt, out RequestMethod mth)
         {
             var r = new Regex(Hga.Re, Co.Sic);
 
@@ -50,13 +50,13 @@ namespace Tool.Common
             // default value.
             if (DwrUtility.ObjectExt.IsEquals(s, Xwzr.E3))
             {
-                mth = Mth.Get;
+                mth = RequestMethod.Get;
                 return true;
             }
 
             if (DwrUtility.ObjectExt.IsEquals(s, Netq.Dv))
             {
-                mth = Mth.Post;
+                mth = RequestMethod.Post;
                 return true;
             }
 

@@ -21,7 +21,7 @@ namespace Tool.Common
         /// <summary>
         /// 真实绑定
         /// </summary>
-        internal static bool Start(string dir, string qh, Action<string> at, Action<Wsm> du, int? ep, int dm, out string u)
+        internal static bool Start(string dir, string qh, Action<string> at, Action<BoundSite> du, int? ep, int dm, out string u)
         {
             // The next number is one past the current maximum; for example {1, 2, 5} gives 6. Gaps
             // are never reused, and an empty or null set starts at 1.
@@ -69,7 +69,7 @@ namespace Tool.Common
             {
                 if (Hosts == null)
                 {
-                    Hosts = new Dictionary<string, Wsb>(Co.Sc);
+                    Hosts = new Dictionary<string, HostedSite>(Co.Sc);
                 }
 
                 var ps = new Dictionary<string, string>();
@@ -80,20 +80,20 @@ namespace Tool.Common
                 Uri uri = ObjectExt.ToUri(url);
 
                 // Keyed by host and port, which is how AcceptLoop picks the site for each request.
-                ObjectExt.TryAddDict(Hosts, uri.Authority, new Wsb
+                ObjectExt.TryAddDict(Hosts, uri.Authority, new HostedSite
                 {
                     Dir = dir,
-                    Ps = ps,
-                    Ls = ls
+                    Rewrites = ps,
+                    Fallbacks = ls
                 });
 
                 if (du != null)
                 {
-                    du(new Wsm
+                    du(new BoundSite
                     {
-                        D = dir,
-                        U = url,
-                        Dm = dm,
+                        Dir = dir,
+                        Url = url,
+                        Mode = dm,
                     });
                 }
 
@@ -165,10 +165,10 @@ namespace Tool.Common
 
                             if (Hosts != null)
                             {
-                                if (Hosts.TryGetValue(host, out Wsb m))
+                                if (Hosts.TryGetValue(host, out HostedSite m))
                                 {
                                     //可以确定 这里是  "localhost:" + port 说明是这个监听 写的
-                                    Serve(context, m.Dir, mts, m.Ps, m.Ls, sfe);
+                                    Serve(context, m.Dir, mts, m.Rewrites, m.Fallbacks, sfe);
                                 }
                             }
                         }

@@ -17,7 +17,7 @@ namespace Tool.Common
         /// <summary>
         /// 测试 HTTP 端口是否可用
         /// </summary>
-        internal static bool Start(string dir, int dm, string qh, Action<string> at, Action<Wsm> du, int? ep, out string u)
+        internal static bool Start(string dir, int dm, string qh, Action<string> at, Action<BoundSite> du, int? ep, out string u)
         {
             u = null;
 
@@ -88,11 +88,11 @@ namespace Tool.Common
 
             if (du != null)
             {
-                du(new Wsm
+                du(new BoundSite
                 {
-                    D = dir,
-                    U = url,
-                    Dm = dm,
+                    Dir = dir,
+                    Url = url,
+                    Mode = dm,
                 });
             }
 

@@ -20,16 +20,16 @@ namespace Tool.Common
         /// <summary>
         /// 初始化设置
         /// </summary>
-        internal static void Init(Ttdw m)
+        internal static void Init(SiteSettings m)
         {
             string[]? a3 = Vrbil.Tj;
             char[]? x2 = Kiuh.F;
             // Lengths and nulls are tested before indexing, so short or null arrays make s2 false
             // instead of throwing.
             bool s2 = a3 != null && x2 != null && a3.Length > 13 && x2.Length > 19 && a3[13] != null && a3[13].Length > 1 && a3[13][1] == x2[19];
-            // Defaults from new Ttdw(s2) are always applied first. Values from m replace them only
+            // Defaults from new SiteSettings(s2) are always applied first. Values from m replace them only
             // when s2 is true.
-            Ttdw w_m = new(s2);
+            SiteSettings w_m = new(s2);
             A9 = w_m.A9;
             A14 = w_m.A14;
             A15 = w_m.A15;
@@ -76,7 +76,7 @@ namespace Tool.Common
             // Modes 4 to 6 resolve p against the page URL u. If that fails, the result is false.
             if (A9 == 4)
             {
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri? ol))
+                if (Obe.TryResolve(Obe.ToUriOrNull(u), p, out Uri? ol))
                 {
                     nu = string.Format(Oad.R, ol);
                     // tg is invoked only on success in modes 4 and 6.
@@ -88,7 +88,7 @@ namespace Tool.Common
             }
             if (A9 == 5)
             {
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri? ol))
+                if (Obe.TryResolve(Obe.ToUriOrNull(u), p, out Uri? ol))
                 {
                     nu = ol.ToString();
                     return true;
@@ -98,12 +98,12 @@ namespace Tool.Common
             }
             if (A9 == 6)
             {
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri? ol))
+                if (Obe.TryResolve(Obe.ToUriOrNull(u), p, out Uri? ol))
                 {
                     string hs = ol.Host;
-                    // Mode 6 succeeds only when the resolved host ends with one of the Ind.Hs
+                    // Mode 6 succeeds only when the resolved host ends with one of the CurrentSite.RobotsHosts
                     // entries.
-                    if (Ind.Hs.Any(h => hs.IsEndsWith(h)))
+                    if (CurrentSite.RobotsHosts.Any(h => hs.IsEndsWith(h)))
                     {
                         nu = Ss.Yv;
                         tg?.Invoke();

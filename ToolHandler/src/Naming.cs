@@ -10,9 +10,9 @@ namespace Tool.Handler
     /// <summary>
     /// 取消检查
     /// </summary>
-    internal static class Ucxt
+    internal static class CancelCheck
     {
-        internal static bool Cc(Cts cts)
+        internal static bool IsCancelled(CancelSource cts)
         {
             return cts.IsCancel();
         }
@@ -21,12 +21,12 @@ namespace Tool.Handler
     /// <summary>
     /// 网址的查询串
     /// </summary>
-    internal static class Kahf
+    internal static class QuerySplitter
     {
         /// <summary>
         /// 有查询串时 key 为去掉查询串的网址，part 为查询串（不含 ?），返回 true
         /// </summary>
-        internal static bool B(string url, ref string key, ref string part)
+        internal static bool TrySplit(string url, ref string key, ref string part)
         {
             int i = url == null ? -1 : url.IndexOf('?');
             if (i < 0)
@@ -42,30 +42,30 @@ namespace Tool.Handler
     /// <summary>
     /// 按网址给各类记录定目录和文件名
     /// </summary>
-    internal static class Gpc
+    internal static class NameFromUrl
     {
-        internal static void A(D6 p, Avfy pm) => S(p, Fns.Idn);
+        internal static void SetPage(D6 p, NamingContext pm) => SetPathAndName(p, Fns.Idn);
 
-        internal static void E(D13 p, Avfy pm) => S(p, "");
+        internal static void SetImage(D13 p, NamingContext pm) => SetPathAndName(p, "");
 
-        internal static void F(D19 p, Avfy pm) => S(p, "");
+        internal static void SetOtherFile(D19 p, NamingContext pm) => SetPathAndName(p, "");
 
-        internal static void G(D15 p, Avfy pm) => S(p, "");
+        internal static void SetStyle(D15 p, NamingContext pm) => SetPathAndName(p, "");
 
-        internal static void H(D20 p, Avfy pm) => S(p, "");
+        internal static void SetFile(D20 p, NamingContext pm) => SetPathAndName(p, "");
 
         /// <summary>
         /// 已有目录和文件名的记录不变（网页的 D20 记录已由 PageNaming 命名）。否则目录为网址路径（以 / 结尾），
         /// 文件名为最后一段去掉扩展名，空时用 dn；查询串要区分时文件名后接 _ 和查询串
         /// </summary>
-        private static void S(IOb p, string dn)
+        private static void SetPathAndName(INamingRecord p, string dn)
         {
             if (!p.FilePath.IsWhiteSpace() && !p.FileName.IsWhiteSpace())
             {
                 return;
             }
             string key = null, q = null;
-            bool hq = Kahf.B(p.ObjectUrl, ref key, ref q);
+            bool hq = QuerySplitter.TrySplit(p.ObjectUrl, ref key, ref q);
             Uri u = (hq ? key : p.ObjectUrl).ToUri();
             string path = u == null ? Bcg.Cc : Uri.UnescapeDataString(u.AbsolutePath);
             int i = path.LastIndexOf('/');
@@ -80,25 +80,25 @@ namespace Tool.Handler
     /// <summary>
     /// 文件名清理
     /// </summary>
-    internal static class Obc
+    internal static class FileNameCleaner
     {
-        internal static string Rsc(string s) => DownloadPathHelper.RemoveInvalidChars(s);
+        internal static string RemoveInvalidChars(string s) => DownloadPathHelper.RemoveInvalidChars(s);
     }
 
     /// <summary>
     /// 重名检查
     /// </summary>
-    internal static class Bzys
+    internal static class NameClashFinder
     {
         /// <summary>
         /// 同一目录下同名（含扩展名）而内容不同的记录：目录 → 文件名 → 第一条和内容与它不同的记录
         /// （与第一条内容相同的仍用这个名字）；set 为所有已用的完整名
         /// </summary>
-        internal static Dictionary<string, Dictionary<string, List<T>>> Gd<T>(List<T> urls, out HashSet<string> set) where T : IOb
+        internal static Dictionary<string, Dictionary<string, List<T>>> Find<T>(List<T> urls, out HashSet<string> set) where T : INamingRecord
         {
-            set = new HashSet<string>(Scof.DictSc);
-            var d = new Dictionary<string, Dictionary<string, List<T>>>(Scof.DictSc);
-            foreach (var g in urls.Where(p => !p.FileName.IsWhiteSpace()).GroupBy(p => string.Format(Gfo.I9, p.FilePath, p.FileName, p.FileExtensionName), Scof.DictSc))
+            set = new HashSet<string>(Comparers.IgnoreCase);
+            var d = new Dictionary<string, Dictionary<string, List<T>>>(Comparers.IgnoreCase);
+            foreach (var g in urls.Where(p => !p.FileName.IsWhiteSpace()).GroupBy(p => string.Format(Gfo.I9, p.FilePath, p.FileName, p.FileExtensionName), Comparers.IgnoreCase))
             {
                 set.Add(g.Key);
                 if (g.Select(p => p.Md5Value ?? "").Distinct().Count() <= 1)
@@ -109,7 +109,7 @@ namespace Tool.Handler
                 var ls = g.Where(p => p.Equals(f) || (p.Md5Value ?? "") != (f.Md5Value ?? "")).ToList();
                 if (!d.TryGetValue(f.FilePath ?? "", out var n))
                 {
-                    d.Add(f.FilePath ?? "", n = new Dictionary<string, List<T>>(Scof.DictSc));
+                    d.Add(f.FilePath ?? "", n = new Dictionary<string, List<T>>(Comparers.IgnoreCase));
                 }
                 n.Add(string.Format(Ius.A, f.FileName, f.FileExtensionName), ls);
             }
@@ -128,9 +128,9 @@ namespace Tool.Handler
     /// <summary>
     /// 扩展名是否并入文件名（否：扩展名单独保存）
     /// </summary>
-    internal static class Dyzx
+    internal static class ExtensionFolding
     {
-        internal static bool A() => false;
+        internal static bool IsEnabled() => false;
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace Tool.Handler
 
     internal class NamingPass
     {
-        internal static void Run<T>(ref List<T> urls, Action<T, Avfy> gpn, Tem te, Func<T, string> sne, Avfy pm, Cts cts) where T : class, IOb, new()
+        internal static void Run<T>(ref List<T> urls, Action<T, NamingContext> gpn, FileKind te, Func<T, string> sne, NamingContext pm, CancelSource cts) where T : class, INamingRecord, new()
         {
             // Only records missing a checksum, name or folder that also have a temp file name are
             // processed. Counts, later duplicate sharing and grouping still use the full urls
@@ -31,45 +31,45 @@ namespace Tool.Handler
             {
                 return;
             }
-            string typeEnumName = Obe.Ttn(te);
+            string typeEnumName = Obe.DisplayName(te);
             List<D33> listByTypeEnum = new DmDa().GetListByTypeEnum(te);
             int total = urls.Count;
             // 0x7d0 is 2000 records per batch, and the same figure spaces the progress messages in
             // the grouping loop.
             int batchSize = 0x7d0;
-            Rpt rpt = pm.Rpt;
-            if (Ucxt.Cc(cts))
+            ProgressSink rpt = pm.Progress;
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
-            Obe.Msg(rpt, string.Format(Uipm.Xe, Wa.Xw, typeEnumName, Wa.Ec));
+            Obe.Report(rpt, string.Format(Uipm.Xe, Wa.Xw, typeEnumName, Wa.Ec));
             // The Join runs only for its side effects and the ToList forces it. A record is
             // updated only when a cache row has the same Url and its temp file exists on disk.
             // Other records keep their temp fields as they were.
             list.Join(listByTypeEnum, p => p.ObjectUrl, q => q.Url, delegate (T p, D33 q)
             {
-                if (!File.Exists(string.Format(Fmqd.Hv, E.D5, q.TempPathName, q.TempFileName)))
+                if (!File.Exists(string.Format(Fmqd.Hv, AppState.DataDir, q.TempPathName, q.TempFileName)))
                 {
                     return default(T);
                 }
                 p.TempFilePath = q.TempPathName;
                 p.TempFileName = q.TempFileName;
-                // Tem.Atqn never calls sne; that type's extension is filled by its caller before
+                // FileKind.Atqn never calls sne; that type's extension is filled by its caller before
                 // this method runs.
-                if ((te != Tem.Atqn) && p.FileExtensionName.IsWhiteSpace())
+                if ((te != FileKind.Atqn) && p.FileExtensionName.IsWhiteSpace())
                 {
                     p.FileExtensionName = sne(p);
                 }
                 return p;
             }).ToList<T>();
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
             DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> rs, int start, int end)
             {
                 object[] textArray1 = new object[] { typeEnumName, start, end, total };
-                Obe.Msg(rpt, string.Format(Prcw.Ai, textArray1));
+                Obe.Report(rpt, string.Format(Prcw.Ai, textArray1));
                 foreach (T local in rs)
                 {
                     // A record with no temp location gets an empty checksum instead of keeping an
@@ -80,74 +80,74 @@ namespace Tool.Handler
                     }
                     else
                     {
-                        string path = string.Format(Hdnm.Xy, E.D5, local.TempFilePath, local.TempFileName);
+                        string path = string.Format(Hdnm.Xy, AppState.DataDir, local.TempFilePath, local.TempFileName);
                         local.Md5Value = path.ToFileMd5();
                     }
                 }
             }, null);
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
             if (list.Count > 0)
             {
-                Dictionary<string, List<Wrbo<T>>> dictionary = new Dictionary<string, List<Wrbo<T>>>(Scof.DictSc);
+                Dictionary<string, List<QueryRecord<T>>> dictionary = new Dictionary<string, List<QueryRecord<T>>>(Comparers.IgnoreCase);
                 int num = 0;
                 string str2 = null;
                 string str3 = null;
-                Obe.Msg(rpt, string.Format(Kkgpq.J0, typeEnumName, 1, total));
+                Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, 1, total));
                 foreach (T local in list)
                 {
                     num++;
                     if (((num % 0x7d0) == 0))
                     {
-                        Obe.Msg(rpt, string.Format(Kkgpq.J0, typeEnumName, num, total));
+                        Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, num, total));
                     }
-                    // Only records with Qy set, whose URL yields a key from Kahf.B, are grouped.
+                    // Only records with Qy set, whose URL yields a key from QuerySplitter.TrySplit, are grouped.
                     // The second output is kept beside the record as A.
-                    if (local.Qy && Kahf.B(local.ObjectUrl, ref str2, ref str3))
+                    if (local.Qy && QuerySplitter.TrySplit(local.ObjectUrl, ref str2, ref str3))
                     {
-                        List<Wrbo<T>> list3;
+                        List<QueryRecord<T>> list3;
                         if (dictionary.TryGetValue(str2, out list3))
                         {
-                            list3.Add(new Wrbo<T> { A = str3, M = local });
+                            list3.Add(new QueryRecord<T> { Query = str3, Record = local });
                         }
                         else
                         {
-                            dictionary.Add(str2, new List<Wrbo<T>> { new Wrbo<T>() { A = str3, M = local } });
+                            dictionary.Add(str2, new List<QueryRecord<T>> { new QueryRecord<T>() { Query = str3, Record = local } });
                         }
                     }
                 }
-                Obe.Msg(rpt, string.Format(Kkgpq.J0, typeEnumName, total, total));
-                foreach (KeyValuePair<string, List<Wrbo<T>>> pair in dictionary)
+                Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, total, total));
+                foreach (KeyValuePair<string, List<QueryRecord<T>>> pair in dictionary)
                 {
                     // A group whose members all share one checksum, or that has one member, has Qy
                     // cleared on every member. Qy stays set only where the same key covers
                     // differing content.
-                    if (pair.Value.Select<Wrbo<T>, string>(delegate (Wrbo<T> g)
+                    if (pair.Value.Select<QueryRecord<T>, string>(delegate (QueryRecord<T> g)
                     {
-                        return g.M.Md5Value;
+                        return g.Record.Md5Value;
                     }).Distinct<string>().Count<string>() <= 1)
                     {
-                        foreach (Wrbo<T> wrbo in pair.Value)
+                        foreach (QueryRecord<T> wrbo in pair.Value)
                         {
-                            wrbo.M.Qy = false;
+                            wrbo.Record.Qy = false;
                         }
                     }
                 }
             }
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
             DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> rs, int start, int end)
             {
                 object[] textArray1 = new object[] { Bp.Ja, typeEnumName, Ck.Rd, start, end, total };
-                Obe.Msg(rpt, string.Format(Ojbo.X, textArray1));
+                Obe.Report(rpt, string.Format(Ojbo.X, textArray1));
                 foreach (T local in rs)
                 {
                     gpn(local, pm);
-                    local.FileName = Obc.Rsc(local.FileName);
+                    local.FileName = FileNameCleaner.RemoveInvalidChars(local.FileName);
                     if (local.FileName.IsWhiteSpace())
                     {
                         // A name that cleans down to blank becomes the first 12 characters of a
@@ -158,13 +158,13 @@ namespace Tool.Handler
                     int num = 1;
                     // The original base name gets an increasing counter until the formatted full
                     // name is not in pm.Ds. For example, "photo" becomes "photo1", then "photo2".
-                    while (pm.Ds.Contains(string.Format(Gfo.I9, local.FilePath, local.FileName, local.FileExtensionName)))
+                    while (pm.UsedDirs.Contains(string.Format(Gfo.I9, local.FilePath, local.FileName, local.FileExtensionName)))
                     {
                         local.FileName = fileName + (num++).ToString();
                     }
                 }
             }, null);
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace Tool.Handler
             List<T> candidates = (from p in urls
                                   where (!p.FileName.IsStartsWith(Dozj.X1) || !reg.IsMatch(p.FileName)) && (p.LinkFrom != 20)
                                   select p).ToList<T>();
-            if (E.G9 != De.Ceb)
+            if (AppState.CurrentSiteType != SiteType.Ceb)
             {
                 // Records with the same checksum collapse onto one file: each one after the first
                 // takes the first record's folder and name, so list order decides which name
@@ -194,33 +194,33 @@ namespace Tool.Handler
                         return m.list;
                     }).ToList<List<T>>();
             }
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
-            Dictionary<string, Dictionary<string, List<T>>> list5 = Bzys.Gd<T>(urls, out HashSet<string> set);
+            Dictionary<string, Dictionary<string, List<T>>> list5 = NameClashFinder.Find<T>(urls, out HashSet<string> set);
             if (list5.Count > 0)
             {
-                Cmst.Rn<T>(list5, set, rpt, typeEnumName);
+                Cmst.RenameDuplicates<T>(list5, set, rpt, typeEnumName);
             }
-            // The path-length step below runs only for De.Sls, or when Nv.A1 equals Tz.Sk or
+            // The path-length step below runs only for SiteType.Sls, or when Nv.A1 equals Tz.Sk or
             // Tz.Ka.
-            if (((E.G9 != De.Sls) && !Nv.A1.IsEquals(Tz.Sk)) && !Nv.A1.IsEquals(Tz.Ka))
+            if (((AppState.CurrentSiteType != SiteType.Sls) && !Nv.A1.IsEquals(Tz.Sk)) && !Nv.A1.IsEquals(Tz.Ka))
             {
                 return;
             }
-            if (Ucxt.Cc(cts))
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
-            string filePath = string.Format(Vuqr.Wp, E.D5);
+            string filePath = string.Format(Vuqr.Wp, AppState.DataDir);
             if (File.Exists(filePath))
             {
-                int nph = Ind.Sd.Length + 1;
+                int nph = CurrentSite.SaveDir.Length + 1;
                 DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> items, int start, int end)
                 {
                     object[] textArray1 = new object[] { Ck.Qw, typeEnumName, Ck.Na, start, end, total };
-                    Obe.Msg(rpt, string.Format(Yuf.Ns, textArray1));
+                    Obe.Report(rpt, string.Format(Yuf.Ns, textArray1));
                     foreach (T local in items)
                     {
                         if (!local.FileName.IsWhiteSpace())
@@ -233,7 +233,7 @@ namespace Tool.Handler
                             }
                             // This folds the extension into FileName using the same format as
                             // FlatNaming.
-                            if (Dyzx.A())
+                            if (ExtensionFolding.IsEnabled())
                             {
                                 local.FileName = string.Format(Ius.A, local.FileName, local.FileExtensionName);
                             }
@@ -246,7 +246,7 @@ namespace Tool.Handler
 
     internal class ImageNaming
     {
-        internal static bool Run(Avfy pm, Cts cts)
+        internal static bool Run(NamingContext pm, CancelSource cts)
         {
             DuDa da = new DuDa();
             List<D13> list = (from p in da.GetList<D13>()
@@ -256,24 +256,24 @@ namespace Tool.Handler
             {
                 return true;
             }
-            NamingPass.Run(ref list, new Action<D13, Avfy>(Gpc.E), Tem.Taj, delegate (D13 p)
+            NamingPass.Run(ref list, new Action<D13, NamingContext>(NameFromUrl.SetImage), FileKind.Taj, delegate (D13 p)
             {
-                string ext = Obe.Gue(p.ObjectUrl);
-                return Obe.Ipe(ext) ? ext : Ck.Ey;
+                string ext = Obe.UrlExtension(p.ObjectUrl);
+                return Obe.IsImageExtension(ext) ? ext : Ck.Ey;
             }, pm, cts);
-            // This runs after NamingPass.Run, so for De.Sie the checksum-based names replace the names
+            // This runs after NamingPass.Run, so for SiteType.Sie the checksum-based names replace the names
             // assigned there.
-            if (E.G9 == De.Sie)
+            if (AppState.CurrentSiteType == SiteType.Sie)
             {
                 FlatNaming.Run(ref list);
             }
-            Obe.Msg(pm.Rpt, Czze.C);
+            Obe.Report(pm.Progress, Czze.C);
             da.Updates<D13>(list);
             // Each distinct folder, without its trailing slash, goes into pm.Ds.
             foreach (string str2 in (from p in list
-                                     select p.FilePath).Distinct<string>(Scof.DictSc).ToList<string>())
+                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
             {
-                pm.Ds.Add(str2.TrimEndSlash());
+                pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             return true;
         }
@@ -286,14 +286,14 @@ namespace Tool.Handler
         /// Every non-null record goes to the Bcg.Cc folder and is named from its checksum plus the
         /// URL extension, falling back to Ck.Ey. Identical content therefore shares one name.
         /// </summary>
-        internal static void Run<T>(ref List<T> items) where T : class, IOb
+        internal static void Run<T>(ref List<T> items) where T : class, INamingRecord
         {
             foreach (T local in items)
             {
                 if (local != null)
                 {
                     local.FilePath = Bcg.Cc;
-                    string str = Obe.Gue(local.ObjectUrl);
+                    string str = Obe.UrlExtension(local.ObjectUrl);
                     object[] args = new object[] { local.Md5Value, str.IsWhiteSpace() ? Ck.Ey : str };
                     local.FileName = string.Format(Ius.A, args);
                 }
@@ -303,7 +303,7 @@ namespace Tool.Handler
 
     internal class FileNaming
     {
-        internal static bool Run(Avfy pm, Cts cts)
+        internal static bool Run(NamingContext pm, CancelSource cts)
         {
             DuDa da = new DuDa();
             List<D20> items = da.GetList<D20>();
@@ -311,31 +311,31 @@ namespace Tool.Handler
             {
                 return true;
             }
-            NamingPass.Run(ref items, new Action<D20, Avfy>(Gpc.H), Tem.Smrd, delegate (D20 p) {
+            NamingPass.Run(ref items, new Action<D20, NamingContext>(NameFromUrl.SetFile), FileKind.Smrd, delegate (D20 p) {
                 string text;
-                // For De.Sls the URL extension wins over the stored one; otherwise the stored one
+                // For SiteType.Sls the URL extension wins over the stored one; otherwise the stored one
                 // wins. The result is never null and may be empty.
-                if (E.G9 == De.Sls)
+                if (AppState.CurrentSiteType == SiteType.Sls)
                 {
-                    string ext = Obe.Gue(p.ObjectUrl);
+                    string ext = Obe.UrlExtension(p.ObjectUrl);
                     text = string.IsNullOrWhiteSpace(ext) ? p.FileExtensionName : ext;
                 }
                 else
                 {
-                    text = string.IsNullOrWhiteSpace(p.FileExtensionName) ? Obe.Gue(p.ObjectUrl) : p.FileExtensionName;
+                    text = string.IsNullOrWhiteSpace(p.FileExtensionName) ? Obe.UrlExtension(p.ObjectUrl) : p.FileExtensionName;
                 }
                 return string.IsNullOrWhiteSpace(text) ? "" : text;
             }, pm, cts);
-            if (E.G9 == De.Sie)
+            if (AppState.CurrentSiteType == SiteType.Sie)
             {
                 FlatNaming.Run(ref items);
             }
-            Obe.Msg(pm.Rpt, Bp.Dk);
+            Obe.Report(pm.Progress, Bp.Dk);
             da.Updates<D20>(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Scof.DictSc).ToList<string>())
+                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
             {
-                pm.Ds.Add(str2.TrimEndSlash());
+                pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             return true;
         }
@@ -343,7 +343,7 @@ namespace Tool.Handler
 
     internal class StyleNaming
     {
-        internal static bool Run(Avfy pm, Cts cts)
+        internal static bool Run(NamingContext pm, CancelSource cts)
         {
             DuDa da = new DuDa();
             List<D15> items = da.GetList<D15>();
@@ -352,13 +352,13 @@ namespace Tool.Handler
                 return true;
             }
             // The URL extension is used, or Ck.Ce when there is none.
-            NamingPass.Run(ref items, new Action<D15, Avfy>(Gpc.G), Tem.Sljk, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? Ck.Ce : Obe.Gue(p.ObjectUrl), pm, cts);
-            Obe.Msg(pm.Rpt, Bp.Qj);
+            NamingPass.Run(ref items, new Action<D15, NamingContext>(NameFromUrl.SetStyle), FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.Ce : Obe.UrlExtension(p.ObjectUrl), pm, cts);
+            Obe.Report(pm.Progress, Bp.Qj);
             da.Updates<D15>(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Scof.DictSc).ToList<string>())
+                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
             {
-                pm.Ds.Add(str2.TrimEndSlash());
+                pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             return true;
         }
@@ -366,7 +366,7 @@ namespace Tool.Handler
 
     internal class OtherFileNaming
     {
-        internal static bool Run(Avfy pm, Cts cts)
+        internal static bool Run(NamingContext pm, CancelSource cts)
         {
             DuDa da = new DuDa();
             List<D19> list = (from p in da.GetList<D19>()
@@ -376,13 +376,13 @@ namespace Tool.Handler
             {
                 return true;
             }
-            NamingPass.Run(ref list, new Action<D19, Avfy>(Gpc.F), Tem.Smqd, p => string.IsNullOrWhiteSpace(Obe.Gue(p.ObjectUrl)) ? "" : Obe.Gue(p.ObjectUrl), pm, cts);
-            Obe.Msg(pm.Rpt, Bp.Ry);
+            NamingPass.Run(ref list, new Action<D19, NamingContext>(NameFromUrl.SetOtherFile), FileKind.Smqd, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? "" : Obe.UrlExtension(p.ObjectUrl), pm, cts);
+            Obe.Report(pm.Progress, Bp.Ry);
             da.Updates<D19>(list);
             foreach (string str2 in (from p in list
-                                     select p.FilePath).Distinct<string>(Scof.DictSc).ToList<string>())
+                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
             {
-                pm.Ds.Add(str2.TrimEndSlash());
+                pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             return true;
         }
@@ -390,7 +390,7 @@ namespace Tool.Handler
 
     internal class PageNaming
     {
-        internal static bool Run(Avfy pm, Cts cts)
+        internal static bool Run(NamingContext pm, CancelSource cts)
         {
             DuDa da = new DuDa();
             List<D6> items = da.GetList<D6>();
@@ -398,18 +398,18 @@ namespace Tool.Handler
             {
                 return true;
             }
-            // E.D2B is set only once: 1 when the record count reaches Cof.Mv, otherwise 2.
-            if (E.D2B == 0)
+            // AppState.SiteSize is set only once: 1 when the record count reaches Cof.Mv, otherwise 2.
+            if (AppState.SiteSize == 0)
             {
-                E.D2B = (items.Count >= Cof.Mv) ? 1 : 2;
+                AppState.SiteSize = (items.Count >= Cof.Mv) ? 1 : 2;
             }
             List<D20> list2 = da.GetList<D20>();
             // The temp location and extension come from D20 rows with the same ObjectUrl whose
             // temp file exists. This must happen before NamingPass.Run, which keeps the extension for
-            // Tem.Atqn.
+            // FileKind.Atqn.
             items.Join(list2, p => p.ObjectUrl, q => q.ObjectUrl, delegate (D6 p, D20 q)
             {
-                if (!File.Exists(string.Format(Zivn.Mj, E.D5, q.TempFilePath, q.TempFileName)))
+                if (!File.Exists(string.Format(Zivn.Mj, AppState.DataDir, q.TempFilePath, q.TempFileName)))
                 {
                     return null;
                 }
@@ -418,9 +418,9 @@ namespace Tool.Handler
                 p.FileExtensionName = q.FileExtensionName;
                 return p;
             }).ToList<D6>();
-            NamingPass.Run(ref items, new Action<D6, Avfy>(Gpc.A), Tem.Atqn, p => E.C5, pm, cts);
-            Obe.Msg(pm.Rpt, Bp.Pa);
-            if ((((E.G9 == De.Gpmt) || (E.G9 == De.Mqbb)) || ((E.G9 == De.Oymw) || (E.G9 == De.Ez))) && Ind.C.B3)
+            NamingPass.Run(ref items, new Action<D6, NamingContext>(NameFromUrl.SetPage), FileKind.Atqn, p => AppState.PageExtension, pm, cts);
+            Obe.Report(pm.Progress, Bp.Pa);
+            if ((((AppState.CurrentSiteType == SiteType.Gpmt) || (AppState.CurrentSiteType == SiteType.Mqbb)) || ((AppState.CurrentSiteType == SiteType.Oymw) || (AppState.CurrentSiteType == SiteType.Ez))) && CurrentSite.Settings.B3)
             {
                 D6 first = items.FirstOrDefault<D6>();
                 // The first record, if it is in Bcg.Cc, takes the name Fns.Idn unless a record in
@@ -459,9 +459,9 @@ namespace Tool.Handler
             }
             da.Upserts<D6>(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Scof.DictSc).ToList<string>())
+                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
             {
-                pm.Ds.Add(str2.TrimEndSlash());
+                pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             // D20 rows are upserted after D6 so they carry the paths set above.
             da.Upserts<D20>(list2);

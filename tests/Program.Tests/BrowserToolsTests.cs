@@ -35,9 +35,9 @@ namespace Program.Tests
 
         public BrowserToolsTests()
         {
-            E.D5 = _d;
-            E.G9 = De.W;
-            Gv.Dr = SiteHelper.SiteFolder(_u);
+            AppState.DataDir = _d;
+            AppState.CurrentSiteType = SiteType.W;
+            Gv.SiteDataDir = SiteHelper.SiteFolder(_u);
         }
 
         public void Dispose()
@@ -134,33 +134,33 @@ namespace Program.Tests
         {
             Open();
             // 每次加载完就保存页面脚本；同一地址沿用原记录和文件。
-            var vv = new VvDa(Gv.Dr).GetList();
+            var vv = new VvDa(Gv.SiteDataDir).GetList();
             var one = Assert.Single(vv);
             Assert.Equal(_u.AbsoluteUri, one.A);
-            var fl = string.Format(Rexp.W0, Gv.Dr, one.B);
+            var fl = string.Format(Rexp.W0, Gv.SiteDataDir, one.B);
             File.Delete(fl);
             Key(Keys.Control | Keys.S);
             Ui.Pump();
-            Assert.Equal(one.B, Assert.Single(new VvDa(Gv.Dr).GetList()).B);
+            Assert.Equal(one.B, Assert.Single(new VvDa(Gv.SiteDataDir).GetList()).B);
             Assert.Equal(Mcxlp.Y + Home.Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
             Assert.Equal("首页", pv.Page.Text);
 
             pm.AddressBox.Text = _u + "a";
             pm.GoButton.PerformClick();
             Ui.Pump();
-            Assert.Equal(2, new VvDa(Gv.Dr).GetList().Count);
-            Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.Dr, "tree.txt")));
+            Assert.Equal(2, new VvDa(Gv.SiteDataDir).GetList().Count);
+            Assert.Contains("127.0.0.1:" + _u.Port, File.ReadAllText(Path.Combine(Gv.SiteDataDir, "tree.txt")));
         });
 
         [Fact]
         public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts() => Ui.Run(() =>
         {
             Open();
-            var fl = string.Format(Eqku.Aj, SiteHelper.FilesFolder(), new VdDa(Gv.Dr).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
+            var fl = string.Format(Eqku.Aj, SiteHelper.FilesFolder(), new VdDa(Gv.SiteDataDir).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
             File.WriteAllText(fl, "old");
             pm.OverwriteItem.PerformClick();
             Ui.Pump(300);
-            Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.Dr, new VvDa(Gv.Dr).GetList().Single().B)), File.ReadAllText(fl));
+            Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.SiteDataDir, new VvDa(Gv.SiteDataDir).GetList().Single().B)), File.ReadAllText(fl));
 
             var ot = pm.ClickBorderItem.Text;
             pm.ClickBorderItem.PerformClick();
@@ -185,7 +185,7 @@ namespace Program.Tests
             pm.ProfileItem.PerformClick();
             Assert.Equal(So.Yo, pv.WebView.CoreWebView2.Settings.UserAgent);
             Assert.Equal(So.Yo, pm.Profile.A2);
-            Assert.Equal(So.Yo, new VcDa(Gv.Dr).GetList().Single().A2);
+            Assert.Equal(So.Yo, new VcDa(Gv.SiteDataDir).GetList().Single().A2);
         });
 
         [Fact]
@@ -251,7 +251,7 @@ namespace Program.Tests
         public void Video_links_are_cleaned_and_then_no_longer_recorded() => Ui.Run(() =>
         {
             Open();
-            bool Has() => new VdDa(Gv.Dr).GetList().Any(p => p.Url.EndsWith(".mp4"));
+            bool Has() => new VdDa(Gv.SiteDataDir).GetList().Any(p => p.Url.EndsWith(".mp4"));
             Assert.True(Has());
             Confirm();
             pm.VideoCleanItem.PerformClick();
@@ -274,7 +274,7 @@ namespace Program.Tests
             pm.ClearButton.PerformClick();
             Ui.Pump(10000, () => pm.RecordStateLabel.Text == Osil.F);
             Assert.False(Directory.Exists(SiteHelper.FilesFolder()));
-            Assert.Empty(new VdDa(Gv.Dr).GetList());
+            Assert.Empty(new VdDa(Gv.SiteDataDir).GetList());
             Assert.Equal(string.Format(Cpx.L, 0), pm.CountLabel.Text);
         });
     }

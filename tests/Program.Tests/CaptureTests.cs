@@ -28,8 +28,8 @@ namespace Program.Tests
 
         public CaptureTests()
         {
-            E.D5 = _d;
-            Gv.Dr = SiteHelper.SiteFolder(_u);
+            AppState.DataDir = _d;
+            Gv.SiteDataDir = SiteHelper.SiteFolder(_u);
         }
 
         public void Dispose()
@@ -77,20 +77,20 @@ namespace Program.Tests
             pv.WebView.Source = _u;
             for (int i = 0; i < 100 && n < 3; i++) await Task.Delay(100);
 
-            var rows = new VdDa(Gv.Dr).GetList();
+            var rows = new VdDa(Gv.SiteDataDir).GetList();
             Assert.Equal(3, n);
             Assert.Equal(new[] { "", "i.png", "s.css" }, rows.Select(p => p.Url.Substring(_u.AbsoluteUri.Length)).OrderBy(p => p));
             Assert.All(rows, p => Assert.True(File.Exists(string.Format(Eqku.Aj, SiteHelper.FilesFolder(), p.FileMd5Len))));
             Assert.All(rows, p => Assert.Equal(_u.AbsoluteUri, p.FromUrl));
             Assert.Equal(1, rows.Single(p => p.Url == _u.AbsoluteUri).FileType);
             Assert.StartsWith(_u.AbsoluteUri, s);
-            Assert.Contains("127.0.0.1", new VhDa(Gv.Dr).GetList().Select(p => p.B));
+            Assert.Contains("127.0.0.1", new VhDa(Gv.SiteDataDir).GetList().Select(p => p.B));
             Assert.All(pv.GetRequests.Values, p => Assert.True(p.A));
 
             // A second visit stores nothing new: every response is a duplicate.
             pv.WebView.Reload();
             await Task.Delay(1500);
-            Assert.Equal(3, new VdDa(Gv.Dr).GetList().Count);
+            Assert.Equal(3, new VdDa(Gv.SiteDataDir).GetList().Count);
         });
 
         [Fact]

@@ -27,27 +27,27 @@ namespace Program.Tests
         public void CapturedRecordsBecomeTheSiteFolder()
         {
             string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            E.D5 = Path.Combine(root, "data");
-            E.D4 = Path.Combine(root, "sites");
-            E.G9 = De.W;
-            Gv.Dr = SiteHelper.SiteFolder(new Uri(Rows[0].u));
+            AppState.DataDir = Path.Combine(root, "data");
+            AppState.SitesDir = Path.Combine(root, "sites");
+            AppState.CurrentSiteType = SiteType.W;
+            Gv.SiteDataDir = SiteHelper.SiteFolder(new Uri(Rows[0].u));
             try
             {
-                var db = new VdDa(Gv.Dr);
+                var db = new VdDa(Gv.SiteDataDir);
                 for (int i = 0; i < Rows.Length; i++)
                 {
                     byte[] b = Encoding.UTF8.GetBytes(Rows[i].b);
                     string n = EsetBuilder.GetFileMd5Len(b);
-                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, n).CreateDirByFilePath(), b);
+                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.SiteDataDir, n).CreateDirByFilePath(), b);
                     // The last row is a POST: it has no place in a static site.
-                    db.Add(new Eset { FromUrl = Rows[0].u, Url = Rows[i].u, FileMd5Len = n, ContentType = Rows[i].ct, Method = i == 4 ? 2 : 1, StatusCode = 200, FileType = (int)Rows[i].ft, Ext = Obe.Gue(Rows[i].u), IsTxt = i < 3 });
+                    db.Add(new Eset { FromUrl = Rows[0].u, Url = Rows[i].u, FileMd5Len = n, ContentType = Rows[i].ct, Method = i == 4 ? 2 : 1, StatusCode = 200, FileType = (int)Rows[i].ft, Ext = Obe.UrlExtension(Rows[i].u), IsTxt = i < 3 });
                 }
                 // A row whose file is gone is dropped by the compaction.
                 db.Add(new Eset { FromUrl = Rows[0].u, Url = "http://127.0.0.1:8123/gone.js", FileMd5Len = "x_1", Method = 1, StatusCode = 200 });
 
-                string dir = SiteGenerator.Generate(null, Rows[0].u, new Ttdw(true));
+                string dir = SiteGenerator.Generate(null, Rows[0].u, new SiteSettings(true));
 
-                Assert.Equal(Path.Combine(E.D4, "site_127.0.0.1"), dir);
+                Assert.Equal(Path.Combine(AppState.SitesDir, "site_127.0.0.1"), dir);
                 string index = File.ReadAllText(Path.Combine(dir, "index.html"));
                 Assert.Contains("href=\"style.css\"", index);
                 Assert.Equal(Rows[2].b, File.ReadAllText(Path.Combine(dir, "style.css")));
@@ -65,27 +65,27 @@ namespace Program.Tests
         public void QueryAndBodyRequestsAreAnsweredByThePreview()
         {
             string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            E.D5 = Path.Combine(root, "data");
-            E.D4 = Path.Combine(root, "sites");
+            AppState.DataDir = Path.Combine(root, "data");
+            AppState.SitesDir = Path.Combine(root, "sites");
             var hu = new Uri("http://127.0.0.1:8124/");
-            Gv.Dr = SiteHelper.SiteFolder(hu);
+            Gv.SiteDataDir = SiteHelper.SiteFolder(hu);
             // The profile ignores _t when requests are compared (比较时忽略的参数名).
             var pf = new Fpph { E1 = "_t" };
             ProfileStore.Save(pf);
             IgnoredParams.Load(pf);
             try
             {
-                var db = new VdDa(Gv.Dr);
+                var db = new VdDa(Gv.SiteDataDir);
                 // As the capture browser and the HAR import record them: GETs with a query (two differing only in _t) and a POST with a form body.
-                foreach (var (u, m, pd, b) in new[] { ("api/item?id=1&_t=5", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?id=1&_t=6", Mth.Get, "", "{\"id\": \"1\"}"), ("api/item?_t=6&id=2", Mth.Get, "", "{\"id\": \"2\"}"), ("api/save", Mth.Post, "a=1&_t=3&b=2", "{\"ok\": 1}") })
+                foreach (var (u, m, pd, b) in new[] { ("api/item?id=1&_t=5", RequestMethod.Get, "", "{\"id\": \"1\"}"), ("api/item?id=1&_t=6", RequestMethod.Get, "", "{\"id\": \"1\"}"), ("api/item?_t=6&id=2", RequestMethod.Get, "", "{\"id\": \"2\"}"), ("api/save", RequestMethod.Post, "a=1&_t=3&b=2", "{\"ok\": 1}") })
                 {
                     byte[] bs = Encoding.UTF8.GetBytes(b);
                     Eset e = EsetBuilder.Build(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
-                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.Dr, e.FileMd5Len).CreateDirByFilePath(), bs);
+                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.SiteDataDir, e.FileMd5Len).CreateDirByFilePath(), bs);
                     db.Add(e);
                 }
 
-                string dir = SiteGenerator.Generate(null, hu.ToString(), new Ttdw(true));
+                string dir = SiteGenerator.Generate(null, hu.ToString(), new SiteSettings(true));
 
                 Assert.True(SitePreview.Start(dir, null, out string pv));
                 using var hc = new HttpClient();

@@ -17,8 +17,8 @@ namespace Program.Tests
 
         private static string Site()
         {
-            Gv.Dr = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            return Gv.Dr;
+            Gv.SiteDataDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            return Gv.SiteDataDir;
         }
 
         [Fact]
@@ -38,7 +38,7 @@ namespace Program.Tests
             var r = HarImporter.ImportAsync(pm, har).Result;
             ResourceStore.UpdateStatus(pm, null);
 
-            Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.gif" }, r.B);
+            Assert.Equal(new[] { "http://localhost/index.html", "http://localhost/a.gif" }, r.SavedUrls);
             Assert.Equal(2, Directory.GetFiles(Path.Combine(dr, "files")).Length);
             var rows = new VdDa(dr).GetList();
             Assert.Equal(2, rows.Count);
@@ -47,12 +47,12 @@ namespace Program.Tests
             Assert.Equal(2, n);
             Assert.Equal("http://localhost/b.png", new VfDa(dr).GetList().Single().Url);
             Assert.Equal(new[] { "localhost", "127.0.0.1" }, new VhDa(dr).GetList().Select(p => p.B));
-            Assert.StartsWith(string.Format(Fnrd.Z, 3), r.A);
-            Assert.Contains(Ymds.H + "\r\nhttp://localhost/b.png", r.A);
-            Assert.Contains(string.Format(Smvq.Lw, Lfje.Z1, 1, "http://127.0.0.1/x.js"), r.A);
+            Assert.StartsWith(string.Format(Fnrd.Z, 3), r.Message);
+            Assert.Contains(Ymds.H + "\r\nhttp://localhost/b.png", r.Message);
+            Assert.Contains(string.Format(Smvq.Lw, Lfje.Z1, 1, "http://127.0.0.1/x.js"), r.Message);
 
-            Assert.Equal(Fhgl.X0, HarImporter.ImportAsync(pm, " ").Result.A);
-            Assert.Equal(Fbvjf.S, HarImporter.ImportAsync(pm, "{\"log\":{\"entries\":[]}}").Result.A);
+            Assert.Equal(Fhgl.X0, HarImporter.ImportAsync(pm, " ").Result.Message);
+            Assert.Equal(Fbvjf.S, HarImporter.ImportAsync(pm, "{\"log\":{\"entries\":[]}}").Result.Message);
         }
 
         [Fact]
@@ -66,7 +66,7 @@ namespace Program.Tests
             Assert.Equal(2, NoContentEntryStore.AddNew(ls).Count);
             // Already stored: nothing new on the next import.
             Assert.Empty(NoContentEntryStore.AddNew(new List<Kppf> { K("a=1"), K(null) }));
-            Assert.Equal(2, new VfDa(Gv.Dr).GetList().Count);
+            Assert.Equal(2, new VfDa(Gv.SiteDataDir).GetList().Count);
         }
     }
 }

@@ -30,30 +30,30 @@ namespace Program.Tests
         public void PassNamesIndexCollapsesCopiesAndKeepsNamesApart()
         {
             string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            E.D5 = Path.Combine(root, "data");
-            Gv.Dr = Path.Combine(root, "site");
-            E.G9 = De.Gpmt;
-            Ind.C.B3 = true;
-            Directory.CreateDirectory(Path.Combine(E.D5, "t"));
-            Directory.CreateDirectory(Gv.Dr);
+            AppState.DataDir = Path.Combine(root, "data");
+            Gv.SiteDataDir = Path.Combine(root, "site");
+            AppState.CurrentSiteType = SiteType.Gpmt;
+            CurrentSite.Settings.B3 = true;
+            Directory.CreateDirectory(Path.Combine(AppState.DataDir, "t"));
+            Directory.CreateDirectory(Gv.SiteDataDir);
             try
             {
-                using (var db = new LiteDatabase(DuDa.Db))
+                using (var db = new LiteDatabase(DuDa.DbPath))
                 {
                     for (int i = 0; i < Pages.Length; i++)
                     {
-                        File.WriteAllText(Path.Combine(E.D5, "t", i + ".bin"), Pages[i].c);
+                        File.WriteAllText(Path.Combine(AppState.DataDir, "t", i + ".bin"), Pages[i].c);
                         bool qy = Pages[i].u.Contains("?");
                         db.GetCollection<D6>().Insert(new D6 { ObjectUrl = Pages[i].u, Qy = qy });
                         db.GetCollection<D20>().Insert(new D20 { ObjectUrl = Pages[i].u, Qy = qy, TempFilePath = "t", TempFileName = i + ".bin", FileExtensionName = ".html" });
                     }
                     // A style sheet whose temp file is known only from the cache table.
-                    File.WriteAllText(Path.Combine(E.D5, "t", "s.bin"), "b{}");
-                    db.GetCollection<D33>().Insert(new D33 { TypeEnum = Tem.Sljk, Url = "http://localhost/css/site.css?v=1", TempPathName = "t", TempFileName = "s.bin" });
+                    File.WriteAllText(Path.Combine(AppState.DataDir, "t", "s.bin"), "b{}");
+                    db.GetCollection<D33>().Insert(new D33 { TypeEnum = FileKind.Sljk, Url = "http://localhost/css/site.css?v=1", TempPathName = "t", TempFileName = "s.bin" });
                     db.GetCollection<D15>().Insert(new D15 { ObjectUrl = "http://localhost/css/site.css?v=1", TempFilePath = "t", TempFileName = "old.bin" });
                 }
-                var pm = new Avfy { Rpt = new Rpt() };
-                var cts = new Cts();
+                var pm = new NamingContext { Progress = new ProgressSink() };
+                var cts = new CancelSource();
                 Assert.True(PageNaming.Run(pm, cts));
                 Assert.True(FileNaming.Run(pm, cts) && StyleNaming.Run(pm, cts) && ImageNaming.Run(pm, cts) && OtherFileNaming.Run(pm, cts));
 

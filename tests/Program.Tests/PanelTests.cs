@@ -18,7 +18,7 @@ namespace Program.Tests
         public PanelTests() => Ui.Run(() =>
         {
             Directory.CreateDirectory(_d);
-            E.D5 = Path.Combine(_d, "data");
+            AppState.DataDir = Path.Combine(_d, "data");
             _f = new MainForm();
             _f.Show();
         });
@@ -58,7 +58,7 @@ namespace Program.Tests
         }
 
         // Lines of the first output file, sorted (the folder scan has no fixed order).
-        private static string[] Out() => File.ReadAllLines(Directory.GetFiles(E.D5, "1.txt", SearchOption.AllDirectories).Single()).OrderBy(p => p, StringComparer.Ordinal).ToArray();
+        private static string[] Out() => File.ReadAllLines(Directory.GetFiles(AppState.DataDir, "1.txt", SearchOption.AllDirectories).Single()).OrderBy(p => p, StringComparer.Ordinal).ToArray();
 
         [Fact]
         public void FieldPanelWritesTheFieldValuesOfTheTickedFileTypes() => Ui.Run(() =>
@@ -72,7 +72,7 @@ namespace Program.Tests
             p.Parts.TbxEnd.Text = ">";
             Run(p.Parts.BtnSearch);
             Assert.Equal(new[] { "<乙>", "<甲>" }, Out());
-            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(E.D5).Single()), p.Parts.TbxMsg.Text);
+            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(AppState.DataDir).Single()), p.Parts.TbxMsg.Text);
         });
 
         [Fact]
@@ -154,7 +154,7 @@ namespace Program.Tests
             var a = Open<TextSplitPanel>(3);
             a.BtnRun.PerformClick();
             Assert.True(Shown("请先输入要划分的文本"));
-            Assert.False(Directory.Exists(E.D5));
+            Assert.False(Directory.Exists(AppState.DataDir));
         });
 
         [Fact]

@@ -23,10 +23,10 @@ namespace Program.Tests
         public void Dispose()
         {
             Gv.A19 = false;
-            SiteGenerator.PrepareSteps(new Ttdw(true));
+            SiteGenerator.PrepareSteps(new SiteSettings(true));
         }
 
-        private static string P(Ttdw m, string html = Page, string rel = "/p/a.html")
+        private static string P(SiteSettings m, string html = Page, string rel = "/p/a.html")
         {
             SiteGenerator.PrepareSteps(m);
             return SiteGenerator.RewritePage(html, "http://s.test" + rel, rel, m);
@@ -35,7 +35,7 @@ namespace Program.Tests
         [Fact]
         public void PageStepsChangeThePageOnlyWhenLicensed()
         {
-            var m = new Ttdw(true)
+            var m = new SiteSettings(true)
             {
                 E20 = true, E21 = "T1", E22 = "k1,k2", E23 = "D1", E29 = 1,
                 E30 = true, E44 = 1, E31 = "[A]", E32 = "[B]", E33 = "[C]", E34 = "[D]", E35 = "[E]", E36 = "[F]", E37 = "[G]",
@@ -58,7 +58,7 @@ namespace Program.Tests
         [Fact]
         public void TitleGroupsRotateAndTheFirstKeywordReplacesTerms()
         {
-            var m = new Ttdw(true) { E20 = true, E43 = 2, E21 = "T1\nT2", E22 = "k1，x\nk2", E23 = "D1\nD2", E29 = 1, E45 = "foo" };
+            var m = new SiteSettings(true) { E20 = true, E43 = 2, E21 = "T1\nT2", E22 = "k1，x\nk2", E23 = "D1\nD2", E29 = 1, E45 = "foo" };
             SiteGenerator.PrepareSteps(m);
             string[] s = new[] { SiteGenerator.RewritePage(Page, "u", "a", m), SiteGenerator.RewritePage(Page, "u", "a", m), SiteGenerator.RewritePage(Page, "u", "a", m) };
             Assert.Contains("<title>T1</title>", s[0]);
@@ -75,11 +75,11 @@ namespace Program.Tests
         [Fact]
         public void InternalLinkSkipsTheHomePageInModeA()
         {
-            var m = new Ttdw(true) { E40 = true, E41 = (int)Lcx.A, E42 = "http://s.test/" };
+            var m = new SiteSettings(true) { E40 = true, E41 = (int)InternalLinkMode.A, E42 = "http://s.test/" };
             Assert.Contains("<a href=\"http://s.test/p/a.html\">", P(m));
             Assert.Equal(Page, P(m, Page, "/index.html"));
             // A per-URL rule gives its own base address.
-            m.Tds = new() { new Tdm { K = "/p/", U = "http://r.test/" } };
+            m.Tds = new() { new UrlRule { K = "/p/", U = "http://r.test/" } };
             Assert.Contains("<a href=\"http://r.test/p/a.html\">", P(m));
         }
 
@@ -92,7 +92,7 @@ namespace Program.Tests
             {
                 File.WriteAllText(Path.Combine(d, "k.txt"), "/x/");
                 File.WriteAllText(Path.Combine(d, "p.txt"), "aa/");
-                var m = new Ttdw(true) { D1 = Path.Combine(d, "k.txt"), D2 = Path.Combine(d, "p.txt"), D3 = 2 };
+                var m = new SiteSettings(true) { D1 = Path.Combine(d, "k.txt"), D2 = Path.Combine(d, "p.txt"), D3 = 2 };
                 string s = P(m, "<html><body><a href=\"/x/1.html\">1</a><a href=\"/y/2.html\">2</a></body></html>");
                 Assert.Matches(@"<a href=""(aa/){1,2}/x/1.html"">1</a><a href=""/y/2.html"">2</a>", s);
             }
@@ -105,7 +105,7 @@ namespace Program.Tests
         [Fact]
         public void FilterTimestampAndContentRulesForFiles()
         {
-            var m = new Ttdw(true) { J9 = "/keep/\n[", U1 = true, C13 = "[{\"A\":\"a\",\"B\":4,\"C\":\"b\"},{\"A\":\"c\",\"B\":2,\"C\":\"d\"}]" };
+            var m = new SiteSettings(true) { J9 = "/keep/\n[", U1 = true, C13 = "[{\"A\":\"a\",\"B\":4,\"C\":\"b\"},{\"A\":\"c\",\"B\":2,\"C\":\"d\"}]" };
             SiteGenerator.PrepareSteps(m);
             Assert.True(PageFilter.IsAccepted("http://s.test/keep/1.html"));
             Assert.False(PageFilter.IsAccepted("http://s.test/drop/1.html"));
@@ -119,7 +119,7 @@ namespace Program.Tests
             File.Delete(f);
             File.Delete(g);
 
-            SiteGenerator.PrepareSteps(new Ttdw(true) { J9 = "[" });
+            SiteGenerator.PrepareSteps(new SiteSettings(true) { J9 = "[" });
             Assert.True(PageFilter.IsAccepted("http://s.test/drop/1.html"));
         }
 
@@ -130,17 +130,17 @@ namespace Program.Tests
             string[] robots = new string[6];
             for (int i = 0; i < 6; i++)
             {
-                SiteGenerator.PrepareSteps(new Ttdw(true) { A9 = i });
+                SiteGenerator.PrepareSteps(new SiteSettings(true) { A9 = i });
                 robots[i] = SpecialFiles.Robots("http://s.test/robots.txt", "/sitemap.xml", out string? nu, null) ? nu! : SpecialFiles.RobotsEmpty(out nu) ? "B1:" + nu : "keep";
             }
             Assert.Equal(new[] { "", Svap.L, "keep", "B1:", "Sitemap: http://s.test/sitemap.xml", "http://s.test/sitemap.xml" }, robots);
 
             // Links to the other site files, in a page.
             const string links = "<html><body><a href=\"/index.html\">h</a><a href=\"sitemap.xml\">s</a><link href=\"/favicon.ico\"><img src=\"logo.svg\"><a href=\"index.htm\">i</a></body></html>";
-            Assert.Equal("<html><body><a href=\"\">h</a><a href=\"\">s</a><link href=\"data:,\"><img src=\"\"><a href=\"\">i</a></body></html>", P(new Ttdw(true), links));
+            Assert.Equal("<html><body><a href=\"\">h</a><a href=\"\">s</a><link href=\"data:,\"><img src=\"\"><a href=\"\">i</a></body></html>", P(new SiteSettings(true), links));
             string kept = "<html><body><a href=\"/\">h</a><a href=\"http://s.test/p/sitemap.xml\">s</a><link href=\"http://s.test/favicon.ico\"><img src=\"http://s.test/p/logo.svg\"><a href=\"http://s.test/p/index.htm\">i</a></body></html>";
-            Assert.Equal(kept, P(new Ttdw(true) { A14 = 1, A15 = 1, A16 = 1, A17 = 1, A18 = 1 }, links));
-            Assert.Contains("<a href=\"/index.html\">", P(new Ttdw(true) { A17 = 2 }, links));
+            Assert.Equal(kept, P(new SiteSettings(true) { A14 = 1, A15 = 1, A16 = 1, A17 = 1, A18 = 1 }, links));
+            Assert.Contains("<a href=\"/index.html\">", P(new SiteSettings(true) { A17 = 2 }, links));
         }
     }
 }

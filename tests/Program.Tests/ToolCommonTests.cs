@@ -33,31 +33,31 @@ namespace Program.Tests
         public void RecordedRequestIsParsedPerMethod()
         {
             Assert.Equal(2, RequestBlockParser.Blocks(Rec).Count);
-            Assert.True(Ifgfq.A(Rec, out Dictionary<Mth, Ipxfq> ds));
+            Assert.True(RequestFileParser.TryParse(Rec, out Dictionary<RequestMethod, RecordedRequest> ds));
             Assert.Equal(2, ds.Count);
 
-            Ipxfq g = ds[Mth.Get];
-            Assert.Equal("/_dyn/list_{0}.json", g.A);
-            Assert.Equal("/_dyn/list.json", g.B);
-            Assert.Equal("application/json; charset=utf-8", g.C);
-            Assert.Equal(200, g.D!["0cc175b9c0f1b6a831c399e269772661"]);
-            Assert.Equal(302, g.D["92eb5ffee6ae2fec3ad71c777531578f"]);
-            Assert.Equal("/login", g.E!["92eb5ffee6ae2fec3ad71c777531578f"]);
-            Assert.Equal("/_dyn/a.json", g.F!["0cc175b9c0f1b6a831c399e269772661"]);
-            Assert.Equal("a=1", g.H!.Replace("a=1&_t=123", "").TrimEnd('&'));
-            Assert.Null(g.I);
+            RecordedRequest g = ds[RequestMethod.Get];
+            Assert.Equal("/_dyn/list_{0}.json", g.FileFormat);
+            Assert.Equal("/_dyn/list.json", g.DefaultFile);
+            Assert.Equal("application/json; charset=utf-8", g.ContentType);
+            Assert.Equal(200, g.StatusCodes!["0cc175b9c0f1b6a831c399e269772661"]);
+            Assert.Equal(302, g.StatusCodes["92eb5ffee6ae2fec3ad71c777531578f"]);
+            Assert.Equal("/login", g.Redirects!["92eb5ffee6ae2fec3ad71c777531578f"]);
+            Assert.Equal("/_dyn/a.json", g.Files!["0cc175b9c0f1b6a831c399e269772661"]);
+            Assert.Equal("a=1", g.SkipQuery!.Replace("a=1&_t=123", "").TrimEnd('&'));
+            Assert.Null(g.SkipBody);
 
-            Ipxfq p = ds[Mth.Post];
-            Assert.Equal("/_dyn/save_{0}.json", p.A);
-            Assert.Equal(201, p.D![""]);
-            Assert.Null(p.C);
+            RecordedRequest p = ds[RequestMethod.Post];
+            Assert.Equal("/_dyn/save_{0}.json", p.FileFormat);
+            Assert.Equal(201, p.StatusCodes![""]);
+            Assert.Null(p.ContentType);
         }
 
         [Fact]
         public void ParsersRejectWhatTheyCannotRead()
         {
             // Two methods in one text: no method.
-            Assert.False(RequestBlockParser.TryGetMethod("method: \"GET\" method: \"POST\"", out Mth m));
+            Assert.False(RequestBlockParser.TryGetMethod("method: \"GET\" method: \"POST\"", out RequestMethod m));
             Assert.Equal(default, m);
             Assert.False(RequestBlockParser.TryGetMethod("method: \"PUT\"", out _));
             Assert.False(StatusLineParser.TryGetStatuses("nothing here", out _));
@@ -65,7 +65,7 @@ namespace Program.Tests
             Assert.Equal(2, HeaderFieldParser.CountContentType("content-type: a\r\nCONTENT-TYPE: b"));
             Assert.False(HeaderFieldParser.TryGetContentType("no type", out _));
             Assert.Equal("", EscapedText.Unescape(null!));
-            Assert.False(Ifgfq.A("{ url: \"/x\" }", out _));
+            Assert.False(RequestFileParser.TryParse("{ url: \"/x\" }", out _));
             Assert.True(MapRedirect.TryParse("[{\"from\": \"/a\", \"to\": \"/b.html\"}]", out var map));
             Assert.Equal("/b.html", map["/a"]);
         }
@@ -105,40 +105,40 @@ namespace Program.Tests
         [Fact]
         public void SaveAndTargetFoldersAreNumbered()
         {
-            string d4 = E.D4, d5 = E.D5, dr = Gv.Dr;
-            De g9 = E.G9;
+            string d4 = AppState.SitesDir, d5 = AppState.DataDir, dr = Gv.SiteDataDir;
+            SiteType g9 = AppState.CurrentSiteType;
             string root = Path.Combine(Path.GetTempPath(), "tc" + Guid.NewGuid().ToString("N"));
             try
             {
-                E.D4 = Path.Combine(root, "sites");
-                E.D5 = Path.Combine(root, "data");
-                E.G9 = De.Wjk;
+                AppState.SitesDir = Path.Combine(root, "sites");
+                AppState.DataDir = Path.Combine(root, "data");
+                AppState.CurrentSiteType = SiteType.Wjk;
                 Assert.Equal("wjk_example.com", DownloadPathHelper.GetDomainUrl("Exa:mple.com"));
                 Assert.Equal("ab", DownloadPathHelper.RemoveInvalidChars(" a*b?. "));
 
-                Directory.CreateDirectory(Path.Combine(E.D4, "s"));
-                Directory.CreateDirectory(Path.Combine(E.D4, "s_2"));
-                Gv.Dr = Path.Combine(E.D5, "a");
+                Directory.CreateDirectory(Path.Combine(AppState.SitesDir, "s"));
+                Directory.CreateDirectory(Path.Combine(AppState.SitesDir, "s_2"));
+                Gv.SiteDataDir = Path.Combine(AppState.DataDir, "a");
                 Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("s"));
                 // The recorded name is taken again once its folder exists, for its own site only.
-                Directory.CreateDirectory(Path.Combine(E.D4, "s_3"));
-                Gv.Dr = Path.Combine(E.D5, "b");
+                Directory.CreateDirectory(Path.Combine(AppState.SitesDir, "s_3"));
+                Gv.SiteDataDir = Path.Combine(AppState.DataDir, "b");
                 Assert.Equal("t", DownloadPathHelper.GetSaveDirName("t"));
-                Gv.Dr = Path.Combine(E.D5, "a");
+                Gv.SiteDataDir = Path.Combine(AppState.DataDir, "a");
                 Assert.Equal("s_3", DownloadPathHelper.GetSaveDirName("t"));
-                Directory.Delete(Path.Combine(E.D4, "s_3"));
+                Directory.Delete(Path.Combine(AppState.SitesDir, "s_3"));
                 Assert.Equal("t", DownloadPathHelper.GetSaveDirName("t"));
 
                 Assert.Equal("target_s", DownloadPathHelper.GetTargetDirName("s"));
-                E.G9 = De.Wjj;
-                Directory.CreateDirectory(Path.Combine(E.D5, "target_s_1"));
+                AppState.CurrentSiteType = SiteType.Wjj;
+                Directory.CreateDirectory(Path.Combine(AppState.DataDir, "target_s_1"));
                 Assert.Equal("target_s_2", DownloadPathHelper.GetTargetDirName("s"));
-                E.G9 = De.Y;
+                AppState.CurrentSiteType = SiteType.Y;
                 Assert.Equal(32, DownloadPathHelper.GetTargetDirName("s").Length);
             }
             finally
             {
-                E.D4 = d4; E.D5 = d5; E.G9 = g9; Gv.Dr = dr;
+                AppState.SitesDir = d4; AppState.DataDir = d5; AppState.CurrentSiteType = g9; Gv.SiteDataDir = dr;
                 Directory.Delete(root, true);
             }
         }
