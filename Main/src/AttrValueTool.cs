@@ -47,7 +47,7 @@ namespace Main
                     if (eqAttrValue.HasRow()) {
                         // Except also drops repeats inside this file, so each value reaches htmls
                         // at most once.
-                        var list = eqAttrValue.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList().Except(htmls, Sc).ToList();
+                        var list = eqAttrValue.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).Except(htmls, Sc).ToList();
                         if (list.Count != 0) {
                             htmls.AddRange(list);
                             // Progress 50 carries a List<string> of new values and 80 carries a

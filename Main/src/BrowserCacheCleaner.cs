@@ -33,7 +33,7 @@ namespace Main
             await Task.Delay(100);
             // Removes one named folder and the files matching Gdas.K at the top level of Gv.SiteDataDir.
             DirectoryHelper.DeleteDirectory(string.Format(Zdx.Oc, Gv.SiteDataDir), false);
-            DirectoryHelper.DeleteFiles(Directory.GetFiles(Gv.SiteDataDir, Gdas.K, SearchOption.TopDirectoryOnly).ToArray());
+            DirectoryHelper.DeleteFiles(Directory.GetFiles(Gv.SiteDataDir, Gdas.K, SearchOption.TopDirectoryOnly));
             //恢复按钮状态
             HostStore.Load(pm);
             ResourceStore.Load(pm);

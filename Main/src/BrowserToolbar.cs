@@ -1,5 +1,4 @@
 using Microsoft.Web.WebView2.Core;
-using Main;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -54,7 +53,7 @@ namespace Main
                 // to ClearButton.
                 DeviceEmulation.SetDesktop(pm, pv, ck: true);
                 await DeviceEmulation.ReloadAsync(pm, pv);
-                pm.Success(Tool.Common.Ss.Qp, 2000);
+                pm.Success(Ss.Qp, 2000);
                 pm.ClearButton.Focus();
             };
             //模拟平板
@@ -62,7 +61,7 @@ namespace Main
             {
                 DeviceEmulation.SetTablet(pm, pv, ck: true);
                 await DeviceEmulation.ReloadAsync(pm, pv);
-                pm.Success(Tool.Common.Ss.Zo, 2000);
+                pm.Success(Ss.Zo, 2000);
                 pm.ClearButton.Focus();
             };
             //模拟手机
@@ -70,7 +69,7 @@ namespace Main
             {
                 DeviceEmulation.SetPhone(pm, pv, ck: true);
                 await DeviceEmulation.ReloadAsync(pm, pv);
-                pm.Success(Tool.Common.Ss.Hr, 2000);
+                pm.Success(Ss.Hr, 2000);
                 pm.ClearButton.Focus();
             };
             //回车跳转

@@ -42,7 +42,7 @@ namespace Main
             pm.OpenBrowserButton.TextImageRelation = TextImageRelation.ImageBeforeText;
             pm.OpenBrowserButton.Click += (s, e) =>
             {
-                if (!DwrUtility.WebView2Helper.IsInstalledRuntime())
+                if (!WebView2Helper.IsInstalledRuntime())
                 {
                     var b = false;
                     // The return below relies on b having been set by the time Confirm returns. If

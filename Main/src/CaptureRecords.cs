@@ -122,7 +122,7 @@ namespace Main
                     // Up to 15 attempts one second apart, so roughly 15 seconds before giving up.
                     for (int i = 0; i < 15; i++)
                     {
-                        if ((tmpDir).DeleteDirectory(false))
+                        if (tmpDir.DeleteDirectory(false))
                         {
                             flag = true;
                             break;
@@ -196,8 +196,7 @@ namespace Main
                 return null;
             }
             var db = new VcDa(Gv.SiteDataDir);
-            var rows = db.GetList().OrderByDescending(p => p._id).ToList();
-            return rows.FirstOrDefault();
+            return db.GetList().OrderByDescending(p => p._id).FirstOrDefault();
         }
     }
 

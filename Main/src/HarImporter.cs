@@ -65,7 +65,7 @@ namespace Main
                 {
                     HostStore.AddHost(pm, ns.Url.ToUri());
                     var dl = item.Record.ContentType.IsContains(Jvwgx.C);
-                    if (SiteHelper.InScope(pm, ns.Url, out var cs, out var ft, dl))
+                    if (SiteHelper.InScope(pm, ns.Url, out _, out var ft, dl))
                     {
                         if (ResourceSaver.TrySave(pm, dir, item.HeadText, item.Body, ns, true))
                         {

@@ -10,11 +10,11 @@ namespace Main
         internal void RegisterPopup()
         {
             // The callback acts only on 1, showing a popup, and ignores every other value.
-            Wst.Register(new Action<int>((int p) =>
+            Wst.Register(p =>
             {
                 if(p!=1) return;
                 WindowHelper.Popup(Srs.Jo);
-            }));
+            });
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Main
         internal static bool IsRangeRequest(CoreWebView2WebResourceRequest req)
         {
             // True when any request header key equals Uams.O.
-            return req.Headers.Count(header => header.Key.IsEquals(Uams.O)) > 0;
+            return req.Headers.Any(header => header.Key.IsEquals(Uams.O));
         }
     }
 }

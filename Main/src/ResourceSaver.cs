@@ -24,7 +24,7 @@ namespace Main
             pm.Recorder.C.Invoke(req.Uri);
         }
 
-        private static void SaveRecord(BrowserModel pm , BrowserView pv, Quzai pr, DwrUtility.FileTypeEnum rft, string sfd,string fu)
+        private static void SaveRecord(BrowserModel pm , BrowserView pv, Quzai pr, FileTypeEnum rft, string sfd,string fu)
         {
             var md = EsetBuilder.Build(pr, fu, rft, out string plh, sfd, pm.StartUri);
 

@@ -17,7 +17,7 @@ namespace Main
     {
         static HashSet<string> DynamicExtensions { get; set; }
         /// <summary>
-        /// Built once and cached in Hs, so later calls return the same set.
+        /// Built once and cached in DynamicExtensions, so later calls return the same set.
         /// </summary>
         internal static HashSet<string> GetDynamicExtensions()
         {
@@ -46,8 +46,8 @@ namespace Main
             {
                 return false;
             }
-            // Hs ?? A() builds the set here if A has not run yet.
-            return !(DynamicExtensions ?? GetDynamicExtensions()).Contains(sf);
+            // GetDynamicExtensions builds the set here if it has not run yet.
+            return !GetDynamicExtensions().Contains(sf);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace Main
                 //没有数据(返回空字符)，放行。
                 //继续往下执行校验
                 //先不需要管历史
-                if (!Cpe.Ib(e.Uri) && !SiteHelper.InScope(pm, e.Uri, out string script, out int cp, true))
+                if (!Cpe.Ib(e.Uri) && !SiteHelper.InScope(pm, e.Uri, out _, out _, true))
                 {
                     pm.Message(Sjbr.I, 3500);
                     e.Cancel = true;

@@ -234,14 +234,13 @@ namespace Main
                 sb.Append(item);
             }
             // Xpr.Go is appended only when pv.IsMain is false.
-            pv.Page.Text = sb?.ToString() + (pv.IsMain ? String.Empty : Xpr.Go);
+            pv.Page.Text = sb.ToString() + (pv.IsMain ? String.Empty : Xpr.Go);
 
             // 输出树
             await ResourceTree.Write(pm);
             if (await WriteSnapshot(pv))
             {
-                var cs = Lhna.If;
-                DialogHelper.Success(pm.Window, cs, 1000, new ToastOptions
+                DialogHelper.Success(pm.Window, Lhna.If, 1000, new ToastOptions
                 {
                     Y = 120
                 });
