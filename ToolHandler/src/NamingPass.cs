@@ -26,7 +26,7 @@ namespace Tool.Handler
             // list.
             List<T> list = (from p in urls
                             where ((p.Md5Value.IsWhiteSpace() || p.FileName.IsWhiteSpace()) || p.FilePath.IsWhiteSpace()) && p.TempFileName != null
-                            select p).ToList<T>();
+                            select p).ToList();
             if (list.Count == 0)
             {
                 return;
@@ -61,12 +61,12 @@ namespace Tool.Handler
                     p.FileExtensionName = sne(p);
                 }
                 return p;
-            }).ToList<T>();
+            }).ToList();
             if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
-            DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> rs, int start, int end)
+            DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> rs, int start, int end)
             {
                 object[] textArray1 = new object[] { typeEnumName, start, end, total };
                 Obe.Report(rpt, string.Format(Prcw.Ai, textArray1));
@@ -127,7 +127,7 @@ namespace Tool.Handler
                     if (pair.Value.Select<QueryRecord<T>, string>(delegate (QueryRecord<T> g)
                     {
                         return g.Record.Md5Value;
-                    }).Distinct<string>().Count<string>() <= 1)
+                    }).Distinct().Count() <= 1)
                     {
                         foreach (QueryRecord<T> wrbo in pair.Value)
                         {
@@ -140,7 +140,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> rs, int start, int end)
+            DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> rs, int start, int end)
             {
                 object[] textArray1 = new object[] { Bp.Ja, typeEnumName, Ck.Rd, start, end, total };
                 Obe.Report(rpt, string.Format(Ojbo.X, textArray1));
@@ -171,15 +171,15 @@ namespace Tool.Handler
             Regex reg = new Regex(Ndkn.D, Co.Ic);
             List<T> candidates = (from p in urls
                                   where (!p.FileName.IsStartsWith(Dozj.X1) || !reg.IsMatch(p.FileName)) && (p.LinkFrom != 20)
-                                  select p).ToList<T>();
+                                  select p).ToList();
             if (AppState.CurrentSiteType != SiteType.Ceb)
             {
                 // Records with the same checksum collapse onto one file: each one after the first
                 // takes the first record's folder and name, so list order decides which name
                 // survives. The ToList only forces the lazy Select to run, and its result is
                 // dropped.
-                candidates.Where<T>(p => (p.TempFileName != null) && !p.Md5Value.IsWhiteSpace()).ToList<T>()
-                    .GroupBy(p => new { p.Md5Value }, (p, q) => new { p, list = q.ToList<T>() })
+                candidates.Where(p => (p.TempFileName != null) && !p.Md5Value.IsWhiteSpace()).ToList()
+                    .GroupBy(p => new { p.Md5Value }, (p, q) => new { p, list = q.ToList() })
                     .Select(m =>
                     {
                         if (m.list.Count <= 1)
@@ -192,7 +192,7 @@ namespace Tool.Handler
                             m.list[index].FileName = m.list[0].FileName;
                         }
                         return m.list;
-                    }).ToList<List<T>>();
+                    }).ToList();
             }
             if (CancelCheck.IsCancelled(cts))
             {
@@ -217,7 +217,7 @@ namespace Tool.Handler
             if (File.Exists(filePath))
             {
                 int nph = CurrentSite.SaveDir.Length + 1;
-                DwrUtility.ObjectExt.ForBatch<T>(list, batchSize, delegate (List<T> items, int start, int end)
+                DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> items, int start, int end)
                 {
                     object[] textArray1 = new object[] { Ck.Qw, typeEnumName, Ck.Na, start, end, total };
                     Obe.Report(rpt, string.Format(Yuf.Ns, textArray1));
@@ -251,12 +251,12 @@ namespace Tool.Handler
             DuDa da = new DuDa();
             List<D13> list = (from p in da.GetList<D13>()
                               where p.FileCustomType == 2
-                              select p).ToList<D13>();
+                              select p).ToList();
             if (list.Count == 0)
             {
                 return true;
             }
-            NamingPass.Run(ref list, new Action<D13, NamingContext>(NameFromUrl.SetImage), FileKind.Taj, delegate (D13 p)
+            NamingPass.Run(ref list, NameFromUrl.SetImage, FileKind.Taj, delegate (D13 p)
             {
                 string ext = Obe.UrlExtension(p.ObjectUrl);
                 return Obe.IsImageExtension(ext) ? ext : Ck.Ey;
@@ -268,10 +268,10 @@ namespace Tool.Handler
                 FlatNaming.Run(ref list);
             }
             Obe.Report(pm.Progress, Czze.C);
-            da.Updates<D13>(list);
+            da.Updates(list);
             // Each distinct folder, without its trailing slash, goes into pm.Ds.
             foreach (string str2 in (from p in list
-                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
+                                     select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
                 pm.UsedDirs.Add(str2.TrimEndSlash());
             }
@@ -311,7 +311,7 @@ namespace Tool.Handler
             {
                 return true;
             }
-            NamingPass.Run(ref items, new Action<D20, NamingContext>(NameFromUrl.SetFile), FileKind.Smrd, delegate (D20 p) {
+            NamingPass.Run(ref items, NameFromUrl.SetFile, FileKind.Smrd, delegate (D20 p) {
                 string text;
                 // For SiteType.Sls the URL extension wins over the stored one; otherwise the stored one
                 // wins. The result is never null and may be empty.
@@ -331,9 +331,9 @@ namespace Tool.Handler
                 FlatNaming.Run(ref items);
             }
             Obe.Report(pm.Progress, Bp.Dk);
-            da.Updates<D20>(items);
+            da.Updates(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
+                                     select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
                 pm.UsedDirs.Add(str2.TrimEndSlash());
             }
@@ -352,11 +352,11 @@ namespace Tool.Handler
                 return true;
             }
             // The URL extension is used, or Ck.Ce when there is none.
-            NamingPass.Run(ref items, new Action<D15, NamingContext>(NameFromUrl.SetStyle), FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.Ce : Obe.UrlExtension(p.ObjectUrl), pm, cts);
+            NamingPass.Run(ref items, NameFromUrl.SetStyle, FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.Ce : Obe.UrlExtension(p.ObjectUrl), pm, cts);
             Obe.Report(pm.Progress, Bp.Qj);
-            da.Updates<D15>(items);
+            da.Updates(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
+                                     select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
                 pm.UsedDirs.Add(str2.TrimEndSlash());
             }
@@ -371,16 +371,16 @@ namespace Tool.Handler
             DuDa da = new DuDa();
             List<D19> list = (from p in da.GetList<D19>()
                               where p.FileCustomType == 8
-                              select p).ToList<D19>();
+                              select p).ToList();
             if (list.Count == 0)
             {
                 return true;
             }
-            NamingPass.Run(ref list, new Action<D19, NamingContext>(NameFromUrl.SetOtherFile), FileKind.Smqd, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? "" : Obe.UrlExtension(p.ObjectUrl), pm, cts);
+            NamingPass.Run(ref list, NameFromUrl.SetOtherFile, FileKind.Smqd, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? "" : Obe.UrlExtension(p.ObjectUrl), pm, cts);
             Obe.Report(pm.Progress, Bp.Ry);
-            da.Updates<D19>(list);
+            da.Updates(list);
             foreach (string str2 in (from p in list
-                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
+                                     select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
                 pm.UsedDirs.Add(str2.TrimEndSlash());
             }
@@ -417,8 +417,8 @@ namespace Tool.Handler
                 p.TempFileName = q.TempFileName;
                 p.FileExtensionName = q.FileExtensionName;
                 return p;
-            }).ToList<D6>();
-            NamingPass.Run(ref items, new Action<D6, NamingContext>(NameFromUrl.SetPage), FileKind.Atqn, p => AppState.PageExtension, pm, cts);
+            }).ToList();
+            NamingPass.Run(ref items, NameFromUrl.SetPage, FileKind.Atqn, p => AppState.PageExtension, pm, cts);
             Obe.Report(pm.Progress, Bp.Pa);
             if ((((AppState.CurrentSiteType == SiteType.Gpmt) || (AppState.CurrentSiteType == SiteType.Mqbb)) || ((AppState.CurrentSiteType == SiteType.Oymw) || (AppState.CurrentSiteType == SiteType.Ez))) && CurrentSite.Settings.B3)
             {
@@ -451,20 +451,20 @@ namespace Tool.Handler
                 p.FilePath = q.FilePath;
                 p.FileName = q.FileName;
                 return p;
-            }).ToList<D20>();
+            }).ToList();
             if ((DwrUtility.Randoms.RandomHelper.New(0, 3) == 0) && DwrUtility.ObjectExt.IsWhiteSpace(Knc.B))
             {
                 Loh.Log(string.Format(Tw.Jf, Ns.I), null);
                 items = items.Take<D6>(items.Count / 2).ToList<D6>();
             }
-            da.Upserts<D6>(items);
+            da.Upserts(items);
             foreach (string str2 in (from p in items
-                                     select p.FilePath).Distinct<string>(Comparers.IgnoreCase).ToList<string>())
+                                     select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
                 pm.UsedDirs.Add(str2.TrimEndSlash());
             }
             // D20 rows are upserted after D6 so they carry the paths set above.
-            da.Upserts<D20>(list2);
+            da.Upserts(list2);
             return true;
         }
     }
