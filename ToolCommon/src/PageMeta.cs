@@ -131,7 +131,7 @@ namespace Tool.Common
                         int rr = 0;
                         // When CurrentSiteType is SiteType.One, the cursor resumes from the GroupIndex saved by earlier
                         // calls. It wraps to 0 if the new list is shorter.
-                        if (Tool.Common.AppState.CurrentSiteType == SiteType.One)
+                        if (AppState.CurrentSiteType == SiteType.One)
                         {
                             rr = GroupIndex;
                             if (rr >= ro.Count)

@@ -56,8 +56,7 @@ namespace Tool.Common
                 fz++;
                 if (i + jg >= xs.Length)
                 {
-                    string letitbe = string.Format(So.Mu, fz);
-                    msgs.Add(letitbe);
+                    msgs.Add(string.Format(So.Mu, fz));
                     break;
                 }
                 string[] ys = new string[GroupLines];
@@ -88,9 +87,7 @@ namespace Tool.Common
             List<string?> xs = [];
             foreach (string[] item in rs!)
             {
-                string ss = string.Join(fh, item);
-                StringBuilder ysd = new();
-                ysd.Append(ss);
+                StringBuilder ysd = new(string.Join(fh, item));
                 // r separators follow each group before joining. Groups [a,b] and [c,d] with r = 1
                 // give "a|b||c|d|", where | stands for Oulf.S.
                 for (int i = 0; i < SkipLines; i++)
