@@ -39,17 +39,17 @@ namespace Main
                 // completed handler still resets the button.
                 if (files.Count == 0) return;
 
-                var htmls = new List<string>();
+                var found = new List<string>();
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
                     bgw.ReportProgress(80, string.Format(Rt, i + 1, files.Count, file));
-                    var eqAttrValue = FileHelper.ReadText(file).SelectAttrValues(md.Query);
-                    if (eqAttrValue.HasRow()) {
-                        // Except also drops repeats inside this file, so each value reaches htmls
+                    var attrValues = FileHelper.ReadText(file).SelectAttrValues(md.Query);
+                    if (attrValues.HasRow()) {
+                        // Except also drops repeats inside this file, so each value reaches the list
                         // at most once.
-                        var list = eqAttrValue.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).Except(htmls, Sc).ToList();
+                        var list = attrValues.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).Except(found, Sc).ToList();
                         if (list.Count != 0) {
-                            htmls.AddRange(list);
+                            found.AddRange(list);
                             // Progress 50 carries a List<string> of new values and 80 carries a
                             // status string; ProgressChanged ignores any other number.
                             bgw.ReportProgress(50, list);
@@ -63,7 +63,7 @@ namespace Main
                 // results are never overwritten.
                 while (Directory.Exists(dir)) { i1++; dir = string.Format(Ttkg.Y, root, i1); }
                 dir.CreateDir();
-                var sum = htmls.Distinct(Sc).ToList();
+                var sum = found.Distinct(Sc).ToList();
                 var i2 = 0;
                 // At most 20000 values per file, with files numbered from 1.
                 sum.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Tkc.A, items)));

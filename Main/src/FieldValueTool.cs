@@ -43,16 +43,16 @@ namespace Main
                 WindowHelper.Report(bgw, 80, string.Format(Mr, files.Count));
                 if (files.Count == 0) return;
 
-                var htmls = new List<string>();
+                var found = new List<string>();
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
                     WindowHelper.Report(bgw, 80, string.Format(Rt, i + 1, files.Count, file));
-                    var eqAttrValue = FieldValueReader.Read(FileHelper.ReadText(file), md.Field, new FieldMatchOptions{Greedy = md.Greedy, Decode = md.Decode });
-                    // Except drops values already found and repeats within this file, so htmls
+                    var fieldValues = FieldValueReader.Read(FileHelper.ReadText(file), md.Field, new FieldMatchOptions{Greedy = md.Greedy, Decode = md.Decode });
+                    // Except drops values already found and repeats within this file, so the list
                     // holds each value once.
-                    var list = eqAttrValue.Except(htmls, Co.Sc).ToList();
+                    var list = fieldValues.Except(found, Co.Sc).ToList();
                     if (list.Count != 0) {
-                        htmls.AddRange(list);
+                        found.AddRange(list);
                         WindowHelper.Report(bgw, 50, list);
                     }
                 }
@@ -65,19 +65,19 @@ namespace Main
                 dir.CreateDir();
                 // Prefix and suffix are added after the duplicates are removed, so values equal
                 // under Co.Sc give one line.
-                var htmls2 = htmls.Distinct(Co.Sc).Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList();
+                var lines = found.Distinct(Co.Sc).Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList();
                 var i2 = 0;
                 // When nothing was found, the folder is still created but left empty and no batch
                 // file is written.
-                if (htmls2.Count > 0)
+                if (lines.Count > 0)
                 {
                     // At most 20000 values per file, with files numbered from 1.
-                    htmls2.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Pdq.F8, items)));
+                    lines.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Pdq.F8, items)));
                 }
-                WindowHelper.Report(bgw, 80, string.Format(Tz.Zj, htmls2.Count, dir));
+                WindowHelper.Report(bgw, 80, string.Format(Tz.Zj, lines.Count, dir));
 
                 // The folder is opened only when something was written.
-                if (htmls2.Count > 0)
+                if (lines.Count > 0)
                 {
                     ShellHelper.Open(dir);
                     var file2 = string.Format(Nxrsk.X, dir, Qw);

@@ -28,21 +28,21 @@ namespace Main
                     m.A.Focus();
                     return;
                 }
-                var strTotalBookNum = m.B.Text.Trim();
-                if (strTotalBookNum.IsWhiteSpace())
+                var strCount = m.B.Text.Trim();
+                if (strCount.IsWhiteSpace())
                 {
                     m.B.Focus();
                     return;
                 }
                 // A count that is not a whole number clears the box and puts focus back on it.
-                if (!int.TryParse(strTotalBookNum, out var totalBookNum))
+                if (!int.TryParse(strCount, out var count))
                 {
                     DialogHelper.Message(m.T, Biwa.D);
                     m.B.Text = "";
                     m.B.Focus();
                     return;
                 }
-                var md = new OrderJobArgs{Order = order,  Count = totalBookNum};
+                var md = new OrderJobArgs{Order = order,  Count = count};
                 StartJob(m, md);
             };
             _ = Obe.Wt(Axc.A12);

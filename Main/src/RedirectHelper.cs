@@ -13,21 +13,21 @@ namespace Main
         /// </summary>
         internal static string GetLocation(CoreWebView2WebResourceResponseView res)
         {
-            string cd = string.Empty;
+            string location = string.Empty;
 
-            if (!RedirectCodes.All().Contains(res.StatusCode)) return cd;
+            if (!RedirectCodes.All().Contains(res.StatusCode)) return location;
 
-            if (!res.Headers.HasRow()) return cd;
+            if (!res.Headers.HasRow()) return location;
 
             foreach (var header in res.Headers)
             {
                 if (header.Key.IsEquals(Vydde.Hx))
                 {
-                    cd = header.Value;
+                    location = header.Value;
                 }
             }
 
-            return cd;
+            return location;
         }
 
     }

@@ -40,9 +40,9 @@ namespace Main
 
             pv.WebView.CoreWebView2.WebResourceRequested += (s, e) =>
             {
-                var headerUri = e.Request?.Uri?.ToUri();
+                var requestUri = e.Request?.Uri?.ToUri();
 
-                if (headerUri == null) return;
+                if (requestUri == null) return;
 
                 if (e.Request.Method.IsEquals(Vksg.A))
                 {
@@ -58,7 +58,7 @@ namespace Main
 
                 e.Request.Headers.SetHeader(Okly.C, Agbu.Ps);
 
-                HostStore.AddHost(pm, headerUri);
+                HostStore.AddHost(pm, requestUri);
 
                 // Only a SiteHelper.InScope rejection sets rmf. That request gets an empty 404 and never
                 // reaches the network. Other rejections let the request go through unchanged.
@@ -79,8 +79,8 @@ namespace Main
             };
             pv.WebView.CoreWebView2.WebResourceResponseReceived += async (s, e) =>
             {
-                var headerUri = e.Request?.Uri?.ToUri();
-                if (headerUri == null) return;
+                var requestUri = e.Request?.Uri?.ToUri();
+                if (requestUri == null) return;
 
                 // Flips the entry stored at request time from false to true once any response
                 // arrives, before the filters below.
@@ -94,16 +94,16 @@ namespace Main
 
                 if (e.Request.Uri.IsContains(Tlckk.Vv)) return;
 
-                // A Fjcx.Gu header containing Eycf.H sets hh101, which then goes to both filters.
+                // A Fjcx.Gu header containing Eycf.H sets isHtml, which then goes to both filters.
                 // A value containing Hswb.H drops the response.
-                bool hh101 = false;
+                bool isHtml = false;
                 foreach (var header in e.Response.Headers)
                 {
                     if (header.Key.IsEquals(Fjcx.Gu))
                     {
                         if (header.Value.IsContains(Eycf.H))
                         {
-                            hh101 = true;
+                            isHtml = true;
                         }
                         else if(header.Value.IsContains(Hswb.H))
                         {
@@ -112,12 +112,12 @@ namespace Main
                     }
                 }
 
-                if (!B(pm, pv, e.Request, out _, hh101))
+                if (!B(pm, pv, e.Request, out _, isHtml))
                 {
                     return;
                 }
 
-                if (SiteHelper.SkipHost(pm.Profile, headerUri.Host, hh101)) return;
+                if (SiteHelper.SkipHost(pm.Profile, requestUri.Host, isHtml)) return;
 
                 // Read the source before the await; the page may navigate while the body is
                 // fetched.

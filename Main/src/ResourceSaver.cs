@@ -84,8 +84,8 @@ namespace Main
                     }
                     else if (item.SecFetchDest)
                     {
-                        var byteFronData = ContentCleaner.Clean(item, bts);
-                        File.WriteAllBytes(fp.CreateDirByFilePath(), byteFronData);
+                        var cleaned = ContentCleaner.Clean(item, bts);
+                        File.WriteAllBytes(fp.CreateDirByFilePath(), cleaned);
                     }
                     else
                     {
@@ -97,8 +97,8 @@ namespace Main
                 {
                     if (item.SecFetchDest)
                     {
-                        var byteFronData = ContentCleaner.Clean(item, bts);
-                        File.WriteAllBytes(fp.CreateDirByFilePath(), byteFronData);
+                        var cleaned = ContentCleaner.Clean(item, bts);
+                        File.WriteAllBytes(fp.CreateDirByFilePath(), cleaned);
                     }
                     else
                     {
