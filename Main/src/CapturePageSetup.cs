@@ -46,7 +46,7 @@ namespace Main
                 {
                     var b = false;
                     // The return below relies on b having been set by the time Confirm returns. If
-                    // the callback has not run, b stays false and the import form opens anyway.
+                    // the callback has not run, b stays false and the capture browser opens anyway.
                     DialogHelper.Confirm(pm.View, So.Ul, () =>
                     {
                         b = true;

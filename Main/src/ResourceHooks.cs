@@ -34,9 +34,8 @@ namespace Main
             // recorded.
             if (!Bgyi.A()) return;
             UrlFilter.Load(CurrentSite.Settings);
-            // Copy Comparers.IgnoreCase into a new dictionary so entries added here do not change it. A
-            // null source gives an empty map.
-            pv.GetRequests = Comparers.IgnoreCase == null ? new ConcurrentDictionary<string, Ptp>() : new ConcurrentDictionary<string, Ptp>(Comparers.IgnoreCase);
+            // A new, empty map whose keys compare without case.
+            pv.GetRequests = new ConcurrentDictionary<string, Ptp>(Comparers.IgnoreCase);
 
             pv.WebView.CoreWebView2.WebResourceRequested += (s, e) =>
             {
