@@ -18,7 +18,7 @@ namespace Main
             CbxDescendants = new CheckBox { Text = "包含子标签", Location = new Point(660, 76), AutoSize = true },
             TbxPre = new TextBox { Location = new Point(90, 108), Width = 200 },
             TbxEnd = new TextBox { Location = new Point(360, 108), Width = 200 },
-            BtnSearch = new Button { Text = Kt, Location = new Point(580, 106), Width = 160 },
+            BtnSearch = new Button { Text = StartExtract, Location = new Point(580, 106), Width = 160 },
             TbxMsg = new TextBox { Location = new Point(10, 142), Size = new Size(960, 500), Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right },
         };
 

@@ -122,13 +122,13 @@ namespace Main
             foreach (var g in all.Where(p => p.StatusCode < 300 && p.Url.ToUri()?.Host == url.ToUri()?.Host)
                 .GroupBy(p => UrlPath.Decode(p.Url.ToUri()!.AbsolutePath).TrimStartSlash()).Where(g => g.Any(p => p.QueryPayloadMd5.HasValue())))
             {
-                string txt = "// " + Cttji.U + "\n", fm = "/" + g.Key + "_{0}";
-                foreach (var h in g.GroupBy(p => p.Method == 2 ? Gfm.N : Soboo.Gj))
+                string txt = "// " + DynamicMark.Text + "\n", fm = "/" + g.Key + "_{0}";
+                foreach (var h in g.GroupBy(p => p.Method == 2 ? HttpPost.Name : HttpGet.Name))
                 {
                     txt += string.Format("{{\n method: \"{0}\",\n url: \"{1}\",\n Content-Type: \"{2}\",\n", h.Key, fm, h.Last().ContentType);
                     if (sk != null)
                     {
-                        txt += string.Format(h.Key == Gfm.N ? " Skip-Query: \"{0}\",\n Skip-Body: \"{0}\",\n" : " Skip-Query: \"{0}\",\n", sk);
+                        txt += string.Format(h.Key == HttpPost.Name ? " Skip-Query: \"{0}\",\n Skip-Body: \"{0}\",\n" : " Skip-Query: \"{0}\",\n", sk);
                     }
                     // 同一 MD5 只写一条（最后一条）。
                     foreach (var k in h.GroupBy(p => p.QueryPayloadMd5.HasValue() ? p.QueryPayloadMd5 : string.Empty.ToMd5()))
@@ -146,12 +146,12 @@ namespace Main
                     }
                     txt += "}\n";
                 }
-                maps[g.Key] = g.Key + Tz.Pm;
+                maps[g.Key] = g.Key + Tz.MapExt;
                 File.WriteAllText(Path.Combine(dir, maps[g.Key]).CreateDirByFilePath(), txt);
             }
             if (maps.Count > 0)
             {
-                File.WriteAllText(string.Format(Dkqp.S, dir), new SiteRules { A = maps }.ToJsonString());
+                File.WriteAllText(string.Format(RulesPath.Format, dir), new SiteRules { A = maps }.ToJsonString());
             }
             Obe.Report(bgw, string.Format("完成：写入 {0} 个网页、{1} 个其它文件；页面过滤跳过 {2} 个，重新获取 {3} 个。", np, nf, ns, nr));
             return dir;

@@ -29,7 +29,7 @@ namespace Main
                     TbxIn.Select();
                     return;
                 }
-                // 按 \n 分行（Ver.K），结果用 \r\n 连接。
+                // 按 \n 分行（NewLineChar.Value），结果用 \r\n 连接。
                 TbxOut.Text = new TextSplitter((int)NudGroup.Value, (int)NudSkip.Value).Split(TbxIn.Text.Replace("\r\n", "\n"), out var msgs);
                 TbxMsg.Text = string.Join("\r\n", msgs);
             };

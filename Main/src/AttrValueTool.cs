@@ -24,17 +24,17 @@ namespace Main
         internal static void Wire(UserControl self, AttrPanelParts m)
         {
             DialogHelper.BindFolderPicker(m.BtnFolder, m.TbxDir);
-            DialogHelper.SetTip(m.TbxQuery, Ij, null); 
-            DialogHelper.SetTip(m.TbxAttr, Pq, null);
+            DialogHelper.SetTip(m.TbxQuery, SelectorTip, null); 
+            DialogHelper.SetTip(m.TbxAttr, AttrNamesTip, null);
 
             var bgw = new BackgroundWorker { WorkerReportsProgress = true };
             bgw.DoWork += (a, b) => {
                 var md = (AttrScanArgs)b.Argument;
-                bgw.ReportProgress(80, Gz);
+                bgw.ReportProgress(80, ScanningFiles);
                 // A file is kept only when its lower-cased extension equals an entry in md.Exts; a
                 // repeated entry would list the same file twice.
                 var files = DirectoryHelper.GetFiles(md.Dir, "*", SearchOption.AllDirectories).Join(md.Exts, p => Path.GetExtension(p)?.ToLower(), p => p, (p, q) => p).ToList();
-                bgw.ReportProgress(80, string.Format(Mr, files.Count));
+                bgw.ReportProgress(80, string.Format(FilesFound, files.Count));
                 // With no matching files nothing is written and no output folder is created; the
                 // completed handler still resets the button.
                 if (files.Count == 0) return;
@@ -42,7 +42,7 @@ namespace Main
                 var found = new List<string>();
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
-                    bgw.ReportProgress(80, string.Format(Rt, i + 1, files.Count, file));
+                    bgw.ReportProgress(80, string.Format(ProcessingFile, i + 1, files.Count, file));
                     var attrValues = FileHelper.ReadText(file).SelectAttrValues(md.Query);
                     if (attrValues.HasRow()) {
                         // Except also drops repeats inside this file, so each value reaches the list
@@ -56,7 +56,7 @@ namespace Main
                         }
                     }
                 }
-                var root = string.Format(Rv, DataDir);
+                var root = string.Format(AttrValueDir, DataDir);
                 var dir = root;
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
@@ -66,10 +66,10 @@ namespace Main
                 var sum = found.Distinct(Sc).ToList();
                 var i2 = 0;
                 // At most 20000 values per file, with files numbered from 1.
-                sum.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Tkc.A, items)));
-                bgw.ReportProgress(80, string.Format(Xv, sum.Count, dir));
+                sum.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(Tkc.A, items)));
+                bgw.ReportProgress(80, string.Format(AttrValuesSaved, sum.Count, dir));
                 ShellHelper.Open(dir);
-                var file2 = string.Format(Nxrsk.X, dir, Qw);
+                var file2 = string.Format(Nxrsk.X, dir, FirstTxt);
                 // The second path is opened only if that file exists in the new folder.
                 if(File.Exists(file2))
                     ShellHelper.Open(file2);
@@ -86,7 +86,7 @@ namespace Main
             };
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
-                m.BtnSearch.Text = Kt;
+                m.BtnSearch.Text = StartExtract;
                 // 读文件或写结果出错时，结果不完整
                 if (b.Error != null) DialogHelper.Alert(self, b.Error.Message);
             };
@@ -103,7 +103,7 @@ namespace Main
                 }
                 if (exts.Count == 0)
                 {
-                    DialogHelper.Message(self, Gn);
+                    DialogHelper.Message(self, PickFileType);
                     return;
                 }
                 var dir =m.TbxDir.Text.Trim();
@@ -114,19 +114,19 @@ namespace Main
                 }
                 if (!Directory.Exists(dir))
                 {
-                    DialogHelper.Message(self, Vb);
+                    DialogHelper.Message(self, FolderMissing);
                     m.TbxDir.Select();
                     return;
                 }
                 if (m.TbxQuery.Text.Trim().IsWhiteSpace())
                 {
-                    DialogHelper.Message(self, Ds);
+                    DialogHelper.Message(self, EnterSelector);
                     m.TbxQuery.Select();
                     return;
                 }
                 if (m.TbxAttr.Text.Split(new[]{Stjwp.Tc},Ree).ToList().Count == 0)
                 {
-                    DialogHelper.Message(self, Pl);
+                    DialogHelper.Message(self, EnterAttrName);
                     m.TbxAttr.Select();
                     return;
                 }
@@ -136,7 +136,7 @@ namespace Main
                 // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
                 // throws if the worker is still busy.
                 m.BtnSearch.Enabled = false;
-                m.BtnSearch.Text = Ce;
+                m.BtnSearch.Text = Extracting;
             };
         }
     }

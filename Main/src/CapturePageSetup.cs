@@ -47,7 +47,7 @@ namespace Main
                     var b = false;
                     // The return below relies on b having been set by the time Confirm returns. If
                     // the callback has not run, b stays false and the capture browser opens anyway.
-                    DialogHelper.Confirm(pm.View, So.Ul, () =>
+                    DialogHelper.Confirm(pm.View, So.AskInstallRuntime, () =>
                     {
                         b = true;
                         DialogHelper.ShowModal(pm.View, new RuntimeMissingDialog());

@@ -54,7 +54,7 @@ namespace Main
             if (ua.IsWhiteSpace())
             {
                 // A blank value falls back to Jg.
-                ua = Jg;
+                ua = DesktopUa;
             }
             wv.CoreWebView2.Settings.UserAgent = ua;
         }

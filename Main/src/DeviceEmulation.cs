@@ -57,7 +57,7 @@ namespace Main
             if (ck || pm.Profile.A2.IsWhiteSpace())
             {
                 // 立即触发刷新
-                CookieUaHelper.SetUserAgent(wv, So.Jg);
+                CookieUaHelper.SetUserAgent(wv, So.DesktopUa);
                 pm.Profile.A2 = wv.CoreWebView2?.Settings?.UserAgent;
             }
             else
@@ -74,7 +74,7 @@ namespace Main
             var wv = pv.WebView;
             if (ck || pm.Profile.A2.IsWhiteSpace())
             {
-                CookieUaHelper.SetUserAgent(wv, So.Yo);
+                CookieUaHelper.SetUserAgent(wv, So.TabletUa);
                 pm.Profile.A2 = wv.CoreWebView2?.Settings?.UserAgent;
             }
             else

@@ -23,7 +23,7 @@ namespace Main
             var bgw = new BackgroundWorker() { WorkerReportsProgress = true };
             bgw.DoWork += (a, b) => {
                 var md = (FieldScanArgs)b.Argument;
-                WindowHelper.Report(bgw, 80, Gz);
+                WindowHelper.Report(bgw, 80, ScanningFiles);
                 var fns = DirectoryHelper.GetFiles(md.Dir, "*", SearchOption.AllDirectories);
 
                 var files = new List<string>();
@@ -40,13 +40,13 @@ namespace Main
                         files.Add(file);
                     }
                 }
-                WindowHelper.Report(bgw, 80, string.Format(Mr, files.Count));
+                WindowHelper.Report(bgw, 80, string.Format(FilesFound, files.Count));
                 if (files.Count == 0) return;
 
                 var found = new List<string>();
                 for (var i = 0; i < files.Count; i++) {
                     var file = files[i];
-                    WindowHelper.Report(bgw, 80, string.Format(Rt, i + 1, files.Count, file));
+                    WindowHelper.Report(bgw, 80, string.Format(ProcessingFile, i + 1, files.Count, file));
                     var fieldValues = FieldValueReader.Read(FileHelper.ReadText(file), md.Field, new FieldMatchOptions{Greedy = md.Greedy, Decode = md.Decode });
                     // Except drops values already found and repeats within this file, so the list
                     // holds each value once.
@@ -56,7 +56,7 @@ namespace Main
                         WindowHelper.Report(bgw, 50, list);
                     }
                 }
-                var root = string.Format(Vlrk.B, AppState.DataDir, Js, Tz.Oo);
+                var root = string.Format(Vlrk.B, AppState.DataDir, Slash, Tz.FieldValueDir);
                 var dir = root;
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
@@ -72,15 +72,15 @@ namespace Main
                 if (lines.Count > 0)
                 {
                     // At most 20000 values per file, with files numbered from 1.
-                    lines.ForBatch(20000, items => File.WriteAllText(string.Format(Fr, dir, ++i2), string.Join(Pdq.F8, items)));
+                    lines.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(Pdq.F8, items)));
                 }
-                WindowHelper.Report(bgw, 80, string.Format(Tz.Zj, lines.Count, dir));
+                WindowHelper.Report(bgw, 80, string.Format(Tz.FieldValuesSaved, lines.Count, dir));
 
                 // The folder is opened only when something was written.
                 if (lines.Count > 0)
                 {
                     ShellHelper.Open(dir);
-                    var file2 = string.Format(Nxrsk.X, dir, Qw);
+                    var file2 = string.Format(Nxrsk.X, dir, FirstTxt);
                     if (File.Exists(file2))
                         ShellHelper.Open(file2);
                 }
@@ -97,7 +97,7 @@ namespace Main
             };
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
-                m.BtnSearch.Text = Kt;
+                m.BtnSearch.Text = StartExtract;
                 // 读文件或写结果出错时，结果不完整
                 if (b.Error != null) DialogHelper.Alert(self, b.Error.Message);
             };
@@ -111,11 +111,11 @@ namespace Main
                 }
                 if (m.CbxJs.Checked)
                 {
-                    exts.Add(Ck.Nq); 
+                    exts.Add(Ck.JsExt); 
                 }
                 if (m.CbxJson.Checked)
                 {
-                    exts.Add(Tz.Mu); 
+                    exts.Add(Tz.JsonExt); 
                 }
                 if (m.CbxNoExt.Checked)
                 {
@@ -123,7 +123,7 @@ namespace Main
                 }
                 if (exts.Count == 0)
                 {
-                    DialogHelper.Message(self, Gn);
+                    DialogHelper.Message(self, PickFileType);
                     return;
                 }
                 var dir =m.TbxDir.Text.Trim();
@@ -134,14 +134,14 @@ namespace Main
                 }
                 if (!Directory.Exists(dir))
                 {
-                    DialogHelper.Message(self, Vb);
+                    DialogHelper.Message(self, FolderMissing);
                     m.TbxDir.Select();
                     return;
                 }
                 var field = m.TbxField.Text.Trim();
                 if (field.IsWhiteSpace())
                 {
-                    DialogHelper.Message(self, Tz.Ic);
+                    DialogHelper.Message(self, Tz.EnterFieldName);
                     m.TbxField.Select();
                     return;
                 }
@@ -153,7 +153,7 @@ namespace Main
                 // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync
                 // throws if the worker is still busy.
                 m.BtnSearch.Enabled = false;
-                m.BtnSearch.Text = Ce;
+                m.BtnSearch.Text = Extracting;
             };
         }
     }

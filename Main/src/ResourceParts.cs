@@ -25,12 +25,12 @@ namespace Main
             
             foreach (var header in res2.Headers)
             {
-                if (header.Name.IsEquals(Vex.Qx))
+                if (header.Name.IsEquals(Vex.ContentType))
                 {
                     //这里的加工留到组装响应的地方
                     ct = header.Value?.Trim();
                 }
-                else if (header.Name.IsEquals(Vex.Oj))
+                else if (header.Name.IsEquals(Vex.ContentDisposition))
                 {
                     //这里的加工留到组装响应的地方
                     cd = header.Value?.Trim();
@@ -58,18 +58,18 @@ namespace Main
             {
                 foreach (var header in res.Headers)
                 {
-                    if (header.Key.IsEquals(Vex.Qx))
+                    if (header.Key.IsEquals(Vex.ContentType))
                     {
                         ct = header.Value?.Trim();
                     }
-                    else if (header.Key.IsEquals(Vex.Oj))
+                    else if (header.Key.IsEquals(Vex.ContentDisposition))
                     {
                         cd = header.Value?.Trim();
                     }
                 }
             }
 
-            // Request headers are consulted only when the response gave no Vex.Qx value.
+            // Request headers are consulted only when the response gave no Vex.ContentType value.
             if (ct.IsWhiteSpace() && req?.Headers != null)
             {
                 string sfd = string.Empty;
@@ -77,7 +77,7 @@ namespace Main
                 // derived from it by SecFetchDestTypes.GetContentType.
                 foreach (var header in req.Headers)
                 {
-                    if (header.Key.IsEquals(Vex.Qx))
+                    if (header.Key.IsEquals(Vex.ContentType))
                     {
                         ct = header.Value?.Trim();
                         break;

@@ -42,8 +42,8 @@ namespace Tool.Common
             {
                 // Hd supplies up to four values (A to D) and Bd up to three (E to G), by position
                 // after splitting. Missing positions become null through At.
-                List<string> list1 = tdm!.Hd.HasValue() ? tdm.Hd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
-                List<string> list2 = tdm!.Bd.HasValue() ? tdm.Bd.Split(Swk.A).Select(p => { return p.Trim(); }).ToList() : [];
+                List<string> list1 = tdm!.Hd.HasValue() ? tdm.Hd.Split(CodeSeparator.Value).Select(p => { return p.Trim(); }).ToList() : [];
+                List<string> list2 = tdm!.Bd.HasValue() ? tdm.Bd.Split(CodeSeparator.Value).Select(p => { return p.Trim(); }).ToList() : [];
                 SetRules(new InsertionCodes { BeforeHead = At(list1, 0), AfterHead = At(list1, 1), BeforeHeadEnd = At(list1, 2), AfterHeadEnd = At(list1, 3), AfterBody = At(list2, 0), BeforeBodyEnd = At(list2, 1), AfterBodyEnd = At(list2, 2) });
             }
             else if (m.E30)
@@ -63,19 +63,19 @@ namespace Tool.Common
             // empty string.
             if (!m.BeforeHead.IsWhiteSpace() || !m.AfterHead.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Lw, string.Format(Fs.Jd, m.BeforeHead, m.AfterHead)));
+                list.Add(new KeyValue(HtmlMarks.Head, string.Format(HtmlMarks.AroundHead, m.BeforeHead, m.AfterHead)));
             }
             if (!m.BeforeHeadEnd.IsWhiteSpace() || !m.AfterHeadEnd.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Xq, string.Format(Fs.Kg, m.BeforeHeadEnd, m.AfterHeadEnd)));
+                list.Add(new KeyValue(HtmlMarks.HeadEnd, string.Format(HtmlMarks.AroundHeadEnd, m.BeforeHeadEnd, m.AfterHeadEnd)));
             }
             if (!m.AfterBody.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Fq, string.Format(Fs.Os, m.AfterBody)));
+                list.Add(new KeyValue(HtmlMarks.Body, string.Format(HtmlMarks.AfterBody, m.AfterBody)));
             }
             if (!m.BeforeBodyEnd.IsWhiteSpace() || !m.AfterBodyEnd.IsWhiteSpace())
             {
-                list.Add(new KeyValue(Fs.Yi, string.Format(Fs.Jo, m.BeforeBodyEnd, m.AfterBodyEnd)));
+                list.Add(new KeyValue(HtmlMarks.BodyEnd, string.Format(HtmlMarks.AroundBodyEnd, m.BeforeBodyEnd, m.AfterBodyEnd)));
             }
             // Rules stays null when no pair qualifies.
             if (list.Count > 0)

@@ -274,7 +274,7 @@ namespace Tool.Common
         /// </summary>
         internal static string DomainToFolderName(string domain)
         {
-            return Regex.Replace((domain ?? "").ToLowerInvariant(), Ro.Se, "");
+            return Regex.Replace((domain ?? "").ToLowerInvariant(), Ro.InvalidNameChars, "");
         }
 
         /// <summary>

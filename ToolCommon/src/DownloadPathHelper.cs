@@ -21,12 +21,12 @@ namespace Tool.Common
                 return "";
             }
 
-            return CleanCharsRegex.Replace(text, "").Trim(new char[] { Tool.Models.Osn.Tx, Tool.Models.Nlc.H, Tool.Models.Ver.K });
+            return CleanCharsRegex.Replace(text, "").Trim(new char[] { Tool.Models.SpaceChar.Value, Tool.Models.DotChar.Value, Tool.Models.NewLineChar.Value });
         }
 
         /// <summary>
         /// The prefix depends only on the site type in AppState.CurrentSiteType, never on the domain; any unlisted type
-        /// falls back to Qk.Bi.
+        /// falls back to Qk.DefaultPrefix.
         /// </summary>
         internal static string GetDomainUrl(string domain)
         {
@@ -34,47 +34,47 @@ namespace Tool.Common
             switch (AppState.CurrentSiteType)
             {
                 case Tool.Models.SiteType.Wjk:
-                    prefix = Qk.Ee;
+                    prefix = Qk.WjkPrefix;
                     break;
                 case Tool.Models.SiteType.Wjj:
-                    prefix = Qk.Py;
+                    prefix = Qk.WjjPrefix;
                     break;
                 case Tool.Models.SiteType.Wjg:
-                    prefix = Wa.Dn;
+                    prefix = Wa.WjgPrefix;
                     break;
                 case Tool.Models.SiteType.Wjh:
-                    prefix = Wa.Df;
+                    prefix = Wa.WjhPrefix;
                     break;
                 case Tool.Models.SiteType.Wjd:
-                    prefix = Nz.Eh;
+                    prefix = Nz.WjdPrefix;
                     break;
                 case Tool.Models.SiteType.WjhWp:
-                    prefix = Pmcm.W;
+                    prefix = WjhWpFolder.Prefix;
                     break;
                 case Tool.Models.SiteType.Wjn:
-                    prefix = Nz.Gd;
+                    prefix = Nz.WjnPrefix;
                     break;
                 case Tool.Models.SiteType.Wjl:
-                    prefix = Nz.Ok;
+                    prefix = Nz.WjlPrefix;
                     break;
                 case Tool.Models.SiteType.Wjs:
                     prefix = Tw.Pe;
                     break;
                 case Tool.Models.SiteType.Wjt:
-                    prefix = So.Sf;
+                    prefix = So.WjtPrefix;
                     break;
                 case Tool.Models.SiteType.WjAj:
-                    prefix = Ejbv.Cb;
+                    prefix = WjAjFolder.Prefix;
                     break;
                 case Tool.Models.SiteType.WjBg:
-                    prefix = Kgsn.Ag;
+                    prefix = WjBgFolder.Prefix;
                     break;
                 default:
-                    prefix = Qk.Bi;
+                    prefix = Qk.DefaultPrefix;
                     break;
             }
 
-            return string.Format(Tijr.R, prefix, Obe.DomainToFolderName(domain));
+            return string.Format(UnderscoreJoin.Format, prefix, Obe.DomainToFolderName(domain));
         }
 
         /// <summary>
@@ -85,25 +85,25 @@ namespace Tool.Common
         internal static string GetSaveDirName(string dir)
         {
             string result;
-            string recordFile = string.Format(Tz.Py, Gv.SiteDataDir, CurrentSite.SaveDirFile);
+            string recordFile = string.Format(Tz.DirFile, Gv.SiteDataDir, CurrentSite.SaveDirFile);
             // The record file's folder is created first so the write at the end cannot fail on a
             // missing directory.
             recordFile.CreateDirByFilePath();
             if (Wzjh.G() && System.IO.File.Exists(recordFile))
             {
                 result = System.IO.File.ReadAllText(recordFile, System.Text.Encoding.UTF8);
-                if (System.IO.Directory.Exists(string.Format(Kuk.Z, Obe.TrimDirSlash(AppState.SitesDir), result)))
+                if (System.IO.Directory.Exists(string.Format(SlashJoin.Format, Obe.TrimDirSlash(AppState.SitesDir), result)))
                 {
                     return result;
                 }
             }
 
             int index = 1;
-            string path = string.Format(Kuk.Z, Obe.TrimDirSlash(AppState.SitesDir), dir);
+            string path = string.Format(SlashJoin.Format, Obe.TrimDirSlash(AppState.SitesDir), dir);
             while (System.IO.Directory.Exists(path))
             {
                 index++;
-                path = string.Format(Bwe.Y, Obe.TrimDirSlash(AppState.SitesDir), dir, index);
+                path = string.Format(NumberedSitePath.Format, Obe.TrimDirSlash(AppState.SitesDir), dir, index);
             }
 
             // A free unnumbered folder keeps dir unchanged.
@@ -113,7 +113,7 @@ namespace Tool.Common
             }
             else
             {
-                result = string.Format(Tijr.R, dir, index);
+                result = string.Format(UnderscoreJoin.Format, dir, index);
             }
 
             // The record keeps just the latest chosen name.
@@ -133,7 +133,7 @@ namespace Tool.Common
         internal static string GetTargetDirName(string dir)
         {
             string result;
-            string baseDir = string.Format(Cotq.U5, Wa.Bx, Eb.Fp, dir);
+            string baseDir = string.Format(TargetDirName.Format, Wa.TargetPrefix, Underscore.Text, dir);
             Tool.Models.SiteType siteType = AppState.CurrentSiteType;
             switch (siteType)
             {
@@ -152,17 +152,17 @@ namespace Tool.Common
                     break;
                 case Tool.Models.SiteType.Wjj:
                     int index = 1;
-                    string path = string.Format(Pwuh.Xn, AppState.DataDir, baseDir, index);
+                    string path = string.Format(NumberedDataPath.Format, AppState.DataDir, baseDir, index);
                     while (System.IO.Directory.Exists(path))
                     {
                         index++;
-                        path = string.Format(Pwuh.Xn, AppState.DataDir, baseDir, index);
+                        path = string.Format(NumberedDataPath.Format, AppState.DataDir, baseDir, index);
                     }
 
-                    result = string.Format(Tijr.R, baseDir, index);
+                    result = string.Format(UnderscoreJoin.Format, baseDir, index);
                     break;
                 default:
-                    result = System.Guid.NewGuid().ToString(Baf.He);
+                    result = System.Guid.NewGuid().ToString(GuidFormat.NoHyphens);
                     break;
             }
 
@@ -172,6 +172,6 @@ namespace Tool.Common
         /// <summary>
         /// Built once and shared by every call.
         /// </summary>
-        private static readonly System.Text.RegularExpressions.Regex CleanCharsRegex = new System.Text.RegularExpressions.Regex(Ro.Se, Co.Sic);
+        private static readonly System.Text.RegularExpressions.Regex CleanCharsRegex = new System.Text.RegularExpressions.Regex(Ro.InvalidNameChars, Co.Sic);
     }
 }

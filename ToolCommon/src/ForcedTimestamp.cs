@@ -38,8 +38,8 @@ namespace Tool.Common
             {
                 return s;
             }
-            // When on, every link passes through the Wvzs.D format.
-            return string.Format(Wvzs.D, s);
+            // When on, every link passes through the TimestampQuery.Format format.
+            return string.Format(TimestampQuery.Format, s);
         }
 
         /// <summary>

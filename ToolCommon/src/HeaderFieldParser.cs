@@ -6,7 +6,7 @@ namespace Tool.Common
     internal class HeaderFieldParser
     {
         /// <summary>
-        /// Counts case-insensitive hits of Dcgb.Du. An empty text gives 0.
+        /// Counts case-insensitive hits of ContentTypeField.Name. An empty text gives 0.
         /// </summary>
         internal static int CountContentType(string txt)
         {
@@ -15,15 +15,15 @@ namespace Tool.Common
 
             while (true)
             {
-                int index = txt.IndexOf(Dcgb.Du, start, System.StringComparison.OrdinalIgnoreCase);
+                int index = txt.IndexOf(ContentTypeField.Name, start, System.StringComparison.OrdinalIgnoreCase);
                 if (index == -1)
                 {
                     break;
                 }
 
-                // The search resumes past the whole Dcgb.Du after each hit, so overlapping hits are
+                // The search resumes past the whole ContentTypeField.Name after each hit, so overlapping hits are
                 // counted once.
-                start = index + Dcgb.Du.Length;
+                start = index + ContentTypeField.Name.Length;
                 count++;
             }
 
@@ -39,7 +39,7 @@ namespace Tool.Common
         {
             if (FieldPattern == null)
             {
-                FieldPattern = new Regex(Yfq.Yh, Co.Sic);
+                FieldPattern = new Regex(FieldLineRegex.Pattern, Co.Sic);
             }
 
             MatchCollection matches = FieldPattern.Matches(txt);
@@ -53,8 +53,8 @@ namespace Tool.Common
 
             foreach (Match m in matches)
             {
-                string key = m.Result(Qho.D).Trim();
-                string val = m.Result(Roi.T9).Trim();
+                string key = m.Result(FirstGroup.Ref).Trim();
+                string val = m.Result(SecondGroup.Ref).Trim();
 
                 list.Add(new KeyValue(key, val));
             }
@@ -73,7 +73,7 @@ namespace Tool.Common
         {
             if (ContentTypePattern == null)
             {
-                ContentTypePattern = new Regex(Zdpw.Ud, Co.Sic);
+                ContentTypePattern = new Regex(ContentTypeRegex.Pattern, Co.Sic);
             }
 
             Match m = ContentTypePattern.Match(txt);
@@ -83,7 +83,7 @@ namespace Tool.Common
                 return false;
             }
 
-            ct = m.Result(Qho.D).Trim();
+            ct = m.Result(FirstGroup.Ref).Trim();
             return true;
         }
     }

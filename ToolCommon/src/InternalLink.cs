@@ -52,18 +52,18 @@ namespace Tool.Common
             {
                 return html;
             }
-            // Under InternalLinkMode.A, a page whose file name equals Qk.So is left unchanged.
+            // Under InternalLinkMode.A, a page whose file name equals Qk.IndexHtml is left unchanged.
             if (Mode == InternalLinkMode.A)
             {
-                if (Obe.GetFileName(path).IsEquals(Qk.So))
+                if (Obe.GetFileName(path).IsEquals(Qk.IndexHtml))
                 {
                     return html;
                 }
             }
-            string href = string.Format(Fs.Sr, BaseUrl, path);
-            // Every occurrence of Fs.Rh is replaced with a link built from BaseUrl and the page's
+            string href = string.Format(HtmlMarks.LinkHref, BaseUrl, path);
+            // Every occurrence of HtmlMarks.LinkMark is replaced with a link built from BaseUrl and the page's
             // relative path. Pages without that marker come back unchanged.
-            return html.Replace(Fs.Rh, string.Format(Fs.Ik, href));
+            return html.Replace(HtmlMarks.LinkMark, string.Format(HtmlMarks.LinkTag, href));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Tool.Common
         internal static bool TryGetTarget(string fp, string abs, out string ph)
         {
             // 不是map 排除
-            if (!ObjectExt.IsEquals(FileHelper.GetFileExtension(fp), Tz.Pm))
+            if (!ObjectExt.IsEquals(FileHelper.GetFileExtension(fp), Tz.MapExt))
             {
                 ph = null;
                 return false;
@@ -58,14 +58,14 @@ namespace Tool.Common
 
             // Both markers must appear before the regex runs, which rejects text that cannot be a
             // map without matching.
-            if (!ObjectExt.IsContains(txt, Njkk.S) || !ObjectExt.IsContains(txt, Nfbu.V))
+            if (!ObjectExt.IsContains(txt, MapFromKey.Text) || !ObjectExt.IsContains(txt, MapToKey.Text))
             {
                 ds = null;
                 return false;
             }
 
             // This pattern uses default options, so it is case-sensitive.
-            var r = new Regex(Zfxl.E);
+            var r = new Regex(MapPairRegex.Pattern);
 
             MatchCollection matches = r.Matches(txt);
 
@@ -79,8 +79,8 @@ namespace Tool.Common
 
             foreach (Match m in matches)
             {
-                string key = m.Result(Ybupc.Ct);
-                string val = m.Result(Ndmb.R);
+                string key = m.Result(MapFromGroup.Ref);
+                string val = m.Result(MapToGroup.Ref);
 
                 list.Add(new KeyValue(key, val));
             }

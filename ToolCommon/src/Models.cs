@@ -186,19 +186,19 @@ namespace Tool.Models
         public List<UrlRule>? Tds { get; set; }
     }
 
-    internal static class Osn
+    internal static class SpaceChar
     {
-        internal const char Tx = ' ';
+        internal const char Value = ' ';
     }
 
-    internal static class Nlc
+    internal static class DotChar
     {
-        internal const char H = '.';
+        internal const char Value = '.';
     }
 
-    internal static class Ver
+    internal static class NewLineChar
     {
-        internal const char K = '\n';
+        internal const char Value = '\n';
     }
 }
 

@@ -161,12 +161,12 @@ namespace Tool.Models
     internal static class Ck
     {
         /// <summary>图片默认扩展名</summary>
-        internal const string Ey = ".jpg";
+        internal const string DefaultImageExt = ".jpg";
         /// <summary>样式默认扩展名</summary>
-        internal const string Ce = ".css";
-        internal const string Nq = ".js";
-        internal const string Rd = "文件";
-        internal const string Qw = "正在缩短";
-        internal const string Na = "的过长路径";
+        internal const string DefaultStyleExt = ".css";
+        internal const string JsExt = ".js";
+        internal const string FileWord = "文件";
+        internal const string Shortening = "正在缩短";
+        internal const string OverlongPaths = "的过长路径";
     }
 }

@@ -33,7 +33,7 @@ namespace Tool.Common
             }
             // Each non-blank line is compiled as a pattern. Patterns that fail to compile are
             // skipped without notice.
-            List<string> list = m.J9.Split([Wjh.Ny], Co.Ree).Where(p => { return p.HasValue(); }).ToList();
+            List<string> list = m.J9.Split([FilterLf.Text], Co.Ree).Where(p => { return p.HasValue(); }).ToList();
             List<Regex> listR = [];
             foreach (var item in list)
             {

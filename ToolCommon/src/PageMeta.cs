@@ -165,7 +165,7 @@ namespace Tool.Common
             if (m.E45.HasValue())
             {
                 // ReplaceTerms keeps only non-blank, trimmed entries. It stays null when none remain.
-                List<string> w_ps = m.E45!.Split([Dmxs.H], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return p.Trim(); }).ToList();
+                List<string> w_ps = m.E45!.Split([TermSeparator.Text], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return p.Trim(); }).ToList();
                 if (w_ps.Count > 0)
                 {
                     ReplaceTerms = w_ps;
@@ -175,7 +175,7 @@ namespace Tool.Common
         private static List<string> SplitLines(string s, bool b)
         {
             // Empty pieces are dropped, so consecutive separators never produce blank entries.
-            return s.Split([Pwdo.Bn, Smvi.W5], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return b ? p.DecodeEntities() : p; }).ToList();
+            return s.Split([MetaCrLf.Text, MetaLf.Text], Co.Ree).Where(p => { return p.HasValue(); }).Select(p => { return b ? p.DecodeEntities() : p; }).ToList();
         }
         /// <summary>
         /// 替换源
@@ -227,10 +227,10 @@ namespace Tool.Common
                 s = s.SetHtmlDescription(m.Description);
             }
             // At most one replacement is made per page. The first ReplaceTerms entry found at or after the
-            // Zvti.X position is replaced by the first non-blank term of sw.
+            // HeadCloseTag.Text position is replaced by the first non-blank term of sw.
             if (ReplaceTerms.HasRow() && sw.HasValue())
             {
-                int index = s.IndexOf(Zvti.X, System.StringComparison.OrdinalIgnoreCase);
+                int index = s.IndexOf(HeadCloseTag.Text, System.StringComparison.OrdinalIgnoreCase);
                 if (index < 0)
                 {
                     index = 0;//没有找到head标签还是替换吧。
@@ -240,7 +240,7 @@ namespace Tool.Common
                     int n = s.IndexOf(item, index, System.StringComparison.OrdinalIgnoreCase);
                     if (n >= 0)
                     {
-                        string? s2 = sw.Split([Gzwi.Wl, Ynb.P], Co.Ree).Select(p => { return p.Trim(); }).FirstOrDefault(p => { return p.HasValue(); });
+                        string? s2 = sw.Split([KeywordComma.Text, KeywordWideComma.Text], Co.Ree).Select(p => { return p.Trim(); }).FirstOrDefault(p => { return p.HasValue(); });
                         // The loop also stops if sw has no usable term, so later ReplaceTerms entries are
                         // not tried.
                         if (s2 == null)

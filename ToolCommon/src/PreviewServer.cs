@@ -108,7 +108,7 @@ namespace Tool.Common
             string abs = UrlPath.Decode(request.Url.AbsolutePath);
 
             //默认的
-            string fullPath = string.Format(Ovus.X, dir, abs);
+            string fullPath = string.Format(PlainJoin.Format, dir, abs);
 
             // A request that resolves outside dir gets 404 before any file is touched.
             if (!IsInside(dir, fullPath))
@@ -119,7 +119,7 @@ namespace Tool.Common
             }
 
             //idx 
-            if (fullPath.EndsWith(Eben.Mq) || fullPath.EndsWith(Acow.B))
+            if (fullPath.EndsWith(UrlSlash.Text) || fullPath.EndsWith(Backslash.Text))
             {
                 // A directory request gets its per-path index from ps, or the default Ss.Fc.
                 string a = abs.TrimStartSlash();
@@ -140,7 +140,7 @@ namespace Tool.Common
             // 自定义 转到 指定地址
             if (RuleLookup.TryRewrite(ps, abs2, out string a2))
             {
-                path = string.Format(Yti.B, dir, a2);
+                path = string.Format(RulePath.Format, dir, a2);
             }
             //默认的
             else if (PathHelper.GetExtension(abs).IsWhiteSpace())
@@ -161,14 +161,14 @@ namespace Tool.Common
                     {
                         // The key is placed into the pattern unescaped, so it is read as regex
                         // syntax. The pattern is rebuilt for every request.
-                        var r = new Regex(string.Format(Emej.Vc, kv.Key));
+                        var r = new Regex(string.Format(AnchoredPattern.Format, kv.Key));
                         if (!r.IsMatch(abs2))
                         {
                             continue;
                         }
                     }
 
-                    path = string.Format(Kuk.Z, dir, kv.Value);
+                    path = string.Format(SlashJoin.Format, dir, kv.Value);
                     break;
                 }
             }
@@ -179,7 +179,7 @@ namespace Tool.Common
                 // 自定义 转到 指定地址 即便是 文件夹 访问 ，防止 401等错误
                 if (RuleLookup.TryFallback(ls, abs2, out string a))
                 {
-                    path = string.Format(Yti.B, dir, a);
+                    path = string.Format(RulePath.Format, dir, a);
                 }
             }
             // 统一处理重定向
@@ -188,7 +188,7 @@ namespace Tool.Common
                 if (MapRedirect.TryGetTarget(path, abs, out string a))
                 {
                     // The original query string is carried over to the redirect target.
-                    string q = string.Format(Krid.T7, a, request.Url.Query);
+                    string q = string.Format(UrlWithQuery.Format, a, request.Url.Query);
                     context.Response.RedirectLocation = q;
                     context.Response.StatusCode = 302;
                     context.Response.OutputStream.Close();
@@ -213,7 +213,7 @@ namespace Tool.Common
         protected static void Respond(Dictionary<string, string> mts, System.Net.HttpListenerContext context, string fullPath, HashSet<string> sfe, string dir)
         {
             // 非动态，或不存在（RespondStatic 答 404）
-            if (Path.GetExtension(fullPath) != Tz.Pm || !File.Exists(fullPath))
+            if (Path.GetExtension(fullPath) != Tz.MapExt || !File.Exists(fullPath))
             {
                 // The extension is compared exactly, so a differently cased extension is served as
                 // a static file.
@@ -221,11 +221,11 @@ namespace Tool.Common
             }
             else
             {
-                // Only files of this type that contain Cttji.U are answered from recorded
+                // Only files of this type that contain DynamicMark.Text are answered from recorded
                 // captures.
                 string t = File.ReadAllText(fullPath);
 
-                if (!t.IsContains(Cttji.U))
+                if (!t.IsContains(DynamicMark.Text))
                 {
                     RespondStatic(context, fullPath, mts, sfe);
                 }
@@ -247,11 +247,11 @@ namespace Tool.Common
             RequestMethod mth = default;
 
             // Any other method leaves mth at its default, and that value is used for the lookup.
-            if (ObjectExt.IsEquals(context.Request.HttpMethod, Gfm.N))
+            if (ObjectExt.IsEquals(context.Request.HttpMethod, HttpPost.Name))
             {
                 mth = RequestMethod.Post;
             }
-            else if (ObjectExt.IsEquals(context.Request.HttpMethod, Soboo.Gj))
+            else if (ObjectExt.IsEquals(context.Request.HttpMethod, HttpGet.Name))
             {
                 mth = RequestMethod.Get;
             }
@@ -276,7 +276,7 @@ namespace Tool.Common
             if (!RequestFileParser.TryParse(txt, out Dictionary<RequestMethod, RecordedRequest> ds) || !ds.TryGetValue(mth, out RecordedRequest hamRequest))
             {
                 // Returns 404 when the file has no parsable requests or none for this method.
-                response.Headers.Add(Mnr.P, Hpl.G);
+                response.Headers.Add(PreviewHeader.Name, NoRecord.Value);
                 response.StatusCode = 404;
                 response.OutputStream.Close();
                 return;
@@ -288,7 +288,7 @@ namespace Tool.Common
             p2 = StripMatches(hamRequest.SkipBody, p2);
 
             // The hash of path and body together chooses the capture file.
-            string md = ObjectExt.ToMd5(string.Format(Ovus.X, p, p2));
+            string md = ObjectExt.ToMd5(string.Format(PlainJoin.Format, p, p2));
 
             // An explicit entry in F wins, then the A pattern formatted with the hash, then the
             // default B. The response is 404 only when the default is also missing.
@@ -329,7 +329,7 @@ namespace Tool.Common
             }
             else
             {
-                response.Headers.Add(Vex.Wp, fullPath);
+                response.Headers.Add(Vex.PathHeader, fullPath);
                 response.StatusCode = 404;
             }
 
@@ -371,21 +371,21 @@ namespace Tool.Common
 
                 if (mts.TryGetValue(extension, out string v))
                 {
-                    response.Headers.Add(Vex.Qj, v);
+                    response.Headers.Add(Vex.ServedContentType, v);
 
-                    // Extensions in sfe, and Hqaja.Tj, get only the content type. Others also get
-                    // Xez.D, and all but Oed.H get a URL-encoded UTF-8 file name.
-                    if (!sfe.Contains(extension) && ObjectExt.NotEquals(extension, Hqaja.Tj))
+                    // Extensions in sfe, and PdfFile.Ext, get only the content type. Others also get
+                    // AcceptRanges.Name, and all but Mp4File.Ext get a URL-encoded UTF-8 file name.
+                    if (!sfe.Contains(extension) && ObjectExt.NotEquals(extension, PdfFile.Ext))
                     {
-                        response.Headers.Add(Xez.D, Aosl.K);
+                        response.Headers.Add(AcceptRanges.Name, ByteRanges.Value);
 
-                        if (ObjectExt.NotEquals(extension, Oed.H))
+                        if (ObjectExt.NotEquals(extension, Mp4File.Ext))
                         {
                             string fileName = Path.GetFileName(fullPath2);
                             if (fileName.HasValue())
                             {
                                 string p = System.Web.HttpUtility.UrlEncode(fileName, Encoding.UTF8);
-                                response.Headers.Add(Yue.L, string.Format(Yfm.D, p));
+                                response.Headers.Add(DispositionHeader.Name, string.Format(AttachmentValue.Format, p));
                             }
                         }
                     }
@@ -401,9 +401,9 @@ namespace Tool.Common
             }
             else
             {
-                response.Headers.Add(Vex.Wp, fullPath2);
-                // A missing path ending in Ifz.E answers 403 instead of 404.
-                if (context.Request.Url.AbsolutePath.IsEndsWith(Ifz.E))
+                response.Headers.Add(Vex.PathHeader, fullPath2);
+                // A missing path ending in TrailingSlash.Text answers 403 instead of 404.
+                if (context.Request.Url.AbsolutePath.IsEndsWith(TrailingSlash.Text))
                 {
                     response.StatusCode = 403;
                 }
@@ -431,7 +431,7 @@ namespace Tool.Common
         /// </summary>
         protected static void LoadRules(string dir, ref Dictionary<string, string> ps, ref Dictionary<string, string> ls)
         {
-            string file = string.Format(Dkqp.S, dir);
+            string file = string.Format(RulesPath.Format, dir);
 
             AddRules(RulesFileReader.Read(file), ref ps, ref ls);
 
@@ -443,7 +443,7 @@ namespace Tool.Common
             var fsw = new FileSystemWatcher
             {
                 Path = dir,
-                Filter = Cfc.S,
+                Filter = RulesFile.Name,
                 //观察最后一次文件更改时间  
                 NotifyFilter = NotifyFilters.LastWrite
             };
@@ -516,11 +516,11 @@ namespace Tool.Common
                 return;
             }
 
-            string sfile2 = string.Format(Dkqp.S, dir);
+            string sfile2 = string.Format(RulesPath.Format, dir);
 
             if (File.Exists(sfile2))
             {
-                if (File.ReadAllText(sfile2, Encoding.UTF8).IsContains(Vptw.E)) //map 指向的
+                if (File.ReadAllText(sfile2, Encoding.UTF8).IsContains(MapRuleKey.Text)) //map 指向的
                 {
                     System.Diagnostics.Process.Start(dm);
                     return;
@@ -529,7 +529,7 @@ namespace Tool.Common
 
             if (TryGetFirstPage(dir, out string o))
             {
-                System.Diagnostics.Process.Start(string.Format(Ovus.X, dm, o));
+                System.Diagnostics.Process.Start(string.Format(PlainJoin.Format, dm, o));
                 return;
             }
 
@@ -537,21 +537,21 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Files are taken in Windows name order, and the first one not under Xpuqt.M wins. Returns
+        /// Files are taken in Windows name order, and the first one not under HiddenDirPrefix.Text wins. Returns
         /// false when none qualifies.
         /// </summary>
         internal static bool TryGetFirstPage(string dir, out string path)
         {
-            List<string> list = DirectoryHelper.GetFilesSortByWindowsName(dir, Vex.Pc, SearchOption.AllDirectories);
+            List<string> list = DirectoryHelper.GetFilesSortByWindowsName(dir, Vex.IndexPagePattern, SearchOption.AllDirectories);
             if (list.Count > 0)
             {
                 // 并不一定是 index
                 foreach (string s in list)
                 {
                     //依旧使用url 路径 
-                    string p = s.Replace(dir, string.Empty).Replace(Acow.B, Eben.Mq);
+                    string p = s.Replace(dir, string.Empty).Replace(Backslash.Text, UrlSlash.Text);
 
-                    if (!p.IsStartsWith(Xpuqt.M)) //默认的 不要 .git之类的代码
+                    if (!p.IsStartsWith(HiddenDirPrefix.Text)) //默认的 不要 .git之类的代码
                     {
                         path = p.TrimStartSlash();
                         return true;

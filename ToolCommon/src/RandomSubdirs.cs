@@ -59,9 +59,9 @@ namespace Tool.Common
                 Loh.Log(Sg.Ys);
                 return;
             }
-            // Each line of the first file is paired with its own placeholder, built from Du.Xd, a
-            // fresh GUID and Du.Se.
-            Rule = new RandomSubdirRule { Enabled = true, KeyPlaceholders = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(Ymlo.A, Du.Xd, Guid.NewGuid(), Du.Se) }; }).ToList(), Pieces = l2, MaxPieces = md.D3 };
+            // Each line of the first file is paired with its own placeholder, built from PlaceholderMarks.Open, a
+            // fresh GUID and PlaceholderMarks.Close.
+            Rule = new RandomSubdirRule { Enabled = true, KeyPlaceholders = l1.Select(p => { return new KeyValue { Key = p, Value = string.Format(PlaceholderText.Format, PlaceholderMarks.Open, Guid.NewGuid(), PlaceholderMarks.Close) }; }).ToList(), Pieces = l2, MaxPieces = md.D3 };
         }
         /// <summary>
         /// 替换地址
@@ -92,8 +92,8 @@ namespace Tool.Common
             }
             foreach (KeyValue item in ut1)
             {
-                // Keys are swapped for placeholders first so that Rg, built from the same Du.Xd
-                // and Du.Se parts, can find each occurrence.
+                // Keys are swapped for placeholders first so that Rg, built from the same PlaceholderMarks.Open
+                // and PlaceholderMarks.Close parts, can find each occurrence.
                 s = s.Replace(item.Key!, item.Value);
             }
             MatchCollection mr = PlaceholderPattern.Matches(s);
@@ -107,7 +107,7 @@ namespace Tool.Common
                 if (mr.Count > i)
                 {
                     string u = string.Join("", t2.TakeRandom(v.RandomUpTo()));
-                    sb.Append(string.Format(Ovus.X, u, mr[i].Value));
+                    sb.Append(string.Format(PlainJoin.Format, u, mr[i].Value));
                 }
             }
             s = sb.ToString();
@@ -121,6 +121,6 @@ namespace Tool.Common
         /// <summary>
         /// Built once per process. Singleline lets "." cross line breaks.
         /// </summary>
-        private static readonly Regex PlaceholderPattern = new(string.Format(Nnyi.A, Du.Xd, Du.Ou, Du.Se), RegexOptions.Singleline);
+        private static readonly Regex PlaceholderPattern = new(string.Format(PlaceholderRegex.Format, PlaceholderMarks.Open, PlaceholderMarks.GuidPattern, PlaceholderMarks.Close), RegexOptions.Singleline);
     }
 }

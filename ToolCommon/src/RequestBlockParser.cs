@@ -7,16 +7,16 @@ namespace Tool.Common
     internal class RequestBlockParser
     {
         /// <summary>
-        /// Every Yzkd.L2 match is removed first, so Fvtl.U1 never matches inside removed text.
+        /// Every CommentRegex.Pattern match is removed first, so RequestBlockRegex.Pattern never matches inside removed text.
         /// Returns an empty list when nothing matches.
         /// </summary>
         internal static List<string> Blocks(string txt)
         {
-            var r = new Regex(Yzkd.L2, Co.Sic);
+            var r = new Regex(CommentRegex.Pattern, Co.Sic);
 
             string t = r.Replace(txt, string.Empty);
 
-            var r2 = new Regex(Fvtl.U1, Co.Sic);
+            var r2 = new Regex(RequestBlockRegex.Pattern, Co.Sic);
 
             MatchCollection matches = r2.Matches(t);
 
@@ -32,7 +32,7 @@ namespace Tool.Common
 
         internal static bool TryGetMethod(string txt, out RequestMethod mth)
         {
-            var r = new Regex(Hga.Re, Co.Sic);
+            var r = new Regex(MethodFieldRegex.Pattern, Co.Sic);
 
             MatchCollection matches = r.Matches(txt);
 
@@ -44,17 +44,17 @@ namespace Tool.Common
                 return false;
             }
 
-            string s = matches[0].Result(Qho.D);
+            string s = matches[0].Result(FirstGroup.Ref);
 
             // Only the two recognised methods succeed. Any other capture gives false with the
             // default value.
-            if (DwrUtility.ObjectExt.IsEquals(s, Xwzr.E3))
+            if (DwrUtility.ObjectExt.IsEquals(s, GetVerb.Name))
             {
                 mth = RequestMethod.Get;
                 return true;
             }
 
-            if (DwrUtility.ObjectExt.IsEquals(s, Netq.Dv))
+            if (DwrUtility.ObjectExt.IsEquals(s, PostVerb.Name))
             {
                 mth = RequestMethod.Post;
                 return true;
@@ -70,7 +70,7 @@ namespace Tool.Common
         {
             if (UrlPattern == null)
             {
-                UrlPattern = new Regex(Qxpt.C, Co.Sic);
+                UrlPattern = new Regex(UrlFieldRegex.Pattern, Co.Sic);
             }
 
             Match m = UrlPattern.Match(txt);
@@ -89,7 +89,7 @@ namespace Tool.Common
         internal static bool TryGetData(string txt, out string dv)
         {
             // Same single-match rule as TryGetMethod, but with plain IgnoreCase rather than Co.Sic.
-            var r = new Regex(Ess.Ii, RegexOptions.IgnoreCase);
+            var r = new Regex(DataFieldRegex.Pattern, RegexOptions.IgnoreCase);
 
             MatchCollection matches = r.Matches(txt);
 
@@ -99,7 +99,7 @@ namespace Tool.Common
                 return false;
             }
 
-            string s = matches[0].Result(Uhthf.C);
+            string s = matches[0].Result(DataGroup.Ref);
 
             dv = EscapedText.Unescape(s);
 

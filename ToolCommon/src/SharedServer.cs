@@ -39,9 +39,9 @@ namespace Tool.Common
             }
 
             //唯一生成
-            string path = string.Format(Anqt.C, num);
+            string path = string.Format(SharedPort.Format, num);
 
-            string url = string.Format(Vex.Vu, path);
+            string url = string.Format(Vex.LocalhostUrl, path);
 
             //查看 这个端口 有没有 已经存在了
             bool ia = Listener == null || !Listener.IsListening;
@@ -122,7 +122,7 @@ namespace Tool.Common
                 {
                     if (at != null)
                     {
-                        at(Jeha.G);
+                        at(SharedServerStartFailed.Text);
                     }
 
                     u = null;

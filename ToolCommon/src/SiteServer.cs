@@ -26,7 +26,7 @@ namespace Tool.Common
             {
                 if (at != null)
                 {
-                    at(Vex.Be);
+                    at(Vex.NoFreePort);
                 }
 
                 u = null;
@@ -37,8 +37,8 @@ namespace Tool.Common
             // 5 gives 2.
             var urls = new List<string> {
                 Ss.Kt,
-                Vex.Xg,
-                Vex.Vu
+                Vex.LoopbackUrl,
+                Vex.LocalhostUrl
             };
 
             if (dm < 0)
@@ -64,14 +64,14 @@ namespace Tool.Common
             httpListener.Prefixes.Add(url);
             try
             {
-                // If Start fails, Cse.I is reported and nothing is recorded.
+                // If Start fails, ServerStartFailed.Text is reported and nothing is recorded.
                 httpListener.Start();
             }
             catch (Exception)
             {
                 if (at != null)
                 {
-                    at(Cse.I);
+                    at(ServerStartFailed.Text);
                 }
 
                 u = null;

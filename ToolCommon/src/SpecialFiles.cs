@@ -65,7 +65,7 @@ namespace Tool.Common
             }
             if (A9 == 1)
             {
-                nu = Svap.L;
+                nu = AllowAllRobots.Text;
                 return true;
             }
             if (A9 == 2)
@@ -78,7 +78,7 @@ namespace Tool.Common
             {
                 if (Obe.TryResolve(Obe.ToUriOrNull(u), p, out Uri? ol))
                 {
-                    nu = string.Format(Oad.R, ol);
+                    nu = string.Format(SitemapLine.Format, ol);
                     // tg is invoked only on success in modes 4 and 6.
                     tg?.Invoke();
                     return true;
@@ -184,8 +184,8 @@ namespace Tool.Common
         {
             if (A16 == 0)
             {
-                // Unlike the other files, favicon code 0 yields Xmv.M rather than an empty string.
-                nu = Xmv.M;
+                // Unlike the other files, favicon code 0 yields EmptyDataUrl.Text rather than an empty string.
+                nu = EmptyDataUrl.Text;
                 return true;
             }
             if (A16 == 1)
@@ -213,7 +213,7 @@ namespace Tool.Common
             }
             if (A17 == 1)
             {
-                nu = Eben.Mq;
+                nu = UrlSlash.Text;
                 return true;
             }
             if (A17 == 2)

@@ -46,7 +46,7 @@ namespace Tool.Common
         {
             if (Md5LinePattern == null)
             {
-                Md5LinePattern = new Regex(Ceqm.Tx, Co.Sic);
+                Md5LinePattern = new Regex(Md5LineRegex.Pattern, Co.Sic);
             }
 
             MatchCollection matches = Md5LinePattern.Matches(txt);
@@ -56,7 +56,7 @@ namespace Tool.Common
             {
                 if (StatusFieldPattern == null)
                 {
-                    StatusFieldPattern = new Regex(Cnhl.R, Co.Sic);
+                    StatusFieldPattern = new Regex(StatusFieldRegex.Pattern, Co.Sic);
                 }
 
                 Match m2 = StatusFieldPattern.Match(txt);
@@ -80,8 +80,8 @@ namespace Tool.Common
 
             foreach (Match m in matches)
             {
-                string key = m.Result(Qho.D).Trim();
-                string val = m.Result(Roi.T9).Trim();
+                string key = m.Result(FirstGroup.Ref).Trim();
+                string val = m.Result(SecondGroup.Ref).Trim();
 
                 list.Add(new KeyValue(key, val));
             }
@@ -110,7 +110,7 @@ namespace Tool.Common
         {
             if (StatusCodePattern == null)
             {
-                StatusCodePattern = new Regex(Vjf.L, Co.Sic);
+                StatusCodePattern = new Regex(StatusCodeRegex.Pattern, Co.Sic);
             }
 
             Match m = StatusCodePattern.Match(txt);
@@ -122,7 +122,7 @@ namespace Tool.Common
 
             // Only positive integers count. Zero, negative or unparseable captures give false and
             // sc = 0.
-            if (int.TryParse(m.Result(Qho.D).Trim(), out sc))
+            if (int.TryParse(m.Result(FirstGroup.Ref).Trim(), out sc))
             {
                 if (sc > 0)
                 {

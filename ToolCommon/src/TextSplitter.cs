@@ -49,14 +49,14 @@ namespace Tool.Common
             // 10, so a message with fz = 3 is recorded and the last two lines are dropped.
             int jg = GroupLines - 1;
             List<string[]> rs = [];
-            string[] xs = s.Split(Ver.K);
+            string[] xs = s.Split(NewLineChar.Value);
             int fz = 0;
             for (int i = 0; i < xs.Length; i++)
             {
                 fz++;
                 if (i + jg >= xs.Length)
                 {
-                    msgs.Add(string.Format(So.Mu, fz));
+                    msgs.Add(string.Format(So.ShortGroupDropped, fz));
                     break;
                 }
                 string[] ys = new string[GroupLines];
@@ -83,13 +83,13 @@ namespace Tool.Common
             {
                 return string.Empty;
             }
-            string fh = Oulf.S;
+            string fh = SplitterCrLf.Text;
             List<string?> xs = [];
             foreach (string[] item in rs!)
             {
                 StringBuilder ysd = new(string.Join(fh, item));
                 // r separators follow each group before joining. Groups [a,b] and [c,d] with r = 1
-                // give "a|b||c|d|", where | stands for Oulf.S.
+                // give "a|b||c|d|", where | stands for SplitterCrLf.Text.
                 for (int i = 0; i < SkipLines; i++)
                 {
                     ysd.Append(fh);

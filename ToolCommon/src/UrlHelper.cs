@@ -5,7 +5,7 @@ namespace Tool.Common
     internal class UrlHelper
     {
         /// <summary>
-        /// Returns the tail from the first case-insensitive occurrence of Qca.U, marker included;
+        /// Returns the tail from the first case-insensitive occurrence of UrlParamKey.Text, marker included;
         /// blank input or no marker gives an empty string.
         /// </summary>
         internal static string GetFromKey(string url)
@@ -15,7 +15,7 @@ namespace Tool.Common
                 return "";
             }
 
-            int index = url.IndexOf(Qca.U, System.StringComparison.OrdinalIgnoreCase);
+            int index = url.IndexOf(UrlParamKey.Text, System.StringComparison.OrdinalIgnoreCase);
             if (index == -1)
             {
                 return "";
@@ -26,55 +26,55 @@ namespace Tool.Common
 
         /// <summary>
         /// Prefixes are tested in order and the first applicable rule wins. True means newUrl holds
-        /// the rewrite; false leaves newUrl null. For the Amoz.H and Ffx.K prefixes, a regex that
+        /// the rewrite; false leaves newUrl null. For the HttpOneSlash.Prefix and HttpsOneSlash.Prefix prefixes, a regex that
         /// does not match falls through to later checks.
         /// </summary>
         internal static bool RepairUrl(string url, out string newUrl)
         {
-            if (url.IsStartsWith(Lctu.O))
+            if (url.IsStartsWith(ProtocolRelative.Prefix))
             {
-                newUrl = string.Format(Tixx.Ri, url);
+                newUrl = string.Format(HttpPrefixed.Format, url);
                 return true;
             }
 
-            if (url.IsStartsWith(Mzq.M))
+            if (url.IsStartsWith(HttpBackslash.Prefix))
             {
-                System.Text.RegularExpressions.Regex firstRegex = new System.Text.RegularExpressions.Regex(Jwm.Z, Co.Ic);
-                newUrl = firstRegex.Replace(url, Wa.Yk);
+                System.Text.RegularExpressions.Regex firstRegex = new System.Text.RegularExpressions.Regex(HttpSlashesRegex.Pattern, Co.Ic);
+                newUrl = firstRegex.Replace(url, Wa.HttpScheme);
                 return true;
             }
 
-            if (url.IsStartsWith(Zsc.K))
+            if (url.IsStartsWith(HttpsBackslash.Prefix))
             {
-                System.Text.RegularExpressions.Regex secondRegex = new System.Text.RegularExpressions.Regex(Fao.Kt, Co.Ic);
-                newUrl = secondRegex.Replace(url, Wa.Rj);
+                System.Text.RegularExpressions.Regex secondRegex = new System.Text.RegularExpressions.Regex(HttpsSlashesRegex.Pattern, Co.Ic);
+                newUrl = secondRegex.Replace(url, Wa.HttpsScheme);
                 return true;
             }
 
-            if (url.IsStartsWith(Amoz.H))
+            if (url.IsStartsWith(HttpOneSlash.Prefix))
             {
-                System.Text.RegularExpressions.Regex thirdRegex = new System.Text.RegularExpressions.Regex(Bao.N, Co.Ic);
+                System.Text.RegularExpressions.Regex thirdRegex = new System.Text.RegularExpressions.Regex(HttpOneSlashRegex.Pattern, Co.Ic);
                 if (thirdRegex.IsMatch(url))
                 {
-                    newUrl = thirdRegex.Replace(url, Wa.Yk);
+                    newUrl = thirdRegex.Replace(url, Wa.HttpScheme);
                     return true;
                 }
             }
 
-            if (url.IsStartsWith(Ffx.K))
+            if (url.IsStartsWith(HttpsOneSlash.Prefix))
             {
-                System.Text.RegularExpressions.Regex fourthRegex = new System.Text.RegularExpressions.Regex(Zet.Hi, Co.Ic);
+                System.Text.RegularExpressions.Regex fourthRegex = new System.Text.RegularExpressions.Regex(HttpsOneSlashRegex.Pattern, Co.Ic);
                 if (fourthRegex.IsMatch(url))
                 {
-                    newUrl = fourthRegex.Replace(url, Wa.Rj);
+                    newUrl = fourthRegex.Replace(url, Wa.HttpsScheme);
                     return true;
                 }
             }
 
-            // Every occurrence of Lluc.A is replaced, not only the leading one.
-            if (url.IsStartsWith(Lluc.A))
+            // Every occurrence of EscapedSlash.Text is replaced, not only the leading one.
+            if (url.IsStartsWith(EscapedSlash.Text))
             {
-                newUrl = url.Replace(Lluc.A, Wex.T);
+                newUrl = url.Replace(EscapedSlash.Text, UnescapedSlash.Text);
                 return true;
             }
 

@@ -42,7 +42,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            Obe.Report(rpt, string.Format(Uipm.Xe, Wa.Xw, typeEnumName, Wa.Ec));
+            Obe.Report(rpt, string.Format(Uipm.Xe, Wa.OpenBracket, typeEnumName, Wa.CloseBracket));
             // The Join runs only for its side effects and the ToList forces it. A record is
             // updated only when a cache row has the same Url and its temp file exists on disk.
             // Other records keep their temp fields as they were.
@@ -142,7 +142,7 @@ namespace Tool.Handler
             }
             DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> rs, int start, int end)
             {
-                object[] textArray1 = new object[] { Bp.Ja, typeEnumName, Ck.Rd, start, end, total };
+                object[] textArray1 = new object[] { Bp.Ja, typeEnumName, Ck.FileWord, start, end, total };
                 Obe.Report(rpt, string.Format(Ojbo.X, textArray1));
                 foreach (T local in rs)
                 {
@@ -219,7 +219,7 @@ namespace Tool.Handler
                 int nph = CurrentSite.SaveDir.Length + 1;
                 DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> items, int start, int end)
                 {
-                    object[] textArray1 = new object[] { Ck.Qw, typeEnumName, Ck.Na, start, end, total };
+                    object[] textArray1 = new object[] { Ck.Shortening, typeEnumName, Ck.OverlongPaths, start, end, total };
                     Obe.Report(rpt, string.Format(Yuf.Ns, textArray1));
                     foreach (T local in items)
                     {
@@ -259,7 +259,7 @@ namespace Tool.Handler
             NamingPass.Run(ref list, NameFromUrl.SetImage, FileKind.Taj, delegate (D13 p)
             {
                 string ext = Obe.UrlExtension(p.ObjectUrl);
-                return Obe.IsImageExtension(ext) ? ext : Ck.Ey;
+                return Obe.IsImageExtension(ext) ? ext : Ck.DefaultImageExt;
             }, pm, cts);
             // This runs after NamingPass.Run, so for SiteType.Sie the checksum-based names replace the names
             // assigned there.
@@ -284,7 +284,7 @@ namespace Tool.Handler
     {
         /// <summary>
         /// Every non-null record goes to the Bcg.Cc folder and is named from its checksum plus the
-        /// URL extension, falling back to Ck.Ey. Identical content therefore shares one name.
+        /// URL extension, falling back to Ck.DefaultImageExt. Identical content therefore shares one name.
         /// </summary>
         internal static void Run<T>(ref List<T> items) where T : class, INamingRecord
         {
@@ -294,7 +294,7 @@ namespace Tool.Handler
                 {
                     local.FilePath = Bcg.Cc;
                     string str = Obe.UrlExtension(local.ObjectUrl);
-                    object[] args = new object[] { local.Md5Value, str.IsWhiteSpace() ? Ck.Ey : str };
+                    object[] args = new object[] { local.Md5Value, str.IsWhiteSpace() ? Ck.DefaultImageExt : str };
                     local.FileName = string.Format(Ius.A, args);
                 }
             }
@@ -351,8 +351,8 @@ namespace Tool.Handler
             {
                 return true;
             }
-            // The URL extension is used, or Ck.Ce when there is none.
-            NamingPass.Run(ref items, NameFromUrl.SetStyle, FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.Ce : Obe.UrlExtension(p.ObjectUrl), pm, cts);
+            // The URL extension is used, or Ck.DefaultStyleExt when there is none.
+            NamingPass.Run(ref items, NameFromUrl.SetStyle, FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.DefaultStyleExt : Obe.UrlExtension(p.ObjectUrl), pm, cts);
             Obe.Report(pm.Progress, Bp.Qj);
             da.Updates(items);
             foreach (string str2 in (from p in items

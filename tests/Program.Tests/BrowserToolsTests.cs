@@ -92,11 +92,11 @@ namespace Program.Tests
         {
             Open();
             // 规则（DeviceEmulation.Restore）：平板的 UA 总是平板；不再是平板 UA 的平板回到电脑；手机不变。
-            pm.Profile.A2 = So.Yo;
+            pm.Profile.A2 = So.TabletUa;
             pm.Profile.C1 = 0;
             DeviceEmulation.Restore(pm, pv);
             Assert.Equal(1, pm.Profile.C1);
-            pm.Profile.A2 = So.Jg;
+            pm.Profile.A2 = So.DesktopUa;
             DeviceEmulation.Restore(pm, pv);
             Assert.Equal(0, pm.Profile.C1);
             Assert.Equal(DockStyle.Fill, pv.WebView.Dock);
@@ -113,7 +113,7 @@ namespace Program.Tests
             Assert.Equal((412, 2), (pv.WebView.Width, pm.Profile.C1));
             pm.DesktopButton.PerformClick();
             Ui.Pump();
-            Assert.Equal((So.Jg, DockStyle.Fill, 0), (pv.WebView.CoreWebView2.Settings.UserAgent, pv.WebView.Dock, pm.Profile.C1));
+            Assert.Equal((So.DesktopUa, DockStyle.Fill, 0), (pv.WebView.CoreWebView2.Settings.UserAgent, pv.WebView.Dock, pm.Profile.C1));
         });
 
         [Fact]
@@ -181,11 +181,11 @@ namespace Program.Tests
         public void Profile_window_applies_the_saved_user_agent() => Ui.Run(() =>
         {
             Open();
-            Confirm(f => All(f).OfType<TextBox>().First().Text = So.Yo, "保存设置");
+            Confirm(f => All(f).OfType<TextBox>().First().Text = So.TabletUa, "保存设置");
             pm.ProfileItem.PerformClick();
-            Assert.Equal(So.Yo, pv.WebView.CoreWebView2.Settings.UserAgent);
-            Assert.Equal(So.Yo, pm.Profile.A2);
-            Assert.Equal(So.Yo, new VcDa(Gv.SiteDataDir).GetList().Single().A2);
+            Assert.Equal(So.TabletUa, pv.WebView.CoreWebView2.Settings.UserAgent);
+            Assert.Equal(So.TabletUa, pm.Profile.A2);
+            Assert.Equal(So.TabletUa, new VcDa(Gv.SiteDataDir).GetList().Single().A2);
         });
 
         [Fact]

@@ -72,7 +72,7 @@ namespace Program.Tests
             p.Parts.TbxEnd.Text = ">";
             Run(p.Parts.BtnSearch);
             Assert.Equal(new[] { "<乙>", "<甲>" }, Out());
-            Assert.Equal(string.Format(Tz.Zj, 2, Directory.GetDirectories(AppState.DataDir).Single()), p.Parts.TbxMsg.Text);
+            Assert.Equal(string.Format(Tz.FieldValuesSaved, 2, Directory.GetDirectories(AppState.DataDir).Single()), p.Parts.TbxMsg.Text);
         });
 
         [Fact]
@@ -108,7 +108,7 @@ namespace Program.Tests
             p.BtnRun.PerformClick();
             Assert.Equal("1\r\n2\r\n\r\n4\r\n5\r\n", p.TbxOut.Text);
             Assert.DoesNotContain("3", p.TbxOut.Text);
-            Assert.Equal(string.Format(So.Mu, 3), p.TbxMsg.Text);
+            Assert.Equal(string.Format(So.ShortGroupDropped, 3), p.TbxMsg.Text);
         });
 
         [Fact]
@@ -118,11 +118,11 @@ namespace Program.Tests
             var j = Open<FieldValuePanel>(0);
             j.Parts.CbxHtml.Checked = false;
             j.Parts.BtnSearch.PerformClick();
-            Assert.True(Shown(Nz.Gn));
+            Assert.True(Shown(Nz.PickFileType));
             j.Parts.CbxHtml.Checked = true;
             j.Parts.TbxDir.Text = src;
             j.Parts.BtnSearch.PerformClick();
-            Assert.True(Shown(Tz.Ic));
+            Assert.True(Shown(Tz.EnterFieldName));
             // 读不了的文件（指向已删除文件的链接）：提示出错。
             Assert.Equal(0, symlink(Path.Combine(src, "gone.html"), Path.Combine(src, "x.html")));
             j.Parts.TbxField.Text = "href";
@@ -132,11 +132,11 @@ namespace Program.Tests
             var q = Open<AttrValuePanel>(1);
             q.Parts.TbxDir.Text = Path.Combine(_d, "none");
             q.Parts.BtnSearch.PerformClick();
-            Assert.True(Shown(Nz.Vb));
+            Assert.True(Shown(Nz.FolderMissing));
             q.Parts.TbxDir.Text = src;
             q.Parts.TbxQuery.Text = "a";
             q.Parts.BtnSearch.PerformClick();
-            Assert.True(Shown(So.Pl));
+            Assert.True(Shown(So.EnterAttrName));
             q.Parts.TbxAttr.Text = "href";
             Run(q.Parts.BtnSearch);
             Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("x.html")));

@@ -133,7 +133,7 @@ namespace Program.Tests
                 SiteGenerator.PrepareSteps(new SiteSettings(true) { A9 = i });
                 robots[i] = SpecialFiles.Robots("http://s.test/robots.txt", "/sitemap.xml", out string? nu, null) ? nu! : SpecialFiles.RobotsEmpty(out nu) ? "B1:" + nu : "keep";
             }
-            Assert.Equal(new[] { "", Svap.L, "keep", "B1:", "Sitemap: http://s.test/sitemap.xml", "http://s.test/sitemap.xml" }, robots);
+            Assert.Equal(new[] { "", AllowAllRobots.Text, "keep", "B1:", "Sitemap: http://s.test/sitemap.xml", "http://s.test/sitemap.xml" }, robots);
 
             // Links to the other site files, in a page.
             const string links = "<html><body><a href=\"/index.html\">h</a><a href=\"sitemap.xml\">s</a><link href=\"/favicon.ico\"><img src=\"logo.svg\"><a href=\"index.htm\">i</a></body></html>";

@@ -79,7 +79,7 @@ namespace Program.Tests
             Assert.Equal(2, rs!.Count);
             Assert.Equal(new[] { "1", "2", "3" }, rs[0]);
             Assert.Equal(new[] { "5", "6", "7" }, rs[1]);
-            Assert.Equal(new[] { string.Format(So.Mu, 3) }, msgs);
+            Assert.Equal(new[] { string.Format(So.ShortGroupDropped, 3) }, msgs);
             Assert.Equal("1\r\n2\r\n3\r\n\r\n5\r\n6\r\n7\r\n", a.Split(s, out _));
             Assert.Null(new TextSplitter(4, 0).ToGroups("a\nb", out msgs));
             Assert.Single(msgs);
