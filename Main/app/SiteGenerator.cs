@@ -92,7 +92,7 @@ namespace Main
             {
                 string rel = p.FilePath + p.FileName + p.FileExtensionName;
                 string to = Path.Combine(dir, rel.TrimStart('/')).CreateDirByFilePath();
-                string from = string.Format(Zivn.Mj, AppState.DataDir, p.TempFilePath, p.TempFileName);
+                string from = string.Format(DataTempFile.Format, AppState.DataDir, p.TempFilePath, p.TempFileName);
                 // robots.txt 的内容由 SpecialFiles 决定。
                 if (rel.IsEquals("/robots.txt") && (SpecialFiles.Robots(p.ObjectUrl, "/sitemap.xml", out string? nu, null) || SpecialFiles.RobotsEmpty(out nu)))
                 {
@@ -141,7 +141,7 @@ namespace Main
                         }
                         else if (e.Method == 2)
                         {
-                            File.Copy(string.Format(Zivn.Mj, AppState.DataDir, tp, e.FileMd5Len), Path.Combine(dir, string.Format(fm, md).TrimStart('/')).CreateDirByFilePath(), true);
+                            File.Copy(string.Format(DataTempFile.Format, AppState.DataDir, tp, e.FileMd5Len), Path.Combine(dir, string.Format(fm, md).TrimStart('/')).CreateDirByFilePath(), true);
                         }
                     }
                     txt += "}\n";
@@ -244,7 +244,7 @@ namespace Main
         /// </summary>
         private static byte[] ReadCaptured(string url, string tp, string tn, Fpph pf, ref int nr)
         {
-            byte[] bs = File.ReadAllBytes(string.Format(Zivn.Mj, AppState.DataDir, tp, tn));
+            byte[] bs = File.ReadAllBytes(string.Format(DataTempFile.Format, AppState.DataDir, tp, tn));
             if (bs.Length > 0)
             {
                 return bs;

@@ -1,30 +1,30 @@
 namespace Tool.Handler
 {
-    internal static class Bcg
+    internal static class SiteRoot
     {
         /// <summary>站点根目录</summary>
-        internal const string Cc = "/";
+        internal const string Dir = "/";
     }
 
-    internal static class Fns
+    internal static class HomePage
     {
-        internal const string Idn = "index";
+        internal const string Name = "index";
     }
 
-    internal static class Dozj
+    internal static class IndexPage
     {
-        internal const string X1 = "index";
+        internal const string Prefix = "index";
     }
 
-    internal static class Ndkn
+    internal static class IndexPageName
     {
-        internal const string D = @"^index\d*$";
+        internal const string Pattern = @"^index\d*$";
     }
 
-    internal static class Cof
+    internal static class LargeSite
     {
         /// <summary>网页数达到它算大站</summary>
-        internal const int Mv = 500;
+        internal const int MinPages = 500;
     }
 
     internal static class Nbwb
@@ -33,75 +33,75 @@ namespace Tool.Handler
     }
 
     /// <summary>数据目录 + 临时目录 + 临时文件名</summary>
-    internal static class Fmqd
+    internal static class CacheTempFile
     {
-        internal const string Hv = "{0}/{1}/{2}";
+        internal const string Format = "{0}/{1}/{2}";
     }
 
-    internal static class Hdnm
+    internal static class ChecksumTempFile
     {
-        internal const string Xy = "{0}/{1}/{2}";
+        internal const string Format = "{0}/{1}/{2}";
     }
 
-    internal static class Zivn
+    internal static class DataTempFile
     {
-        internal const string Mj = "{0}/{1}/{2}";
+        internal const string Format = "{0}/{1}/{2}";
     }
 
     /// <summary>目录 + 文件名 + 扩展名（带点）</summary>
-    internal static class Gfo
+    internal static class DirNameExt
     {
-        internal const string I9 = "{0}{1}{2}";
+        internal const string Format = "{0}{1}{2}";
     }
 
     /// <summary>文件名 + 扩展名（带点）</summary>
-    internal static class Ius
+    internal static class NameExt
     {
-        internal const string A = "{0}{1}";
+        internal const string Format = "{0}{1}";
     }
 
     /// <summary>有这个文件时缩短过长的路径</summary>
-    internal static class Vuqr
+    internal static class ShortPathFlag
     {
-        internal const string Wp = "{0}/shortpath.txt";
+        internal const string Format = "{0}/shortpath.txt";
     }
 
-    internal static class Uipm
+    internal static class NamingStartMessage
     {
-        internal const string Xe = "{0}{1}{2}开始命名";
+        internal const string Format = "{0}{1}{2}开始命名";
     }
 
-    internal static class Prcw
+    internal static class ChecksumProgress
     {
-        internal const string Ai = "{0}：计算校验值 {1}-{2}，共 {3}";
+        internal const string Format = "{0}：计算校验值 {1}-{2}，共 {3}";
     }
 
-    internal static class Kkgpq
+    internal static class QueryGroupProgress
     {
-        internal const string J0 = "{0}：按查询串分组 {1}，共 {2}";
+        internal const string Format = "{0}：按查询串分组 {1}，共 {2}";
     }
 
-    internal static class Ojbo
+    internal static class NamingProgress
     {
-        internal const string X = "{0}{1}{2} {3}-{4}，共 {5}";
+        internal const string Format = "{0}{1}{2} {3}-{4}，共 {5}";
     }
 
-    internal static class Yuf
+    internal static class ShortenProgress
     {
-        internal const string Ns = "{0}{1}{2} {3}-{4}，共 {5}";
+        internal const string Format = "{0}{1}{2} {3}-{4}，共 {5}";
     }
 
-    internal static class Czze
+    internal static class ImageNamingDone
     {
-        internal const string C = "图片命名完成";
+        internal const string Text = "图片命名完成";
     }
 
-    internal static class Bp
+    internal static class NamingMessages
     {
-        internal const string Ja = "正在命名";
-        internal const string Dk = "文件命名完成";
-        internal const string Qj = "样式命名完成";
-        internal const string Ry = "其它文件命名完成";
-        internal const string Pa = "网页命名完成";
+        internal const string Naming = "正在命名";
+        internal const string FilesDone = "文件命名完成";
+        internal const string StylesDone = "样式命名完成";
+        internal const string OtherFilesDone = "其它文件命名完成";
+        internal const string PagesDone = "网页命名完成";
     }
 }

@@ -44,7 +44,7 @@ namespace Tool.Handler
     /// </summary>
     internal static class NameFromUrl
     {
-        internal static void SetPage(D6 p, NamingContext pm) => SetPathAndName(p, Fns.Idn);
+        internal static void SetPage(D6 p, NamingContext pm) => SetPathAndName(p, HomePage.Name);
 
         internal static void SetImage(D13 p, NamingContext pm) => SetPathAndName(p, "");
 
@@ -67,7 +67,7 @@ namespace Tool.Handler
             string key = null, q = null;
             bool hq = QuerySplitter.TrySplit(p.ObjectUrl, ref key, ref q);
             Uri u = (hq ? key : p.ObjectUrl).ToUri();
-            string path = u == null ? Bcg.Cc : Uri.UnescapeDataString(u.AbsolutePath);
+            string path = u == null ? SiteRoot.Dir : Uri.UnescapeDataString(u.AbsolutePath);
             int i = path.LastIndexOf('/');
             string n = path.Substring(i + 1);
             int d = n.LastIndexOf('.');
@@ -98,7 +98,7 @@ namespace Tool.Handler
         {
             set = new HashSet<string>(Comparers.IgnoreCase);
             var d = new Dictionary<string, Dictionary<string, List<T>>>(Comparers.IgnoreCase);
-            foreach (var g in urls.Where(p => !p.FileName.IsWhiteSpace()).GroupBy(p => string.Format(Gfo.I9, p.FilePath, p.FileName, p.FileExtensionName), Comparers.IgnoreCase))
+            foreach (var g in urls.Where(p => !p.FileName.IsWhiteSpace()).GroupBy(p => string.Format(DirNameExt.Format, p.FilePath, p.FileName, p.FileExtensionName), Comparers.IgnoreCase))
             {
                 set.Add(g.Key);
                 if (g.Select(p => p.Md5Value ?? "").Distinct().Count() <= 1)
@@ -111,7 +111,7 @@ namespace Tool.Handler
                 {
                     d.Add(f.FilePath ?? "", n = new Dictionary<string, List<T>>(Comparers.IgnoreCase));
                 }
-                n.Add(string.Format(Ius.A, f.FileName, f.FileExtensionName), ls);
+                n.Add(string.Format(NameExt.Format, f.FileName, f.FileExtensionName), ls);
             }
             return d;
         }

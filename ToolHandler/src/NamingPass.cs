@@ -42,13 +42,13 @@ namespace Tool.Handler
             {
                 return;
             }
-            Obe.Report(rpt, string.Format(Uipm.Xe, Wa.OpenBracket, typeEnumName, Wa.CloseBracket));
+            Obe.Report(rpt, string.Format(NamingStartMessage.Format, Wa.OpenBracket, typeEnumName, Wa.CloseBracket));
             // The Join runs only for its side effects and the ToList forces it. A record is
             // updated only when a cache row has the same Url and its temp file exists on disk.
             // Other records keep their temp fields as they were.
             list.Join(listByTypeEnum, p => p.ObjectUrl, q => q.Url, delegate (T p, D33 q)
             {
-                if (!File.Exists(string.Format(Fmqd.Hv, AppState.DataDir, q.TempPathName, q.TempFileName)))
+                if (!File.Exists(string.Format(CacheTempFile.Format, AppState.DataDir, q.TempPathName, q.TempFileName)))
                 {
                     return default(T);
                 }
@@ -69,7 +69,7 @@ namespace Tool.Handler
             DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> rs, int start, int end)
             {
                 object[] textArray1 = new object[] { typeEnumName, start, end, total };
-                Obe.Report(rpt, string.Format(Prcw.Ai, textArray1));
+                Obe.Report(rpt, string.Format(ChecksumProgress.Format, textArray1));
                 foreach (T local in rs)
                 {
                     // A record with no temp location gets an empty checksum instead of keeping an
@@ -80,7 +80,7 @@ namespace Tool.Handler
                     }
                     else
                     {
-                        string path = string.Format(Hdnm.Xy, AppState.DataDir, local.TempFilePath, local.TempFileName);
+                        string path = string.Format(ChecksumTempFile.Format, AppState.DataDir, local.TempFilePath, local.TempFileName);
                         local.Md5Value = path.ToFileMd5();
                     }
                 }
@@ -95,13 +95,13 @@ namespace Tool.Handler
                 int num = 0;
                 string str2 = null;
                 string str3 = null;
-                Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, 1, total));
+                Obe.Report(rpt, string.Format(QueryGroupProgress.Format, typeEnumName, 1, total));
                 foreach (T local in list)
                 {
                     num++;
                     if (((num % 0x7d0) == 0))
                     {
-                        Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, num, total));
+                        Obe.Report(rpt, string.Format(QueryGroupProgress.Format, typeEnumName, num, total));
                     }
                     // Only records with Qy set, whose URL yields a key from QuerySplitter.TrySplit, are grouped.
                     // The second output is kept beside the record as A.
@@ -118,7 +118,7 @@ namespace Tool.Handler
                         }
                     }
                 }
-                Obe.Report(rpt, string.Format(Kkgpq.J0, typeEnumName, total, total));
+                Obe.Report(rpt, string.Format(QueryGroupProgress.Format, typeEnumName, total, total));
                 foreach (KeyValuePair<string, List<QueryRecord<T>>> pair in dictionary)
                 {
                     // A group whose members all share one checksum, or that has one member, has Qy
@@ -142,8 +142,8 @@ namespace Tool.Handler
             }
             DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> rs, int start, int end)
             {
-                object[] textArray1 = new object[] { Bp.Ja, typeEnumName, Ck.FileWord, start, end, total };
-                Obe.Report(rpt, string.Format(Ojbo.X, textArray1));
+                object[] textArray1 = new object[] { NamingMessages.Naming, typeEnumName, Ck.FileWord, start, end, total };
+                Obe.Report(rpt, string.Format(NamingProgress.Format, textArray1));
                 foreach (T local in rs)
                 {
                     gpn(local, pm);
@@ -157,8 +157,8 @@ namespace Tool.Handler
                     string fileName = local.FileName;
                     int num = 1;
                     // The original base name gets an increasing counter until the formatted full
-                    // name is not in pm.Ds. For example, "photo" becomes "photo1", then "photo2".
-                    while (pm.UsedDirs.Contains(string.Format(Gfo.I9, local.FilePath, local.FileName, local.FileExtensionName)))
+                    // name is not in pm.UsedDirs. For example, "photo" becomes "photo1", then "photo2".
+                    while (pm.UsedDirs.Contains(string.Format(DirNameExt.Format, local.FilePath, local.FileName, local.FileExtensionName)))
                     {
                         local.FileName = fileName + (num++).ToString();
                     }
@@ -168,9 +168,9 @@ namespace Tool.Handler
             {
                 return;
             }
-            Regex reg = new Regex(Ndkn.D, Co.Ic);
+            Regex reg = new Regex(IndexPageName.Pattern, Co.Ic);
             List<T> candidates = (from p in urls
-                                  where (!p.FileName.IsStartsWith(Dozj.X1) || !reg.IsMatch(p.FileName)) && (p.LinkFrom != 20)
+                                  where (!p.FileName.IsStartsWith(IndexPage.Prefix) || !reg.IsMatch(p.FileName)) && (p.LinkFrom != 20)
                                   select p).ToList();
             if (AppState.CurrentSiteType != SiteType.Ceb)
             {
@@ -213,14 +213,14 @@ namespace Tool.Handler
             {
                 return;
             }
-            string filePath = string.Format(Vuqr.Wp, AppState.DataDir);
+            string filePath = string.Format(ShortPathFlag.Format, AppState.DataDir);
             if (File.Exists(filePath))
             {
                 int nph = CurrentSite.SaveDir.Length + 1;
                 DwrUtility.ObjectExt.ForBatch(list, batchSize, delegate (List<T> items, int start, int end)
                 {
                     object[] textArray1 = new object[] { Ck.Shortening, typeEnumName, Ck.OverlongPaths, start, end, total };
-                    Obe.Report(rpt, string.Format(Yuf.Ns, textArray1));
+                    Obe.Report(rpt, string.Format(ShortenProgress.Format, textArray1));
                     foreach (T local in items)
                     {
                         if (!local.FileName.IsWhiteSpace())
@@ -235,7 +235,7 @@ namespace Tool.Handler
                             // FlatNaming.
                             if (ExtensionFolding.IsEnabled())
                             {
-                                local.FileName = string.Format(Ius.A, local.FileName, local.FileExtensionName);
+                                local.FileName = string.Format(NameExt.Format, local.FileName, local.FileExtensionName);
                             }
                         }
                     }
@@ -267,9 +267,9 @@ namespace Tool.Handler
             {
                 FlatNaming.Run(ref list);
             }
-            Obe.Report(pm.Progress, Czze.C);
+            Obe.Report(pm.Progress, ImageNamingDone.Text);
             da.Updates(list);
-            // Each distinct folder, without its trailing slash, goes into pm.Ds.
+            // Each distinct folder, without its trailing slash, goes into pm.UsedDirs.
             foreach (string str2 in (from p in list
                                      select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
             {
@@ -283,7 +283,7 @@ namespace Tool.Handler
     internal class FlatNaming
     {
         /// <summary>
-        /// Every non-null record goes to the Bcg.Cc folder and is named from its checksum plus the
+        /// Every non-null record goes to the SiteRoot.Dir folder and is named from its checksum plus the
         /// URL extension, falling back to Ck.DefaultImageExt. Identical content therefore shares one name.
         /// </summary>
         internal static void Run<T>(ref List<T> items) where T : class, INamingRecord
@@ -292,10 +292,10 @@ namespace Tool.Handler
             {
                 if (local != null)
                 {
-                    local.FilePath = Bcg.Cc;
+                    local.FilePath = SiteRoot.Dir;
                     string str = Obe.UrlExtension(local.ObjectUrl);
                     object[] args = new object[] { local.Md5Value, str.IsWhiteSpace() ? Ck.DefaultImageExt : str };
-                    local.FileName = string.Format(Ius.A, args);
+                    local.FileName = string.Format(NameExt.Format, args);
                 }
             }
         }
@@ -330,7 +330,7 @@ namespace Tool.Handler
             {
                 FlatNaming.Run(ref items);
             }
-            Obe.Report(pm.Progress, Bp.Dk);
+            Obe.Report(pm.Progress, NamingMessages.FilesDone);
             da.Updates(items);
             foreach (string str2 in (from p in items
                                      select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
@@ -353,7 +353,7 @@ namespace Tool.Handler
             }
             // The URL extension is used, or Ck.DefaultStyleExt when there is none.
             NamingPass.Run(ref items, NameFromUrl.SetStyle, FileKind.Sljk, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? Ck.DefaultStyleExt : Obe.UrlExtension(p.ObjectUrl), pm, cts);
-            Obe.Report(pm.Progress, Bp.Qj);
+            Obe.Report(pm.Progress, NamingMessages.StylesDone);
             da.Updates(items);
             foreach (string str2 in (from p in items
                                      select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
@@ -377,7 +377,7 @@ namespace Tool.Handler
                 return true;
             }
             NamingPass.Run(ref list, NameFromUrl.SetOtherFile, FileKind.Smqd, p => string.IsNullOrWhiteSpace(Obe.UrlExtension(p.ObjectUrl)) ? "" : Obe.UrlExtension(p.ObjectUrl), pm, cts);
-            Obe.Report(pm.Progress, Bp.Ry);
+            Obe.Report(pm.Progress, NamingMessages.OtherFilesDone);
             da.Updates(list);
             foreach (string str2 in (from p in list
                                      select p.FilePath).Distinct(Comparers.IgnoreCase).ToList())
@@ -398,10 +398,10 @@ namespace Tool.Handler
             {
                 return true;
             }
-            // AppState.SiteSize is set only once: 1 when the record count reaches Cof.Mv, otherwise 2.
+            // AppState.SiteSize is set only once: 1 when the record count reaches LargeSite.MinPages, otherwise 2.
             if (AppState.SiteSize == 0)
             {
-                AppState.SiteSize = (items.Count >= Cof.Mv) ? 1 : 2;
+                AppState.SiteSize = (items.Count >= LargeSite.MinPages) ? 1 : 2;
             }
             List<D20> list2 = da.GetList<D20>();
             // The temp location and extension come from D20 rows with the same ObjectUrl whose
@@ -409,7 +409,7 @@ namespace Tool.Handler
             // FileKind.Atqn.
             items.Join(list2, p => p.ObjectUrl, q => q.ObjectUrl, delegate (D6 p, D20 q)
             {
-                if (!File.Exists(string.Format(Zivn.Mj, AppState.DataDir, q.TempFilePath, q.TempFileName)))
+                if (!File.Exists(string.Format(DataTempFile.Format, AppState.DataDir, q.TempFilePath, q.TempFileName)))
                 {
                     return null;
                 }
@@ -419,24 +419,24 @@ namespace Tool.Handler
                 return p;
             }).ToList();
             NamingPass.Run(ref items, NameFromUrl.SetPage, FileKind.Atqn, p => AppState.PageExtension, pm, cts);
-            Obe.Report(pm.Progress, Bp.Pa);
+            Obe.Report(pm.Progress, NamingMessages.PagesDone);
             if ((((AppState.CurrentSiteType == SiteType.Gpmt) || (AppState.CurrentSiteType == SiteType.Mqbb)) || ((AppState.CurrentSiteType == SiteType.Oymw) || (AppState.CurrentSiteType == SiteType.Ez))) && CurrentSite.Settings.B3)
             {
                 D6 first = items.FirstOrDefault<D6>();
-                // The first record, if it is in Bcg.Cc, takes the name Fns.Idn unless a record in
+                // The first record, if it is in SiteRoot.Dir, takes the name HomePage.Name unless a record in
                 // that folder already has it. Every record with the same checksum then shares that
                 // file.
-                if ((first != null) && (first.FilePath == Bcg.Cc) && !items.Exists(delegate (D6 p)
+                if ((first != null) && (first.FilePath == SiteRoot.Dir) && !items.Exists(delegate (D6 p)
                 {
-                    return DwrUtility.ObjectExt.IsEquals(p.FilePath, first.FilePath) && DwrUtility.ObjectExt.IsEquals(p.FileName, Fns.Idn);
+                    return DwrUtility.ObjectExt.IsEquals(p.FilePath, first.FilePath) && DwrUtility.ObjectExt.IsEquals(p.FileName, HomePage.Name);
                 }))
                 {
-                    first.FileName = Fns.Idn;
+                    first.FileName = HomePage.Name;
                     foreach (D6 item in items)
                     {
                         if ((item.Md5Value == first.Md5Value) && !first.Md5Value.IsWhiteSpace())
                         {
-                            item.FileName = Fns.Idn;
+                            item.FileName = HomePage.Name;
                             item.FilePath = first.FilePath;
                         }
                     }
