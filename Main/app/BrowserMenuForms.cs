@@ -67,7 +67,7 @@ namespace Main
         {
             if (_loadedDir != Gv.SiteDataDir)
             {
-                _blocking = FileHelper.TxtRead(SettingFile(), out string t, true) && t.IsEquals(Uuqj.O);
+                _blocking = FileHelper.TxtRead(SettingFile(), out string t, true) && t.IsEquals(FlagFileOn.Value);
                 _loadedDir = Gv.SiteDataDir;
             }
             return _blocking;
@@ -82,7 +82,7 @@ namespace Main
 
         private VideoBlockForm(CheckBox cb) : base("视频链接拦截", cb, () =>
         {
-            FileHelper.TxtWrite(SettingFile().CreateDirByFilePath(), cb.Checked ? Uuqj.O : Yugne.O, true);
+            FileHelper.TxtWrite(SettingFile().CreateDirByFilePath(), cb.Checked ? FlagFileOn.Value : FlagFileOff.Value, true);
             _loadedDir = null;
         })
         {
@@ -101,7 +101,7 @@ namespace Main
             var us = pm.ResourceDb.GetList().Select(p => p.FileMd5Len).ToHashSetNew();
             foreach (var f in vs.Select(p => p.FileMd5Len).Distinct().Where(p => !us.Contains(p)))
             {
-                string.Format(Eqku.Aj, SiteHelper.FilesFolder(), f).DeleteFile(false);
+                string.Format(SavedFilePath.Format, SiteHelper.FilesFolder(), f).DeleteFile(false);
             }
             ResourceStore.Load(pm);
             pm.Success(string.Format("已删除 {0} 个视频链接", vs.Count), 2000);

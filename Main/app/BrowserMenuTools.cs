@@ -45,7 +45,7 @@ namespace Main
         }
     }
 
-    /// <summary>注入页面的脚本。标记属性 data-wxb、data-wxr 由 Ztmk.F、Rwdp.Ak 在保存时去掉。</summary>
+    /// <summary>注入页面的脚本。标记属性 data-wxb、data-wxr 由 WxbMarkAttr.Value、WxrMarkAttr.Value 在保存时去掉。</summary>
     internal static partial class PageScripts
     {
         /// <summary>blob: 地址的图片画到画布上，换成 data: 地址（已换过的带 data-wxb）。</summary>
@@ -60,7 +60,7 @@ namespace Main
             "if(!o||o.tagName!=='STYLE'||o.textContent.trim()!=='')continue;try{for(var j=0;j<s.cssRules.length;j++)t+=s.cssRules[j].cssText+'\\n';}catch(e){continue;}" +
             "if(t){o.textContent=t;o.setAttribute('data-wxr','');n++;}}return n;})()";
 
-        /// <summary>html 带 cbx-on 时（Oul.Q 切换），鼠标下的元素加虚线框，点过的元素加实线框。</summary>
+        /// <summary>html 带 cbx-on 时（ClickBorderScript.Value 切换），鼠标下的元素加虚线框，点过的元素加实线框。</summary>
         internal static readonly string ClickBorder =
             "(function(){function st(){var s=document.createElement('style');s.textContent='html.cbx-on *:hover{outline:1px dashed #f00 !important}" +
             "html.cbx-on [data-cbx]{outline:2px solid #f00 !important}';(document.head||document.documentElement).appendChild(s);}" +
@@ -80,7 +80,7 @@ namespace Main
     {
         internal static async Task<(Uri U, string H)> Read(BrowserModel pm, WebView2 wv)
         {
-            var js = await wv.CoreWebView2.ExecuteScriptAsync(Lyg.O);
+            var js = await wv.CoreWebView2.ExecuteScriptAsync(OuterHtmlScript.Value);
             return (wv.Source ?? pm.StartUri, JsonConvert.DeserializeObject(js)?.ToString() ?? string.Empty);
         }
     }

@@ -73,7 +73,7 @@ namespace Main
     }
 
     /// <summary>采集到的资源（Eset）。</summary>
-    internal class VdDa : SiteDb<Eset> { internal VdDa(string dr) : base(string.Format(Wzqp.Xw, dr)) { } }
+    internal class VdDa : SiteDb<Eset> { internal VdDa(string dr) : base(string.Format(ResourceDbPath.Format, dr)) { } }
 
     /// <summary>站点的浏览配置（Fpph）。</summary>
     internal class VcDa : SiteDb<Fpph> { internal VcDa(string dr) : base(Path.Combine(dr, "vc.db")) { } }
@@ -82,7 +82,7 @@ namespace Main
     internal class VhDa : SiteDb<Jzr> { internal VhDa(string dr) : base(Path.Combine(dr, "vh.db")) { } }
 
     /// <summary>整理后交给下载步骤的数据。</summary>
-    internal class VnDa : SiteDb<Eset> { internal VnDa(string dr) : base(string.Format(Hjoyq.Df, dr)) { } }
+    internal class VnDa : SiteDb<Eset> { internal VnDa(string dr) : base(string.Format(CompactedDbPath.Format, dr)) { } }
 
     /// <summary>没有得到响应的请求（Wnew）。</summary>
     internal class VnfDa : SiteDb<Wnew> { internal VnfDa(string dr) : base(Path.Combine(dr, "vnf.db")) { } }

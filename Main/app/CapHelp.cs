@@ -13,10 +13,10 @@ namespace Main
     {
         /// <summary>站点的数据文件夹：数据根目录下以主机名（和端口）命名。</summary>
         internal static string SiteFolder(Uri u)
-            => string.Format("{0}/{1}", AppState.DataDir, u.IsDefaultPort ? u.Host : u.Host + Cvmrg.Bo + u.Port);
+            => string.Format("{0}/{1}", AppState.DataDir, u.IsDefaultPort ? u.Host : u.Host + HostPortSep.Value + u.Port);
 
         /// <summary>采集文件所在的文件夹。</summary>
-        internal static string FilesFolder() => string.Format(Woud.La, Gv.SiteDataDir);
+        internal static string FilesFolder() => string.Format(FilesFolderPath.Format, Gv.SiteDataDir);
 
         /// <summary>
         /// 地址是否在站点范围内：同一主机或站点主域名的子域名。空白页（还没有页面）也算在内。
@@ -26,7 +26,7 @@ namespace Main
         {
             script = string.Empty;
             code = 0;
-            if (url.IsEquals(Iybnh.S6)) return true;
+            if (url.IsEquals(BlankPageUrl.Value)) return true;
             var u = url.ToUri();
             if (u == null || (u.Scheme != Uri.UriSchemeHttp && u.Scheme != Uri.UriSchemeHttps))
             {
@@ -116,12 +116,12 @@ namespace Main
     {
         internal static FileTypeEnum FromHeaders(List<Avec> headers)
         {
-            var d = headers?.Find(p => p.name.IsEquals(Ofngb.Os))?.value;
-            if (d.IsEquals(Hdqab.N7) || d.IsEquals(Qnz.R) || d.IsEquals(Aasc.J)) return FileTypeEnum.Html;
-            if (d.IsEquals(Fany.Xn) || d.IsEquals(Sekt.Le)) return FileTypeEnum.Js;
-            if (d.IsEquals(Vbjc.S)) return FileTypeEnum.Css;
-            if (d.IsEquals(Xmb.G)) return FileTypeEnum.Image;
-            if (d.IsEquals(Nbpc.Dm)) return FileTypeEnum.Font;
+            var d = headers?.Find(p => p.name.IsEquals(FetchDestHeader.Name))?.value;
+            if (d.IsEquals(DocumentDest.Value) || d.IsEquals(IframeDest.Value) || d.IsEquals(FrameDest.Value)) return FileTypeEnum.Html;
+            if (d.IsEquals(ScriptDest.Value) || d.IsEquals(WorkerDest.Value)) return FileTypeEnum.Js;
+            if (d.IsEquals(StyleDest.Value)) return FileTypeEnum.Css;
+            if (d.IsEquals(ImageDest.Value)) return FileTypeEnum.Image;
+            if (d.IsEquals(FontDest.Value)) return FileTypeEnum.Font;
             return FileTypeEnum.Unknown;
         }
     }
@@ -156,7 +156,7 @@ namespace Main
     /// <summary>Sec-Fetch-Dest 是否有意义（非空且不是 empty）。</summary>
     internal static partial class FetchDest
     {
-        internal static bool IsMeaningful(string sfd) => sfd.HasValue() && !sfd.IsEquals(Nfrgk.P2);
+        internal static bool IsMeaningful(string sfd) => sfd.HasValue() && !sfd.IsEquals(EmptyDest.Value);
     }
 
     /// <summary>重定向的状态码。</summary>

@@ -188,7 +188,7 @@ namespace Main
             Load += async (s, e) =>
             {
                 // 浏览器的用户数据放在站点文件夹里（清除缓存时一起删除）。
-                var env = await CoreWebView2Environment.CreateAsync(null, string.Format(Yxwq.W, Gv.SiteDataDir));
+                var env = await CoreWebView2Environment.CreateAsync(null, string.Format(WebViewDataPath.Format, Gv.SiteDataDir));
                 await wv.EnsureCoreWebView2Async(env);
                 if (wv.CoreWebView2 != null) await AntiBlockHold.Attach(pv);
             };

@@ -38,7 +38,7 @@ namespace Main
             {
                 A = new TextBox { Location = new Point(90, 12), Width = 300 },
                 B = new TextBox { Location = new Point(90, 44), Width = 120 },
-                C = new Button { Text = Htri.Vf, Location = new Point(230, 42), Width = 160 },
+                C = new Button { Text = StartButtonIdle.Text, Location = new Point(230, 42), Width = 160 },
                 T = this,
             };
             Controls.AddRange(new Control[]

@@ -157,15 +157,15 @@ namespace Main
         internal static Image SaveImage() => Recs.s;
     }
 
-    internal static partial class Akywc { internal const string Ex = "设置"; }
+    internal static partial class SettingsTitle { internal const string Text = "设置"; }
     /// <summary>记住上次页面的文件的 DES 密钥，不可更改。</summary>
-    internal static partial class Krjzm { internal const string Ka = "Zdg7q2Lm"; }
-    internal static partial class Vkwv { internal const string X = "还没有打开任何设置页"; }
-    internal static partial class Dif { internal const string X = "设置已保存"; }
-    internal static partial class Efs { internal const string Y = "保存失败"; }
-    internal static partial class Vldac { internal const string C5 = "已恢复默认设置"; }
-    internal static partial class Xmox { internal const string W = "恢复默认设置失败"; }
-    internal static partial class Ayzs { internal const string Z = "恢复默认设置"; }
-    internal static partial class Fbr { internal const string O = "保存设置"; }
-    internal static partial class Kxp { internal const string Mg = "设置项"; }
+    internal static partial class LastPageCipher { internal const string Key = "Zdg7q2Lm"; }
+    internal static partial class NoPageOpen { internal const string Text = "还没有打开任何设置页"; }
+    internal static partial class SettingsSaved { internal const string Text = "设置已保存"; }
+    internal static partial class SaveFailed { internal const string Text = "保存失败"; }
+    internal static partial class DefaultsRestored { internal const string Text = "已恢复默认设置"; }
+    internal static partial class RestoreFailed { internal const string Text = "恢复默认设置失败"; }
+    internal static partial class RestoreDefaultsLink { internal const string Text = "恢复默认设置"; }
+    internal static partial class SaveSettingsButton { internal const string Text = "保存设置"; }
+    internal static partial class SettingsTreeLabel { internal const string Text = "设置项"; }
 }

@@ -34,16 +34,16 @@ namespace Main
         internal static async Task Track(BrowserView pv, List<ReqRes> rs)
         {
             CoreWebView2 wv = pv.WebView.CoreWebView2;
-            _ = await wv.CallDevToolsProtocolMethodAsync(Kqfv.E, Wqas.S);
+            _ = await wv.CallDevToolsProtocolMethodAsync(CdpEnableMethod.Name, CdpEmptyParams.Value);
             //监听请求
-            wv.GetDevToolsProtocolEventReceiver(Qwnqr.W).DevToolsProtocolEventReceived += (s, e) =>
+            wv.GetDevToolsProtocolEventReceiver(CdpRequestEvent.Name).DevToolsProtocolEventReceived += (s, e) =>
             {
                 Dictionary<string, object> d = JsonConvert.DeserializeObject<Dictionary<string, object>>(e.ParameterObjectAsJson);
                 if (d == null)
                 {
                     return;
                 }
-                if (!d.TryGetValue(Keey.Tx, out object rd) || !d.TryGetValue(Xdrih.Yn, out object rt) || !d.TryGetValue(Pxkr.Gp, out object fd))
+                if (!d.TryGetValue(CdpRequestIdKey.Name, out object rd) || !d.TryGetValue(CdpDocumentUrlKey.Name, out object rt) || !d.TryGetValue(CdpFrameIdKey.Name, out object fd))
                 {
                     return;
                 }
@@ -56,14 +56,14 @@ namespace Main
                 }
             };
             //监听响应
-            wv.GetDevToolsProtocolEventReceiver(Agyo.H).DevToolsProtocolEventReceived += (s, e) =>
+            wv.GetDevToolsProtocolEventReceiver(CdpRequestDoneEvents.ResponseReceived).DevToolsProtocolEventReceived += (s, e) =>
             {
                 Dictionary<string, object> d = JsonConvert.DeserializeObject<Dictionary<string, object>>(e.ParameterObjectAsJson);
                 if (d == null)
                 {
                     return;
                 }
-                if (!d.TryGetValue(Keey.Tx, out object rd) || !d.TryGetValue(Pxkr.Gp, out object fd))
+                if (!d.TryGetValue(CdpRequestIdKey.Name, out object rd) || !d.TryGetValue(CdpFrameIdKey.Name, out object fd))
                 {
                     return;
                 }
@@ -75,10 +75,10 @@ namespace Main
                 }
             };
             //请求失败或取消：不会再有响应
-            wv.GetDevToolsProtocolEventReceiver(Agyo.F).DevToolsProtocolEventReceived += (s, e) =>
+            wv.GetDevToolsProtocolEventReceiver(CdpRequestDoneEvents.LoadingFailed).DevToolsProtocolEventReceived += (s, e) =>
             {
                 Dictionary<string, object> d = JsonConvert.DeserializeObject<Dictionary<string, object>>(e.ParameterObjectAsJson);
-                if (d == null || !d.TryGetValue(Keey.Tx, out object rd))
+                if (d == null || !d.TryGetValue(CdpRequestIdKey.Name, out object rd))
                 {
                     return;
                 }
@@ -99,7 +99,7 @@ namespace Main
                 return;
             }
             string url = pv.WebView.Source.ToString();
-            if (url == Iybnh.S6)
+            if (url == BlankPageUrl.Value)
             {
                 return;
             }

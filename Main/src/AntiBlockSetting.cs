@@ -23,7 +23,7 @@ namespace Main
                 b = false;
                 return false;
             }
-            b = txt.IsEquals(Uuqj.O);
+            b = txt.IsEquals(FlagFileOn.Value);
             return true;
         }
         /// <summary>
@@ -31,7 +31,7 @@ namespace Main
         /// </summary>
         internal static bool Save(Uri u, bool b)
         {
-            string txt = b ? Uuqj.O : Yugne.O;
+            string txt = b ? FlagFileOn.Value : FlagFileOff.Value;
             return TxtWrite(GetFilePath(u).CreateDirByFilePath(), txt, true);
         }
         private static string GetFilePath(Uri u)
@@ -39,8 +39,8 @@ namespace Main
             string host = u?.Host;
             // One file per host: an MD5 of the host and CurrentSiteType. A null Uri gives a null host, which
             // string.Format writes as empty.
-            string md5 = string.Format(Qzugr.Hp, host, (int)CurrentSiteType).ToMd5();
-            return string.Format(Mszz.Mt, DataDir, md5);
+            string md5 = string.Format(AntiBlockKey.Format, host, (int)CurrentSiteType).ToMd5();
+            return string.Format(AntiBlockFilePath.Format, DataDir, md5);
         }
     }
 }

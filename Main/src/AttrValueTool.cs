@@ -47,7 +47,7 @@ namespace Main
                     if (attrValues.HasRow()) {
                         // Except also drops repeats inside this file, so each value reaches the list
                         // at most once.
-                        var list = attrValues.Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).Except(found, Sc).ToList();
+                        var list = attrValues.Select(p => string.Format(ThreeParts.Format, md.Pre, p, md.End)).Except(found, Sc).ToList();
                         if (list.Count != 0) {
                             found.AddRange(list);
                             // Progress 50 carries a List<string> of new values and 80 carries a
@@ -61,15 +61,15 @@ namespace Main
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
                 // results are never overwritten.
-                while (Directory.Exists(dir)) { i1++; dir = string.Format(Ttkg.Y, root, i1); }
+                while (Directory.Exists(dir)) { i1++; dir = string.Format(AttrDirNumber.Format, root, i1); }
                 dir.CreateDir();
                 var sum = found.Distinct(Sc).ToList();
                 var i2 = 0;
                 // At most 20000 values per file, with files numbered from 1.
-                sum.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(Tkc.A, items)));
+                sum.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(AttrValueNewLine.Value, items)));
                 bgw.ReportProgress(80, string.Format(AttrValuesSaved, sum.Count, dir));
                 ShellHelper.Open(dir);
-                var file2 = string.Format(Nxrsk.X, dir, FirstTxt);
+                var file2 = string.Format(DirFile.Format, dir, FirstTxt);
                 // The second path is opened only if that file exists in the new folder.
                 if(File.Exists(file2))
                     ShellHelper.Open(file2);
@@ -79,7 +79,7 @@ namespace Main
                 if (b.ProgressPercentage == 50)
                 {
                     var items = (List<string>)b.UserState;
-                    m.TbxMsg.Text = string.Join(Tkc.A, items);
+                    m.TbxMsg.Text = string.Join(AttrValueNewLine.Value, items);
                 }
                 else if (b.ProgressPercentage == 80)
                     m.TbxMsg.Text = b.UserState.ToString();
@@ -94,7 +94,7 @@ namespace Main
                 var exts = new List<string>();
                 if (m.CbxHtml.Checked)
                 {
-                    exts.Add(Ku.Uk); 
+                    exts.Add(PageExt.Html); 
                 }
                 if (m.CbxNoExt.Checked)
                 {
@@ -124,13 +124,13 @@ namespace Main
                     m.TbxQuery.Select();
                     return;
                 }
-                if (m.TbxAttr.Text.Split(new[]{Stjwp.Tc},Ree).ToList().Count == 0)
+                if (m.TbxAttr.Text.Split(new[]{AttrNameSeparator.Value},Ree).ToList().Count == 0)
                 {
                     DialogHelper.Message(self, EnterAttrName);
                     m.TbxAttr.Select();
                     return;
                 }
-                var upe = new AttrQuery { Selector = m.TbxQuery.Text.Trim(), Attr = m.TbxAttr.Text.Split(new[] { Stjwp.Tc }, Ree).ToList(), WithDescendants = m.CbxDescendants.Checked };
+                var upe = new AttrQuery { Selector = m.TbxQuery.Text.Trim(), Attr = m.TbxAttr.Text.Split(new[] { AttrNameSeparator.Value }, Ree).ToList(), WithDescendants = m.CbxDescendants.Checked };
                 var md = new AttrScanArgs { Exts = exts,  Dir = dir, Query = upe, Pre = m.TbxPre.Text.Trim(), End = m.TbxEnd.Text.Trim()};
                 bgw.RunWorkerAsync(md);
                 // The button stays disabled until RunWorkerCompleted, because RunWorkerAsync

@@ -29,14 +29,14 @@ namespace Main
         internal static void Cancel(this BrowserModel pm)
             => pm.TokenSource.Cancel(false);
         /// <summary>
-        /// A cancelled token also resets RecordStateLabel to Qtd.H, the text RecordingState shows when checks are turned
+        /// A cancelled token also resets RecordStateLabel to RecordOffStatus.Text, the text RecordingState shows when checks are turned
         /// off.
         /// </summary>
         internal static bool IsCancel(this BrowserModel pm)
         {
             if (pm.TokenSource.IsCancel())
             {
-                pm.RecordStateLabel.Text = Qtd.H;
+                pm.RecordStateLabel.Text = RecordOffStatus.Text;
                 return true;
             }
             return false;

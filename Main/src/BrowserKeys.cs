@@ -22,13 +22,13 @@ namespace Main
             pv.WebView.KeyDown += KeyHandler(pm);
 
             // 浮动提示 20201227
-            DialogHelper.SetTip(pm.BackButton, Dmtb.E, Mvxa.Cf);
-            DialogHelper.SetTip(pm.ForwardButton, Guby.Q, Mvxa.Cf);
-            DialogHelper.SetTip(pm.RefreshButton, Emuq.P, Mvxa.Cf);
-            DialogHelper.SetTip(pm.HomeButton, Xxva.T, Mvxa.Cf);
+            DialogHelper.SetTip(pm.BackButton, BackKeyTip.Text, KeyTipTitle.Text);
+            DialogHelper.SetTip(pm.ForwardButton, ForwardKeyTip.Text, KeyTipTitle.Text);
+            DialogHelper.SetTip(pm.RefreshButton, RefreshKeyTip.Text, KeyTipTitle.Text);
+            DialogHelper.SetTip(pm.HomeButton, HomeKeyTip.Text, KeyTipTitle.Text);
             pm.ControlCreated += p => p.KeyDown += KeyHandler(pm);
 
-            DialogHelper.SetTip(pm.SaveScriptItem, Nssm.U, Mvxa.Cf);
+            DialogHelper.SetTip(pm.SaveScriptItem, SaveScriptKeyTip.Text, KeyTipTitle.Text);
         }
         internal static KeyEventHandler KeyHandler(BrowserModel pm)
         {

@@ -28,7 +28,7 @@ namespace Main
             // empty file.
             var rs = JsonHelper.FromJson<int[]>(js2) ?? Array.Empty<int>();
             var ye = rs.Select(p => char.ConvertFromUtf32(p)).ToStr("");
-            System.IO.File.WriteAllText(String.Format(Lhpfd.U, Gv.SiteDataDir), ye, Encoding.UTF8);
+            System.IO.File.WriteAllText(String.Format(StorageFilePath.Format, Gv.SiteDataDir), ye, Encoding.UTF8);
         }
     }
 }

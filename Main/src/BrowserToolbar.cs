@@ -119,7 +119,7 @@ namespace Main
             //选了关键词
             if (!Obe.IsHttpUrl(txt))
             {
-                txt = string.Format(Grvt.K, Ro.SearchUrl, txt);
+                txt = string.Format(SearchUrlFormat.Format, Ro.SearchUrl, txt);
                 pm.AddressBox.Text = txt;
             }
             //如果之前的页面有东西，要等赋值了，再跳转

@@ -115,7 +115,7 @@ namespace Main
                 {
                     // With no text in PageList, a message shows for 3000 ms and focus moves back to OpenBrowserButton
                     // when it closes.
-                    DialogHelper.Message(pm.View, Mast.Y, 3000, new ToastOptions { Close = () => { pm.OpenBrowserButton.Focus(); } });
+                    DialogHelper.Message(pm.View, NoPagesMsg.Text, 3000, new ToastOptions { Close = () => { pm.OpenBrowserButton.Focus(); } });
                     return;
                 }
 
@@ -135,7 +135,7 @@ namespace Main
             };
 
             var rtb = pm.PageList.Box;
-            DialogHelper.SetTip(rtb, Jks.Fq);
+            DialogHelper.SetTip(rtb, PageListTip.Text);
             rtb.Cursor = Cursors.Hand;
             rtb.MouseUp += (s, e) =>
             {
@@ -176,12 +176,12 @@ namespace Main
 
             pm.ClearCacheButton.Click += (s, e) =>
             {
-                DialogHelper.Confirm(pm.View, Jqk.W0, () =>
+                DialogHelper.Confirm(pm.View, ClearSiteConfirm.Text, () =>
                 {
                     SiteCacheCleaner.Clear(pm, b => { CapturedPageList.Load(pm, b); });
                 });
             };
-            DialogHelper.SetTip(pm.ClearCacheButton, Wqux.X);
+            DialogHelper.SetTip(pm.ClearCacheButton, ClearCacheTip.Text);
 
             if(pm.BrowseSettingsButton != null)
             {

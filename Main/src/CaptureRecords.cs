@@ -30,7 +30,7 @@ namespace Main
             {
                 // With no database file, an empty list and a zero count are still reported, so the
                 // UI resets the same way.
-                if (File.Exists(string.Format(Wzqp.Xw, Gv.SiteDataDir)))
+                if (File.Exists(string.Format(ResourceDbPath.Format, Gv.SiteDataDir)))
                 {
                     var db = new VdDa(Gv.SiteDataDir);
                     var data = db.GetList();
@@ -57,7 +57,7 @@ namespace Main
                         // Only the first 5000 pages are shown; the message from progress 20 counts
                         // rows, not this list.
                         var top = list.Take(5000).ToList();
-                        pm.PageList.Text = top.ToStr(Dqgv.Tz);
+                        pm.PageList.Text = top.ToStr(PageListSep.Value);
                         // pm.D is enabled only when at least one page was found.
                         if (list.Count > 0)
                         {
@@ -67,7 +67,7 @@ namespace Main
                 }
                 if (e.ProgressPercentage == 20)
                 {
-                    pm.PageList.StatusText = string.Format(Lwxp.C7, e.UserState);
+                    pm.PageList.StatusText = string.Format(RowCountStatus.Format, e.UserState);
                     // A zero count disables pm.D even if the page list had enabled it.
                     if (ObjectExt.ToInt(e.UserState.ToString()) <= 0)
                     {
@@ -88,7 +88,7 @@ namespace Main
             // results arrive.
             pm.ClearCacheButton.Enabled = Directory.Exists(Gv.SiteDataDir);
             pm.PageList.Text = string.Empty;
-            pm.PageList.StatusText = Xll.Za;
+            pm.PageList.StatusText = LoadingStatus.Text;
             pm.NextButton.Enabled = false;
             bw.RunWorkerAsync();
         }
@@ -112,10 +112,10 @@ namespace Main
             bw.DoWork += delegate
             {
                 var backDir = Gv.SiteDataDir;
-                bw.ReportProgress(10, Pdrwd.R);
+                bw.ReportProgress(10, ClearStartStatus.Text);
                 Thread.Sleep(100);
                 //先删除临时文件夹
-                string tmpDir = string.Format(Yxwq.W, Gv.SiteDataDir);
+                string tmpDir = string.Format(WebViewDataPath.Format, Gv.SiteDataDir);
                 if (Directory.Exists(tmpDir))
                 {
                     var flag = false;
@@ -127,7 +127,7 @@ namespace Main
                             flag = true;
                             break;
                         }
-                        bw.ReportProgress(10, string.Format(Wnr.B, (i + 1)));
+                        bw.ReportProgress(10, string.Format(ClearRetryStatus.Format, (i + 1)));
                         Thread.Sleep(1000);
                     }
                     // If the temp folder cannot be removed, the cache folder is not touched and
@@ -138,7 +138,7 @@ namespace Main
                         return;
                     }
                 }
-                bw.ReportProgress(10, Kfv.Ht);
+                bw.ReportProgress(10, DeleteCacheStatus.Text);
                 Thread.Sleep(100);
                 // The return value is not used; success is judged by what remains on disk.
                 backDir.DeleteDirectory(false);
@@ -162,12 +162,12 @@ namespace Main
                 }
                 if (e.ProgressPercentage == 20)
                 {
-                    pm.View.Alert(Hgrw.Q);
+                    pm.View.Alert(ClearFailedMsg.Text);
                     act?.Invoke(false);
                 }
                 if (e.ProgressPercentage == 100)
                 {
-                    pm.View.Success(Vzt.Lo, 1000);
+                    pm.View.Success(ClearDoneMsg.Text, 1000);
                     act?.Invoke(true);
                 }
             };
@@ -177,7 +177,7 @@ namespace Main
                 // disabled here.
                 pm.ClearCacheButton.Text = txt;
             };
-            pm.ClearCacheButton.Text = Orur.O;
+            pm.ClearCacheButton.Text = ClearingCaption.Text;
             pm.ClearCacheButton.Enabled = false;
             bw.RunWorkerAsync();
         }
@@ -213,7 +213,7 @@ namespace Main
         {
             var db = new VdDa(Gv.SiteDataDir);
 
-            Obe.Report(bgw, Lsu.P);
+            Obe.Report(bgw, CompactStartStatus.Text);
 
             var esets = db.GetList();
             var deletes = new List<Eset>();
@@ -222,9 +222,9 @@ namespace Main
                 // Progress is reported every 1000 rows; for 2500 rows that is at 0, 1000 and 2000.
                 if (i % 1000 == 0)
                 {
-                    Obe.Report(bgw, string.Format(Opnrg.W, i, esets.Count));
+                    Obe.Report(bgw, string.Format(CompactCheckStatus.Format, i, esets.Count));
                 }
-                var f = string.Format(Rvbu.J, Gv.SiteDataDir, esets[i].FileMd5Len);
+                var f = string.Format(CapturedFilePath.Format, Gv.SiteDataDir, esets[i].FileMd5Len);
                 // Rows whose file still exists go into deletes and are kept; the others are
                 // removed from the database.
                 if (File.Exists(f))
@@ -236,15 +236,15 @@ namespace Main
                 // this loop.
                 db.Delete(esets[i]._id);
             }
-            Obe.Report(bgw, Fwix.O);
+            Obe.Report(bgw, CompactWriteStatus.Text);
             // This file is removed before the rebuilt data is added to VnDa.
-            string.Format(Hjoyq.Df, Gv.SiteDataDir).DeleteFile(false);
+            string.Format(CompactedDbPath.Format, Gv.SiteDataDir).DeleteFile(false);
             var clend = RowSort.Sort(RowDedup.KeepNewest(deletes));
             RowIds.Renumber(ref clend);
             var vsetDb = new VnDa(Gv.SiteDataDir);
             vsetDb.Add(clend);
 
-            Obe.Report(bgw, Juvu.Uu);
+            Obe.Report(bgw, CompactDoneStatus.Text);
         }
     }
 
@@ -280,7 +280,7 @@ namespace Main
         }
 
         /// <summary>
-        /// When a is true, headers named Uams.O or Rrya.Y are left out. Redirects are not followed,
+        /// When a is true, headers named RangeHeader.Name or IfRangeHeader.Name are left out. Redirects are not followed,
         /// so 3xx responses come back to the caller as they are.
         /// </summary>
         internal static HttpRequest BuildRequest(CoreWebView2WebResourceRequest req, bool a, out string url)
@@ -291,8 +291,8 @@ namespace Main
                 foreach (var kv in req.Headers)
                 {
                     if (a &&
-                        (kv.Key.IsEquals(Uams.O) ||
-                        kv.Key.IsEquals(Rrya.Y))) { continue; }
+                        (kv.Key.IsEquals(RangeHeader.Name) ||
+                        kv.Key.IsEquals(IfRangeHeader.Name))) { continue; }
                     list.Add(new KeyValue(kv.Key, kv.Value));
                 }
             }
@@ -307,7 +307,7 @@ namespace Main
         }
 
         /// <summary>
-        /// A body already stored base64 in header Zgmn.K wins over the stream. On the first read
+        /// A body already stored base64 in header PostBodyHeader.Name wins over the stream. On the first read
         /// the body is stored there, so later calls do not need the stream; for example, "a=1" is
         /// stored as "YT0x".
         /// </summary>
@@ -316,7 +316,7 @@ namespace Main
             var headers = req.Headers;
             foreach (var header in headers)
             {
-                if (header.Key.IsEquals(Zgmn.K))
+                if (header.Key.IsEquals(PostBodyHeader.Name))
                 {
                     return Encoding.UTF8.GetString(Convert.FromBase64String(header.Value));
                 }
@@ -333,7 +333,7 @@ namespace Main
                 if (content != null)
                 {
                     string base64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(content));
-                    headers.SetHeader(Zgmn.K, base64);
+                    headers.SetHeader(PostBodyHeader.Name, base64);
                 }
             }
 
@@ -364,7 +364,7 @@ namespace Main
         {
             // The key combines the content MD5 with the byte count, so content of equal hash but
             // different length gives different keys.
-            return string.Format(Jadwf.D, bt.ToStreamMd5(), bt.Length);
+            return string.Format(FileKeyFormat.Format, bt.ToStreamMd5(), bt.Length);
         }
 
         internal static Eset Build(Quzai pr, string fu, FileTypeEnum rft, out string content, string sfd, Uri hu)
@@ -379,11 +379,11 @@ namespace Main
             var len = GetFileMd5Len(pr.A);
             // The value comes from string.GetHashCode, so it is an int, and .NET does not promise
             // the same value across runtimes.
-            var mk = string.Format(Irzu.C, (int)pr.I, pr.H, query, payload, len).GetHashCode();
+            var mk = string.Format(ResourceHashFormat.Format, (int)pr.I, pr.H, query, payload, len).GetHashCode();
             var qpLen = query + payload;
             var qpCodeSum = DiffHelper.GetCharCodeSum(payload);
             var isFile = StaticFileCheck.IsStaticFile(pr.H, pr.I);
-            var absolutePathTmp = PathDecoder.Decode(ObjectExt.ToUri(pr.H)?.AbsolutePath.Replace(Vjg.R, Mosvt.N));
+            var absolutePathTmp = PathDecoder.Decode(ObjectExt.ToUri(pr.H)?.AbsolutePath.Replace(PathDoubleSlash.Value, PathSlash.Value));
             string absolutePathPre = null;
             var host = ObjectExt.ToUri(pr.H)?.Host;
             // AbsolutePathPre is set only for a parsable url on a host other than hu's; same-host
@@ -392,8 +392,8 @@ namespace Main
             {
                 if (host != hu.Host)
                 {
-                    var newHost = host.Replace(Hstg.O, Cvmrg.Bo);
-                    absolutePathPre = string.Format(Dwho.N0, newHost);
+                    var newHost = host.Replace(HostPortColon.Value, HostPortSep.Value);
+                    absolutePathPre = string.Format(HostPathPrefix.Format, newHost);
                 }
             }
 

@@ -28,12 +28,12 @@ namespace Main
             }
             // Entries that do not split into exactly two parts are skipped. Cookies are set on the
             // current page's host.
-            var cos = cs.Split(new[] { Foff.A8 }, Ree);
+            var cos = cs.Split(new[] { CookieSplitSep.Value }, Ree);
             string host = wv.Source.Host;
             var dt = DateTime.Today.AddMonths(1);
             for (int i = 0; i < cos.Length; i++)
             {
-                var itms = cos[i].Split(new[] { Qow.Fe }, Ree);
+                var itms = cos[i].Split(new[] { CookiePairSep.Value }, Ree);
                 if (itms.Length == 2)
                 {
                     var co = wv.CoreWebView2.CookieManager.CreateCookie(itms[0].Trim(), itms[1].Trim(), host, null);

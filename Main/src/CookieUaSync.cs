@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Tool.Common;
 using Tool.Models;
 using static DwrUtility.ObjectExt;
-using static Tool.Models.Muaz;
+using static Tool.Models.EmulatedDevices;
 
 namespace Main
 {
@@ -20,7 +20,7 @@ namespace Main
         internal static void ApplyToView(BrowserModel pm, BrowserView pv)
         {
             //会有多行数据
-            if (!D.HasRow())
+            if (!DeviceNames.HasRow())
             {
                 return;
             }
@@ -69,9 +69,9 @@ namespace Main
                 return new Fpph { A1 = string.Empty, A2 = ua };
             }
             // Sorting by Expires restores the order CookieUaHelper.SetCookies gave the cookies. Each is formatted
-            // with Qmnt.C and joined with Nuws.S.
-            var cos = c.OrderBy(p => p.Expires).Select(p => string.Format(Qmnt.C, p.Name, p.Value)).ToList();
-            string cks = string.Join(Nuws.S, cos);
+            // with CookiePairFormat.Format and joined with CookieJoinSep.Value.
+            var cos = c.OrderBy(p => p.Expires).Select(p => string.Format(CookiePairFormat.Format, p.Name, p.Value)).ToList();
+            string cks = string.Join(CookieJoinSep.Value, cos);
             return new Fpph { A1 = cks, A2 = ua };
         }
 

@@ -17,7 +17,7 @@ namespace Main
             if (up?.A2 != null)
             {
                 // 使用正则表达式检查是否包含特定字符串
-                var regex = new Regex(Asl.U, Co.Sic);
+                var regex = new Regex(TabletUaPattern.Pattern, Co.Sic);
                 // A match in A2 forces mode 1. A profile that was in mode 1 but no longer matches
                 // falls back to 0; mode 2 is left as is.
                 if (regex.IsMatch(up.A2))

@@ -56,23 +56,23 @@ namespace Main
                         WindowHelper.Report(bgw, 50, list);
                     }
                 }
-                var root = string.Format(Vlrk.B, AppState.DataDir, Slash, Tz.FieldValueDir);
+                var root = string.Format(ThreeParts.Format, AppState.DataDir, Slash, Tz.FieldValueDir);
                 var dir = root;
                 var i1 = 0;
                 // Appends 1, 2, ... to the root name until an unused folder is found, so earlier
                 // results are never overwritten.
-                while (Directory.Exists(dir)) { i1++; dir = string.Format(Okjm.X, root, i1); }
+                while (Directory.Exists(dir)) { i1++; dir = string.Format(FieldDirNumber.Format, root, i1); }
                 dir.CreateDir();
                 // Prefix and suffix are added after the duplicates are removed, so values equal
                 // under Co.Sc give one line.
-                var lines = found.Distinct(Co.Sc).Select(p => string.Format(Vlrk.B, md.Pre, p, md.End)).ToList();
+                var lines = found.Distinct(Co.Sc).Select(p => string.Format(ThreeParts.Format, md.Pre, p, md.End)).ToList();
                 var i2 = 0;
                 // When nothing was found, the folder is still created but left empty and no batch
                 // file is written.
                 if (lines.Count > 0)
                 {
                     // At most 20000 values per file, with files numbered from 1.
-                    lines.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(Pdq.F8, items)));
+                    lines.ForBatch(20000, items => File.WriteAllText(string.Format(NumberedTxt, dir, ++i2), string.Join(FieldValueNewLine.Value, items)));
                 }
                 WindowHelper.Report(bgw, 80, string.Format(Tz.FieldValuesSaved, lines.Count, dir));
 
@@ -80,7 +80,7 @@ namespace Main
                 if (lines.Count > 0)
                 {
                     ShellHelper.Open(dir);
-                    var file2 = string.Format(Nxrsk.X, dir, FirstTxt);
+                    var file2 = string.Format(DirFile.Format, dir, FirstTxt);
                     if (File.Exists(file2))
                         ShellHelper.Open(file2);
                 }
@@ -90,7 +90,7 @@ namespace Main
                 if (b.ProgressPercentage == 50)
                 {
                     var items = (List<string>)b.UserState;
-                    m.TbxMsg.Text = string.Join(Pdq.F8, items);
+                    m.TbxMsg.Text = string.Join(FieldValueNewLine.Value, items);
                 }
                 else if (b.ProgressPercentage == 80)
                     m.TbxMsg.Text = b.UserState.ToString();
@@ -107,7 +107,7 @@ namespace Main
                 var exts = new HashSet<string>(Comparers.IgnoreCase);
                 if (m.CbxHtml.Checked)
                 {
-                    exts.Add(Ku.Uk); 
+                    exts.Add(PageExt.Html); 
                 }
                 if (m.CbxJs.Checked)
                 {

@@ -34,7 +34,7 @@ namespace Main
                 m.IsTxt = false;
             }
 
-            // The extension falls back in order: detected, then the URL's extension, then Dnq.X3.
+            // The extension falls back in order: detected, then the URL's extension, then FallbackExt.Value.
             if (m.Ext.IsWhiteSpace())
             {
                 m.Ext = UrlHelper.GetUrlExtension(m.Url);
@@ -42,7 +42,7 @@ namespace Main
 
             if (m.Ext.IsWhiteSpace())
             {
-                m.Ext = Dnq.X3;
+                m.Ext = FallbackExt.Value;
             }
         }
     }

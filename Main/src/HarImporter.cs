@@ -22,7 +22,7 @@ namespace Main
         {
             if (txt.IsWhiteSpace())
             {
-                return new HarImportResult { Message = Fhgl.X0 };
+                return new HarImportResult { Message = HarEmptyMsg.Text };
             }
 
             return await Task.Run(() =>
@@ -31,7 +31,7 @@ namespace Main
                 // Null means the text did not parse or held no log entries.
                 if (a == null)
                 {
-                    return new HarImportResult { Message = Fbvjf.S };
+                    return new HarImportResult { Message = HarUnreadableMsg.Text };
                 }
                 // Entries in a.B have no usable body. NoContentEntryStore.AddNew stores those not already recorded and
                 // returns only those, so repeats from earlier imports are not reported again.
@@ -54,7 +54,7 @@ namespace Main
                 return BuildResult(0, null, null, es);
             }
 
-            var dir = string.Format(Woud.La, Gv.SiteDataDir).CreateDir();
+            var dir = string.Format(FilesFolderPath.Format, Gv.SiteDataDir).CreateDir();
             var failures = new List<KeyValue<string, int>>();
             var urls = new List<string>();
             var nb = 0;
@@ -64,7 +64,7 @@ namespace Main
                 if (ns.Url.IsRecordableUrl())
                 {
                     HostStore.AddHost(pm, ns.Url.ToUri());
-                    var dl = item.Record.ContentType.IsContains(Jvwgx.C);
+                    var dl = item.Record.ContentType.IsContains(HarHtmlContentType.Value);
                     if (SiteHelper.InScope(pm, ns.Url, out _, out var ft, dl))
                     {
                         if (ResourceSaver.TrySave(pm, dir, item.HeadText, item.Body, ns, true))
@@ -87,15 +87,15 @@ namespace Main
         {
             // The total adds saved files and entries without content, e.g. 3 saved and 2 without
             // content report 5.
-            var li = new List<string> { string.Format(Fnrd.Z, nb + es.Count) };
+            var li = new List<string> { string.Format(HarImportedMsg.Format, nb + es.Count) };
             if (es.Count > 0)
             {
                 li.Add(string.Empty);
-                li.Add(Ymds.H);
+                li.Add(HarNoContentHeading.Text);
                 li.AddRange(es.Select(p => p.Url));
             }
             li.Add(msg);
-            return new HarImportResult { Message = li.ToStr(Rlppn.Bj), SavedUrls = us };
+            return new HarImportResult { Message = li.ToStr(HarMessageSep.Value), SavedUrls = us };
         }
 
         /// <summary>
@@ -105,14 +105,14 @@ namespace Main
         private static string FormatFailures(List<KeyValue<string, int>> epts)
         {
             var ss = new List<string>();
-            AddFailureGroup(ref ss, epts, Avw.F, 1);
-            AddFailureGroup(ref ss, epts, Lfje.Z1, 2);
-            AddFailureGroup(ref ss, epts, Vpom.Gv, 3);
+            AddFailureGroup(ref ss, epts, HarInvalidUrlHeading.Text, 1);
+            AddFailureGroup(ref ss, epts, HarOutOfScopeHeading.Text, 2);
+            AddFailureGroup(ref ss, epts, HarOtherHeading.Text, 3);
             if (ss.Count <= 0)
             {
                 return null;
             }
-            return ss.ToStr(Iiwe.Ow);
+            return ss.ToStr(HarGroupSep.Value);
         }
 
         private static void AddFailureGroup(ref List<string> ms, List<KeyValue<string, int>> epts, string tt, int t)
@@ -122,7 +122,7 @@ namespace Main
             var li = epts.Where(p => p.Value == t).Select(p => p.Key).Distinct().ToList();
             if (li.Count > 0)
             {
-                ms.Add(string.Format(Smvq.Lw, tt, li.Count, li.ToStr(Fmtz.Wf)));
+                ms.Add(string.Format(HarFailureGroupFormat.Format, tt, li.Count, li.ToStr(HarUrlListSep.Value)));
             }
         }
 
@@ -151,11 +151,11 @@ namespace Main
             foreach (var item in li)
             {
                 var md = 0;
-                if (item.request.method.IsEquals(Xkcw.X))
+                if (item.request.method.IsEquals(HarGetVerb.Name))
                 {
                     md = 1;
                 }
-                else if (item.request.method.IsEquals(Xjup.L))
+                else if (item.request.method.IsEquals(HarPostVerb.Name))
                 {
                     md = 2;
                 }
@@ -186,7 +186,7 @@ namespace Main
                     model.Ft = (int)ft.FileType;
                     // Hc is only a bucket key. NoContentEntryStore.IsSame confirms equality field by field, so a hash
                     // collision never merges distinct entries.
-                    model.Hc = string.Format(Eqq.Fk, model.Method, model.Url, model.MimeType, model.Size, model.PostData?.mimeType, model.PostData?.text).GetHashCode();
+                    model.Hc = string.Format(EmptyEntryHashFormat.Format, model.Method, model.Url, model.MimeType, model.Size, model.PostData?.mimeType, model.PostData?.text).GetHashCode();
                     ck.Add(model);
                     continue;
                 }
@@ -210,7 +210,7 @@ namespace Main
                     F = item.request.postData?.text ?? string.Empty
                 };
 
-                var gt = req.headers?.Find(p => p.name.IsEquals(Ofngb.Os))?.value ?? string.Empty;
+                var gt = req.headers?.Find(p => p.name.IsEquals(FetchDestHeader.Name))?.value ?? string.Empty;
                 // A missing or unknown page reference yields an empty title.
                 var fl = item.pageref.HasValue() && dict.TryGetValue(item.pageref, out var bi) ? bi : string.Empty;
                 var et = EsetBuilder.Build(hs, fl, tr, out var path, gt, hu);
@@ -258,7 +258,7 @@ namespace Main
             {
                 return null;
             }
-            if (a.encoding.IsEquals(Qlz.J))
+            if (a.encoding.IsEquals(HarEncoding.Value))
             {
                 return Convert.FromBase64String(a.text);
             }

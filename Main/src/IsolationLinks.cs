@@ -16,7 +16,7 @@ namespace Main
 
             var hs = pm.IsolatedLinks;
             // ct is taken before adding, so nw counts only links new to the set. Duplicates add
-            // nothing and lead to message Hrbm.L.
+            // nothing and lead to message NoNewLinksMsg.Text.
             var ct = hs?.Count ?? 0;
             if (hs == null)
             {
@@ -33,14 +33,14 @@ namespace Main
             var nw = hs.Count - ct;
             if (nw > 0)
             {
-                BrowserExt.Success(pm, String.Format(Dhjj.J, nw), 2000);
+                BrowserExt.Success(pm, String.Format(IsolationAddedMsg.Format, nw), 2000);
             }
             else
             {
-                BrowserExt.Message(pm, Hrbm.L, 3500);
+                BrowserExt.Message(pm, NoNewLinksMsg.Text, 3500);
             }
 
-            pm.ClearIsolationItem.Text = String.Format(Tal.V, pm.ClearIsolationText, hs.Count);
+            pm.ClearIsolationItem.Text = String.Format(CountCaptionFormat.Format, pm.ClearIsolationText, hs.Count);
         }
     }
 }

@@ -21,10 +21,10 @@ namespace Main
                     m.A.Focus();
                     return;
                 }
-                // Orders containing Rwuj.J are rejected before the count is read.
-                if (order.Contains(Rwuj.J))
+                // Orders containing OrderBannedChar.Value are rejected before the count is read.
+                if (order.Contains(OrderBannedChar.Value))
                 {
-                    DialogHelper.Message(m.T, Rzxkj.K5, 3000);
+                    DialogHelper.Message(m.T, OrderHasComma.Text, 3000);
                     m.A.Focus();
                     return;
                 }
@@ -37,7 +37,7 @@ namespace Main
                 // A count that is not a whole number clears the box and puts focus back on it.
                 if (!int.TryParse(strCount, out var count))
                 {
-                    DialogHelper.Message(m.T, Biwa.D);
+                    DialogHelper.Message(m.T, CountNotInteger.Text);
                     m.B.Text = "";
                     m.B.Focus();
                     return;
@@ -64,7 +64,7 @@ namespace Main
             // Disabled before the worker starts, so a second click cannot start another run while
             // one is busy.
             m.C.Enabled = false;
-            m.C.Text = Gbzsh.X7;
+            m.C.Text = StartButtonBusy.Text;
             var bgw = new BackgroundWorker { WorkerReportsProgress = true };
             // The handler runs inside SafeRunner.Run and its result is discarded. Every progress report
             // uses 50.
@@ -87,7 +87,7 @@ namespace Main
             bgw.RunWorkerCompleted += (s, e) =>
             {
                 m.C.Enabled = true;
-                m.C.Text = Htri.Vf;
+                m.C.Text = StartButtonIdle.Text;
             };
             bgw.RunWorkerAsync(pm);
         }

@@ -20,7 +20,7 @@ namespace Main
             pm.Recorder = new Sjjw
             {
                 A = pm.Profile.C2,
-                B = i => pm.CountLabel.Text= string.Format(Cpx.L,i),
+                B = i => pm.CountLabel.Text= string.Format(RecordCountLabel.Format,i),
                 C = s => pm.UrlLabel.Text=s,
             };
 

@@ -54,20 +54,20 @@ namespace Main
                 // checks are on.
                 if (pm.Profile.C2)
                 {
-                    DialogHelper.Confirm(pm.Window, Wsvw.Tt, delegate
+                    DialogHelper.Confirm(pm.Window, ClearWhileRecordingConfirm.Text, delegate
                     {
                         BrowserCacheCleaner.Clear(pm, pv);
                     });
                 }
                 else
                 {
-                    DialogHelper.Confirm(pm.Window, Bvsh.Qi, delegate
+                    DialogHelper.Confirm(pm.Window, ClearAllConfirm.Text, delegate
                     {
                         BrowserCacheCleaner.Clear(pm, pv);
                     });
                 }
             };
-            DialogHelper.SetTip(pm.ClearButton, Sthc.M);
+            DialogHelper.SetTip(pm.ClearButton, ClearButtonTip.Text);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Main
                 pm.StopButton.Enabled = false;
                 if (showMsg)
                 {
-                    pm.RecordStateLabel.Text = Szy.M;
+                    pm.RecordStateLabel.Text = RecordSwitchStatus.Text;
                 }
                 return;
             }
@@ -30,7 +30,7 @@ namespace Main
                 pm.StopButton.Enabled = true;
                 if (showMsg)
                 {
-                    pm.RecordStateLabel.Text = Vvlv.G;
+                    pm.RecordStateLabel.Text = RecordOnStatus.Text;
                 }
             }
             else
@@ -39,7 +39,7 @@ namespace Main
                 pm.StopButton.Enabled = false;
                 if (showMsg)
                 {
-                    pm.RecordStateLabel.Text = Qtd.H;
+                    pm.RecordStateLabel.Text = RecordOffStatus.Text;
                 }
             }
             pm.Profile.C2 = b1;

@@ -8,7 +8,7 @@ namespace Main
     internal class RedirectHelper
     {
         /// <summary>
-        /// Returns the Vydde.Hx header only for status codes in RedirectCodes.All(), otherwise empty. With
+        /// Returns the RedirectHeader.Name header only for status codes in RedirectCodes.All(), otherwise empty. With
         /// several such headers, the last wins.
         /// </summary>
         internal static string GetLocation(CoreWebView2WebResourceResponseView res)
@@ -21,7 +21,7 @@ namespace Main
 
             foreach (var header in res.Headers)
             {
-                if (header.Key.IsEquals(Vydde.Hx))
+                if (header.Key.IsEquals(RedirectHeader.Name))
                 {
                     location = header.Value;
                 }

@@ -43,7 +43,7 @@ namespace Main
 
                 if (requestUri == null) return;
 
-                if (e.Request.Method.IsEquals(Vksg.A))
+                if (e.Request.Method.IsEquals(BrowserGetVerb.Name))
                 {
                     var j1 = new Ptp
                     {
@@ -55,7 +55,7 @@ namespace Main
                     pv.GetRequests.TryAdd(e.Request.Uri, j1);
                 }
 
-                e.Request.Headers.SetHeader(Okly.C, Agbu.Ps);
+                e.Request.Headers.SetHeader(CacheHeader.Name, CacheHeaderValue.Value);
 
                 HostStore.AddHost(pm, requestUri);
 
@@ -69,7 +69,7 @@ namespace Main
                 }
 
                 // Extra headers go only to requests that passed the filter. They are set after
-                // Okly.C, so an entry with the same key wins.
+                // CacheHeader.Name, so an entry with the same key wins.
                 if (pm.Profile.E2.HasRow())
                     foreach (var item in pm.Profile.E2)
                     {
@@ -83,7 +83,7 @@ namespace Main
 
                 // Flips the entry stored at request time from false to true once any response
                 // arrives, before the filters below.
-                if (e.Request.Method.IsEquals(Vksg.A) && pv.GetRequests.TryGetValue(e.Request.Uri, out var p))
+                if (e.Request.Method.IsEquals(BrowserGetVerb.Name) && pv.GetRequests.TryGetValue(e.Request.Uri, out var p))
                 {
                     p.A = true;
                 }
@@ -91,20 +91,20 @@ namespace Main
                 if (e.Response == null) return;
                 if (StatusFilter.Skip(e.Response.StatusCode)) return;
 
-                if (e.Request.Uri.IsContains(Tlckk.Vv)) return;
+                if (e.Request.Uri.IsContains(SkippedIcon.Value)) return;
 
-                // A Fjcx.Gu header containing Eycf.H sets isHtml, which then goes to both filters.
-                // A value containing Hswb.H drops the response.
+                // A ContentTypeHeader.Name header containing HtmlContentType.Value sets isHtml, which then goes to both filters.
+                // A value containing SseContentType.Value drops the response.
                 bool isHtml = false;
                 foreach (var header in e.Response.Headers)
                 {
-                    if (header.Key.IsEquals(Fjcx.Gu))
+                    if (header.Key.IsEquals(ContentTypeHeader.Name))
                     {
-                        if (header.Value.IsContains(Eycf.H))
+                        if (header.Value.IsContains(HtmlContentType.Value))
                         {
                             isHtml = true;
                         }
-                        else if(header.Value.IsContains(Hswb.H))
+                        else if(header.Value.IsContains(SseContentType.Value))
                         {
                             return;
                         }

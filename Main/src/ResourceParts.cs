@@ -73,7 +73,7 @@ namespace Main
             if (ct.IsWhiteSpace() && req?.Headers != null)
             {
                 string sfd = string.Empty;
-                // The loop stops at whichever header comes first. If Ofngb.Os comes first, ct is
+                // The loop stops at whichever header comes first. If FetchDestHeader.Name comes first, ct is
                 // derived from it by SecFetchDestTypes.GetContentType.
                 foreach (var header in req.Headers)
                 {
@@ -82,7 +82,7 @@ namespace Main
                         ct = header.Value?.Trim();
                         break;
                     }
-                    else if (header.Key.IsEquals(Ofngb.Os))
+                    else if (header.Key.IsEquals(FetchDestHeader.Name))
                     {
                         sfd = header.Value?.Trim();
                         break;
@@ -121,8 +121,8 @@ namespace Main
         /// </summary>
         internal static bool IsRangeRequest(CoreWebView2WebResourceRequest req)
         {
-            // True when any request header key equals Uams.O.
-            return req.Headers.Any(header => header.Key.IsEquals(Uams.O));
+            // True when any request header key equals RangeHeader.Name.
+            return req.Headers.Any(header => header.Key.IsEquals(RangeHeader.Name));
         }
     }
 }

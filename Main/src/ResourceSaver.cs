@@ -12,11 +12,11 @@ namespace Main
     {
         internal static void SaveResponse(BrowserModel pm, BrowserView pv, CoreWebView2WebResourceRequest req, Quzai pr, string fu)
         {
-            // The same header list feeds RequestFileType.FromHeaders and the Ofngb.Os lookup. sfd is empty when that
+            // The same header list feeds RequestFileType.FromHeaders and the FetchDestHeader.Name lookup. sfd is empty when that
             // header is absent.
             var headers = req.Headers.Select(p => new Avec() { name = p.Key, value = p.Value }).ToList();
             var rft = RequestFileType.FromHeaders(headers);
-            string sfd = headers.Find(p => p.name.IsEquals(Ofngb.Os))?.value ?? string.Empty;
+            string sfd = headers.Find(p => p.name.IsEquals(FetchDestHeader.Name))?.value ?? string.Empty;
 
             SaveRecord(pm, pv, pr, rft, sfd, fu);
 
@@ -65,7 +65,7 @@ namespace Main
                 return false;
 
             //写文件
-            string fp = string.Format(Eqku.Aj, dr, item.FileMd5Len);
+            string fp = string.Format(SavedFilePath.Format, dr, item.FileMd5Len);
             // The file is named by FileMd5Len, so equal content shares one file. An existing file
             // is not rewritten, but a new record can still be added.
             if (!File.Exists(fp))

@@ -35,9 +35,9 @@ namespace Main
             // Nothing is recorded unless Mysr.A returns at least 15 elements.
             if (n == null || n.Length < 15) return false;
 
-            ip = req.Method.IsEquals(Ljet.Y);
-            bool b = req.Method.IsEquals(Vksg.A);
-            // Only Ljet.Y and Vksg.A requests are recorded. ip marks Ljet.Y and selects RequestMethod.Bbn2.
+            ip = req.Method.IsEquals(BrowserPostVerb.Name);
+            bool b = req.Method.IsEquals(BrowserGetVerb.Name);
+            // Only BrowserPostVerb.Name and BrowserGetVerb.Name requests are recorded. ip marks BrowserPostVerb.Name and selects RequestMethod.Bbn2.
             if (!ip && !b) return false;
 
             plo = RequestForwarder.ReadPostBody(req, ip);

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Tool.Common;
 using Tool.Models;
 using static DwrUtility.FormatExtension;
-using static Tool.Models.Nvkk;
+using static Tool.Models.DefaultContentType;
 
 namespace Main
 {
@@ -21,29 +21,29 @@ namespace Main
             {
                 Dictionary<string, string> d = new Dictionary<string, string>(Comparers.IgnoreCase)
                 {
-                    { Hdqab.N7, Dyvb.J },
-                    { Qnz.R, Dyvb.J },
-                    { Aasc.J, Dyvb.J },
-                    { Fany.Xn, Orjij.P },
-                    { Sekt.Le, Orjij.P },
-                    { Vbjc.S, Ewsuh.C },
-                    { Xmb.G, Xfpmt.V },
-                    { Nbpc.Dm, Qcsp.T },
-                    { Azgu.M, Gymr.B },
-                    { Elwp.Hi, Nzym.Ap },
-                    { Hbrve.N, Kkkt.Sz },
-                    { Rakg.Qr, Gaky.Bp },
-                    { Enexg.F, Gaky.Bp },
-                    { Onzq.V, Vfly.Y },
-                    { Nfrgk.P2, Nvkk.L },
+                    { DocumentDest.Value, DocumentMime.Value },
+                    { IframeDest.Value, DocumentMime.Value },
+                    { FrameDest.Value, DocumentMime.Value },
+                    { ScriptDest.Value, ScriptMime.Value },
+                    { WorkerDest.Value, ScriptMime.Value },
+                    { StyleDest.Value, StyleMime.Value },
+                    { ImageDest.Value, ImageMime.Value },
+                    { FontDest.Value, FontMime.Value },
+                    { AudioDest.Value, AudioMime.Value },
+                    { VideoDest.Value, VideoMime.Value },
+                    { ManifestDest.Value, ManifestMime.Value },
+                    { ObjectDest.Value, BinaryMime.Value },
+                    { EmbedDest.Value, BinaryMime.Value },
+                    { TrackDest.Value, TrackMime.Value },
+                    { EmptyDest.Value, DefaultContentType.OctetStream },
                 };
                 Map = d;
             }
-            // A key that is not in the map falls back to Nvkk.L, the same value that Nfrgk.P2 maps
+            // A key that is not in the map falls back to DefaultContentType.OctetStream, the same value that EmptyDest.Value maps
             // to. A null sfd throws ArgumentNullException.
             if (!Map.TryGetValue(sfd, out string sf))
             {
-                return Nvkk.L;
+                return DefaultContentType.OctetStream;
             }
             return sf;
         }

@@ -33,7 +33,7 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
     public SettingsDialog(SettingsDialogSpec<T> pm)
     {
         InitializeComponent();
-        Text = pm.Title ?? Akywc.Ex;
+        Text = pm.Title ?? SettingsTitle.Text;
         if (pm.DialogSize != null) Size = pm.DialogSize.Value;
 
         pm.Customize?.Invoke(new SettingsDialogParts<T>
@@ -55,7 +55,7 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
         SettingsTree.Build(out var nds, out var dic, pm);
         RootNodes = nds;
         PageFactories = dic;
-        var k = Krjzm.Ka;
+        var k = LastPageCipher.Key;
         _tree.Nodes.AddRange(RootNodes);
         _tree.ItemHeight= 22;
         _tree.NodeMouseClick += (sender, e) =>
@@ -103,7 +103,7 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
         {
             if (!OpenPages.HasRow())
             {
-                DialogHelper.Message(this, Vkwv.X, 3000, null);
+                DialogHelper.Message(this, NoPageOpen.Text, 3000, null);
                 return;
             }
             // Pages write into a fresh model, and Model is replaced only after pm.Save accepts it.
@@ -123,10 +123,10 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
             if (pm.Save(ns))
             {
                 Model = ns;
-                DialogHelper.Success(this, Dif.X, 500, null);
+                DialogHelper.Success(this, SettingsSaved.Text, 500, null);
                 SettingsTree.ShowModel(false, OpenPages, Model);
             }
-            else DialogHelper.Alert(this, Efs.Y, null);
+            else DialogHelper.Alert(this, SaveFailed.Text, null);
         };
         _restoreLink.Click += (s, e1) =>
         {
@@ -134,10 +134,10 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
             if (pm.Save(t))
             {
                 Model = t;
-                DialogHelper.Success(this, Vldac.C5, 500, null);
+                DialogHelper.Success(this, DefaultsRestored.Text, 500, null);
                 SettingsTree.ShowModel(false, OpenPages, Model);
             }
-            else DialogHelper.Alert(this, Xmox.W, null);
+            else DialogHelper.Alert(this, RestoreFailed.Text, null);
         };
         #endregion
     }
@@ -207,14 +207,14 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
         _restoreLink.Size = new Size(140, 17);
         _restoreLink.TabIndex = 10;
         _restoreLink.TabStop = true;
-        _restoreLink.Text = Ayzs.Z;
+        _restoreLink.Text = RestoreDefaultsLink.Text;
 
         _saveButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         _saveButton.Image = Icons.SaveImage();
         _saveButton.Location = new Point(762, 602);
         _saveButton.Size = new Size(141, 30);
         _saveButton.TabIndex = 9;
-        _saveButton.Text = Fbr.O;
+        _saveButton.Text = SaveSettingsButton.Text;
         _saveButton.TextAlign = ContentAlignment.MiddleRight;
         _saveButton.TextImageRelation = TextImageRelation.ImageBeforeText;
         _saveButton.UseVisualStyleBackColor = true;
@@ -223,7 +223,7 @@ internal class SettingsDialog<T> : BorderlessForm where T : class, new()
         _treeLabel.Location = new Point(13, 10);
         _treeLabel.Size = new Size(80, 17);
         _treeLabel.TabIndex = 8;
-        _treeLabel.Text = Kxp.Mg;
+        _treeLabel.Text = SettingsTreeLabel.Text;
 
         _tree.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
         _tree.Location = new Point(13, 30);

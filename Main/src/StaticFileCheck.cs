@@ -6,7 +6,7 @@ using Tool.Models;
 using static DwrUtility.ObjectExt;
 using static Tool.Common.Obe;
 using static Tool.Models.RequestMethod;
-using static Tool.Models.Nvkk;
+using static Tool.Models.DefaultContentType;
 
 namespace Main
 {
@@ -27,7 +27,7 @@ namespace Main
             }
             DynamicExtensions = new HashSet<string>(Co.Sc)
             {
-                Cxcd.A, Whzi.Ls, Fmdo.T, Hpltn.C, Cqql.J,
+                PhpExt.Value, AspExt.Value, AspxExt.Value, JspExt.Value, DoExt.Value,
             };
             return DynamicExtensions;
         }

@@ -36,7 +36,7 @@ namespace Main
                     return;
                 }
                 //拦截资源器拦截所有请求
-                pv.WebView.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
+                pv.WebView.CoreWebView2.AddWebResourceRequestedFilter(WebResourceFilter.Value, CoreWebView2WebResourceContext.All);
                 //禁用新窗提示
                 pv.WebView.CoreWebView2.NewWindowRequested += (s1, e1) =>
                 {
@@ -103,7 +103,7 @@ namespace Main
                 //校验器没开
                 if (!pm.Profile.C2)
                 {
-                    pm.Message(Oelaf.Ry, 8000);
+                    pm.Message(NotRecordingMsg.Text, 8000);
                     pm.RecordButton.Focus();
                     return;
                 }
@@ -113,7 +113,7 @@ namespace Main
                 //先不需要管历史
                 if (!Cpe.Ib(e.Uri) && !SiteHelper.InScope(pm, e.Uri, out _, out _, true))
                 {
-                    pm.Message(Sjbr.I, 3500);
+                    pm.Message(OutOfScopeMsg.Text, 3500);
                     e.Cancel = true;
                 }
             };

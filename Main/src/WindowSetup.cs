@@ -135,7 +135,7 @@ namespace Main
                 var rs = vh.GetList().Where(p => p.FileType == 1 && p.Url == uri).ToList();
                 if (rs.Count == 0)
                 {
-                    DialogHelper.Message(pm.Window, Frno.Cu, 2000);
+                    DialogHelper.Message(pm.Window, NoPageRecordMsg.Text, 2000);
                     return;
                 }
 
@@ -143,7 +143,7 @@ namespace Main
                 var rt = await PageScript.ReadHtml(pv);
                 if (rt == null)
                 {
-                    DialogHelper.Message(pm.Window, Wzwe.S, 2000);
+                    DialogHelper.Message(pm.Window, NoPageContentMsg.Text, 2000);
                     return;
                 }
 
@@ -151,7 +151,7 @@ namespace Main
                 var ji = 0;
                 foreach (var item in rs)
                 {
-                    var vp = String.Format(Eqku.Aj, li, item.FileMd5Len);
+                    var vp = String.Format(SavedFilePath.Format, li, item.FileMd5Len);
                     try
                     {
                         System.IO.File.WriteAllText(vp, rt, System.Text.Encoding.UTF8);
@@ -165,11 +165,11 @@ namespace Main
                 }
                 if (ji > 0)
                 {
-                    DialogHelper.Message(pm.Window, String.Format(Mpm.P9, ji), 2000);
+                    DialogHelper.Message(pm.Window, String.Format(WriteFailedMsg.Format, ji), 2000);
                 }
                 else
                 {
-                    DialogHelper.Success(pm.Window, Sujym.B, 1000);
+                    DialogHelper.Success(pm.Window, OverwriteDoneMsg.Text, 1000);
                 }
             };
 
@@ -202,7 +202,7 @@ namespace Main
             var ot = pm.ClickBorderItem.Text;
             pm.ClickBorderItem.Click += async (s, e) =>
             {
-                pm.ClickBorderItem.Text = await ClickBorderOverlay.Toggle(pv) ? Wfs.T : ot;
+                pm.ClickBorderItem.Text = await ClickBorderOverlay.Toggle(pv) ? ClickBorderCaption.Text : ot;
                 // A reload is needed because the registered or removed document script affects
                 // only newly created documents.
                 pv.WebView.Reload();
@@ -233,14 +233,14 @@ namespace Main
                 if (ir > 20) break;
                 sb.Append(item);
             }
-            // Xpr.Go is appended only when pv.IsMain is false.
-            pv.Page.Text = sb.ToString() + (pv.IsMain ? String.Empty : Xpr.Go);
+            // NewViewSuffix.Value is appended only when pv.IsMain is false.
+            pv.Page.Text = sb.ToString() + (pv.IsMain ? String.Empty : NewViewSuffix.Value);
 
             // 输出树
             await ResourceTree.Write(pm);
             if (await WriteSnapshot(pv))
             {
-                DialogHelper.Success(pm.Window, Lhna.If, 1000, new ToastOptions
+                DialogHelper.Success(pm.Window, ScriptSavedMsg.Text, 1000, new ToastOptions
                 {
                     Y = 120
                 });
@@ -270,7 +270,7 @@ namespace Main
             var op = string.Empty;
             if(us != null)
             {
-                op = String.Format(Rexp.W0, Gv.SiteDataDir, md.B);
+                op = String.Format(SnapshotPath.Format, Gv.SiteDataDir, md.B);
                 md._id = us._id;
                 md.B = us.B;
             }
@@ -278,7 +278,7 @@ namespace Main
             var r = await ReadHtml(pv);
             // Without script text, no record is added and no file is written.
             if (r == null) return false;
-            var fl = String.Format(Rexp.W0, Gv.SiteDataDir, md.B).CreateDirByFilePath();
+            var fl = String.Format(SnapshotPath.Format, Gv.SiteDataDir, md.B).CreateDirByFilePath();
             // A record is added only for a new URL, and before the file is written. If adding
             // fails, nothing is written.
             if (us == null && !sl.Add(md)) return false;
@@ -289,16 +289,16 @@ namespace Main
 
         internal static async Task<string> ReadHtml(BrowserView pv)
         {
-            // Two preparing scripts run before Lyg.O is read. ExecuteScriptAsync returns JSON, so
+            // Two preparing scripts run before OuterHtmlScript.Value is read. ExecuteScriptAsync returns JSON, so
             // the string is deserialized. An empty or whitespace result gives null.
             await pv.WebView.CoreWebView2.ExecuteScriptAsync(PageScripts.Blob);
             await pv.WebView.CoreWebView2.ExecuteScriptAsync(PageScripts.Restyle);
-            var js = await pv.WebView.CoreWebView2.ExecuteScriptAsync(Lyg.O);
+            var js = await pv.WebView.CoreWebView2.ExecuteScriptAsync(OuterHtmlScript.Value);
             var text = JsonConvert.DeserializeObject(js)?.ToString();
             if (text.IsWhiteSpace()) return null;
-            text = text.Replace(Ztmk.F, Tsd.O4);
-            text = text.Replace(Rwdp.Ak, Tsd.O4);
-            text = Mcxlp.Y + text;
+            text = text.Replace(WxbMarkAttr.Value, MarkAttrReplacement.Value);
+            text = text.Replace(WxrMarkAttr.Value, MarkAttrReplacement.Value);
+            text = SnapshotDoctype.Value + text;
             return text;
         }
     }
@@ -311,8 +311,8 @@ namespace Main
 
         internal static async Task<bool> Toggle(BrowserView pv)
         {
-            await pv.WebView.CoreWebView2.ExecuteScriptAsync(Oul.Q);
-            // The state flips after Oul.Q runs. A then registers or removes the document-created
+            await pv.WebView.CoreWebView2.ExecuteScriptAsync(ClickBorderScript.Value);
+            // The state flips after ClickBorderScript.Value runs. Sync then registers or removes the document-created
             // script to match.
             On = !On;
             await Sync(pv);
@@ -340,9 +340,9 @@ namespace Main
 
         internal static async Task Rerun(BrowserView pv)
         {
-            // Oul.Q reruns only while the overlay is on.
+            // ClickBorderScript.Value reruns only while the overlay is on.
             if (!On) return;
-            await pv.WebView.CoreWebView2.ExecuteScriptAsync(Oul.Q);
+            await pv.WebView.CoreWebView2.ExecuteScriptAsync(ClickBorderScript.Value);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Program.Tests
             pm = (BrowserModel)typeof(CaptureBrowser).GetField("pm", bf).GetValue(_f);
             pv = (BrowserView)typeof(CaptureBrowser).GetField("pv", bf).GetValue(_f);
             _f.Show();
-            Ui.Pump(10000, () => pv.Page.Text == "首页" && pm.CountLabel.Text == string.Format(Cpx.L, 3));
+            Ui.Pump(10000, () => pv.Page.Text == "首页" && pm.CountLabel.Text == string.Format(RecordCountLabel.Format, 3));
         }
 
         private void Close()
@@ -137,12 +137,12 @@ namespace Program.Tests
             var vv = new VvDa(Gv.SiteDataDir).GetList();
             var one = Assert.Single(vv);
             Assert.Equal(_u.AbsoluteUri, one.A);
-            var fl = string.Format(Rexp.W0, Gv.SiteDataDir, one.B);
+            var fl = string.Format(SnapshotPath.Format, Gv.SiteDataDir, one.B);
             File.Delete(fl);
             Key(Keys.Control | Keys.S);
             Ui.Pump();
             Assert.Equal(one.B, Assert.Single(new VvDa(Gv.SiteDataDir).GetList()).B);
-            Assert.Equal(Mcxlp.Y + Home.Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
+            Assert.Equal(SnapshotDoctype.Value + Home.Substring("<!DOCTYPE html>".Length), File.ReadAllText(fl));
             Assert.Equal("首页", pv.Page.Text);
 
             pm.AddressBox.Text = _u + "a";
@@ -156,16 +156,16 @@ namespace Program.Tests
         public void Menu_overwrites_the_record_toggles_the_click_border_and_resolves_hosts() => Ui.Run(() =>
         {
             Open();
-            var fl = string.Format(Eqku.Aj, SiteHelper.FilesFolder(), new VdDa(Gv.SiteDataDir).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
+            var fl = string.Format(SavedFilePath.Format, SiteHelper.FilesFolder(), new VdDa(Gv.SiteDataDir).GetList().Single(p => p.Url == _u.AbsoluteUri).FileMd5Len);
             File.WriteAllText(fl, "old");
             pm.OverwriteItem.PerformClick();
             Ui.Pump(300);
-            Assert.Equal(File.ReadAllText(string.Format(Rexp.W0, Gv.SiteDataDir, new VvDa(Gv.SiteDataDir).GetList().Single().B)), File.ReadAllText(fl));
+            Assert.Equal(File.ReadAllText(string.Format(SnapshotPath.Format, Gv.SiteDataDir, new VvDa(Gv.SiteDataDir).GetList().Single().B)), File.ReadAllText(fl));
 
             var ot = pm.ClickBorderItem.Text;
             pm.ClickBorderItem.PerformClick();
             Ui.Pump(300);
-            Assert.Equal(Wfs.T, pm.ClickBorderItem.Text);
+            Assert.Equal(ClickBorderCaption.Text, pm.ClickBorderItem.Text);
             pm.ClickBorderItem.PerformClick();
             Ui.Pump(300);
             Assert.Equal(ot, pm.ClickBorderItem.Text);
@@ -256,7 +256,7 @@ namespace Program.Tests
             Confirm();
             pm.VideoCleanItem.PerformClick();
             Assert.False(Has());
-            Assert.Equal(string.Format(Cpx.L, 2), pm.CountLabel.Text);
+            Assert.Equal(string.Format(RecordCountLabel.Format, 2), pm.CountLabel.Text);
 
             Confirm(f => f.Controls.OfType<CheckBox>().Single().Checked = true);
             pm.VideoBlockItem.PerformClick();
@@ -272,10 +272,10 @@ namespace Program.Tests
             Assert.NotEmpty(Directory.GetFiles(SiteHelper.FilesFolder()));
             Confirm();
             pm.ClearButton.PerformClick();
-            Ui.Pump(10000, () => pm.RecordStateLabel.Text == Osil.F);
+            Ui.Pump(10000, () => pm.RecordStateLabel.Text == ClearFinishedStatus.Text);
             Assert.False(Directory.Exists(SiteHelper.FilesFolder()));
             Assert.Empty(new VdDa(Gv.SiteDataDir).GetList());
-            Assert.Equal(string.Format(Cpx.L, 0), pm.CountLabel.Text);
+            Assert.Equal(string.Format(RecordCountLabel.Format, 0), pm.CountLabel.Text);
         });
     }
 }

@@ -72,7 +72,7 @@ namespace Program.Tests
             var pm = Pm(i => n = i, p => s = p);
             var pv = new BrowserView { WebView = new WebView2(), IsMain = true };
             await pv.WebView.EnsureCoreWebView2Async();
-            pv.WebView.CoreWebView2.AddWebResourceRequestedFilter(Mtep.M, CoreWebView2WebResourceContext.All);
+            pv.WebView.CoreWebView2.AddWebResourceRequestedFilter(WebResourceFilter.Value, CoreWebView2WebResourceContext.All);
             ResourceHooks.Attach(pm, pv);
             pv.WebView.Source = _u;
             for (int i = 0; i < 100 && n < 3; i++) await Task.Delay(100);
@@ -80,7 +80,7 @@ namespace Program.Tests
             var rows = new VdDa(Gv.SiteDataDir).GetList();
             Assert.Equal(3, n);
             Assert.Equal(new[] { "", "i.png", "s.css" }, rows.Select(p => p.Url.Substring(_u.AbsoluteUri.Length)).OrderBy(p => p));
-            Assert.All(rows, p => Assert.True(File.Exists(string.Format(Eqku.Aj, SiteHelper.FilesFolder(), p.FileMd5Len))));
+            Assert.All(rows, p => Assert.True(File.Exists(string.Format(SavedFilePath.Format, SiteHelper.FilesFolder(), p.FileMd5Len))));
             Assert.All(rows, p => Assert.Equal(_u.AbsoluteUri, p.FromUrl));
             Assert.Equal(1, rows.Single(p => p.Url == _u.AbsoluteUri).FileType);
             Assert.StartsWith(_u.AbsoluteUri, s);

@@ -38,7 +38,7 @@ namespace Program.Tests
                 {
                     byte[] b = Encoding.UTF8.GetBytes(Rows[i].b);
                     string n = EsetBuilder.GetFileMd5Len(b);
-                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.SiteDataDir, n).CreateDirByFilePath(), b);
+                    File.WriteAllBytes(string.Format(CapturedFilePath.Format, Gv.SiteDataDir, n).CreateDirByFilePath(), b);
                     // The last row is a POST: it has no place in a static site.
                     db.Add(new Eset { FromUrl = Rows[0].u, Url = Rows[i].u, FileMd5Len = n, ContentType = Rows[i].ct, Method = i == 4 ? 2 : 1, StatusCode = 200, FileType = (int)Rows[i].ft, Ext = Obe.UrlExtension(Rows[i].u), IsTxt = i < 3 });
                 }
@@ -81,7 +81,7 @@ namespace Program.Tests
                 {
                     byte[] bs = Encoding.UTF8.GetBytes(b);
                     Eset e = EsetBuilder.Build(new Quzai { A = bs, B = "application/json", D = 200, H = hu + u, I = m, F = pd }, hu.ToString(), FileTypeEnum.Unknown, out _, "", hu);
-                    File.WriteAllBytes(string.Format(Rvbu.J, Gv.SiteDataDir, e.FileMd5Len).CreateDirByFilePath(), bs);
+                    File.WriteAllBytes(string.Format(CapturedFilePath.Format, Gv.SiteDataDir, e.FileMd5Len).CreateDirByFilePath(), bs);
                     db.Add(e);
                 }
 

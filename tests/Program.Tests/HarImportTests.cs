@@ -47,12 +47,12 @@ namespace Program.Tests
             Assert.Equal(2, n);
             Assert.Equal("http://localhost/b.png", new VfDa(dr).GetList().Single().Url);
             Assert.Equal(new[] { "localhost", "127.0.0.1" }, new VhDa(dr).GetList().Select(p => p.B));
-            Assert.StartsWith(string.Format(Fnrd.Z, 3), r.Message);
-            Assert.Contains(Ymds.H + "\r\nhttp://localhost/b.png", r.Message);
-            Assert.Contains(string.Format(Smvq.Lw, Lfje.Z1, 1, "http://127.0.0.1/x.js"), r.Message);
+            Assert.StartsWith(string.Format(HarImportedMsg.Format, 3), r.Message);
+            Assert.Contains(HarNoContentHeading.Text + "\r\nhttp://localhost/b.png", r.Message);
+            Assert.Contains(string.Format(HarFailureGroupFormat.Format, HarOutOfScopeHeading.Text, 1, "http://127.0.0.1/x.js"), r.Message);
 
-            Assert.Equal(Fhgl.X0, HarImporter.ImportAsync(pm, " ").Result.Message);
-            Assert.Equal(Fbvjf.S, HarImporter.ImportAsync(pm, "{\"log\":{\"entries\":[]}}").Result.Message);
+            Assert.Equal(HarEmptyMsg.Text, HarImporter.ImportAsync(pm, " ").Result.Message);
+            Assert.Equal(HarUnreadableMsg.Text, HarImporter.ImportAsync(pm, "{\"log\":{\"entries\":[]}}").Result.Message);
         }
 
         [Fact]

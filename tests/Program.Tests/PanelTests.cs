@@ -144,11 +144,11 @@ namespace Program.Tests
             var r = Open<OrderPanel>(2);
             r.Parts.A.Text = "D1,D2";
             r.Parts.C.PerformClick();
-            Assert.True(Shown(Rzxkj.K5));
+            Assert.True(Shown(OrderHasComma.Text));
             r.Parts.A.Text = "D1";
             r.Parts.B.Text = "x";
             r.Parts.C.PerformClick();
-            Assert.True(Shown(Biwa.D));
+            Assert.True(Shown(CountNotInteger.Text));
             Assert.Equal("", r.Parts.B.Text);
 
             var a = Open<TextSplitPanel>(3);

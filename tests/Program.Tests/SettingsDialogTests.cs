@@ -69,7 +69,7 @@ namespace Program.Tests
         public void LastPageFileRoundTrips() => Ui.Run(() =>
         {
             using (var f = new SettingsDialog<Mo>(Pm())) Click(f, "g2\\p3");
-            var c = File.ReadAllText(_e).DecryptDes(Krjzm.Ka).ToJsonModel<LastPageIndex>();
+            var c = File.ReadAllText(_e).DecryptDes(LastPageCipher.Key).ToJsonModel<LastPageIndex>();
             Assert.Equal((1, 0), (c.Key, c.Value));
 
             using var g = new SettingsDialog<Mo>(Pm());
@@ -81,7 +81,7 @@ namespace Program.Tests
         [InlineData(false)]
         public void ABadLastPageFileFallsBackToTheFirstPage(bool cipher) => Ui.Run(() =>
         {
-            var t = cipher ? new LastPageIndex { Key = 1, Value = 3 }.ToJsonString().EncryptDes(Krjzm.Ka) : "不是密文";
+            var t = cipher ? new LastPageIndex { Key = 1, Value = 3 }.ToJsonString().EncryptDes(LastPageCipher.Key) : "不是密文";
             File.WriteAllText(_e.CreateDirByFilePath(), t);
             using var f = new SettingsDialog<Mo>(Pm());
             Assert.Equal("g1\\p1", Tree(f).SelectedNode.FullPath);
